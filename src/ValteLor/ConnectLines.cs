@@ -16,7 +16,6 @@ using System.Data.SQLite;
 using System.Device.Location;
 using ValteLor;
 
-using ThoughtWorks.QRCode;
 
 namespace ValteLor
 {

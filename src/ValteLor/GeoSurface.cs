@@ -89,10 +89,9 @@ namespace ValteLor
         public string FillColor { get; set; }
 
         /// <summary>
-        /// The setter assigns to the property itself and recurses until the stack overflows, so
-        /// only the getter is usable.
+        /// Always computed from Points; a value set is ignored, as in GeoLine.
         /// </summary>
-        public PointLatLng CenterPosition { get => getCenterPosition(); set => CenterPosition = value; }
+        public PointLatLng CenterPosition { get => getCenterPosition(); set { } }
 
         public fillStyles FillStyle { get; set; }
         public GeoSurface(List<PointLatLng> p_points, string p_name, string p_useType) : base(p_points, p_name)

@@ -1,4 +1,3 @@
-using GeocodeNameSpace;
 using GMap.NET;
 using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;

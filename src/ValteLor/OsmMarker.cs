@@ -64,7 +64,7 @@ namespace ValteLor {
       OnPropertyChanged("Position");
     }
 
-    public static OsmMarker makeOsmMarker(PointLatLng p_pos, Bitmap p_bitmap, string p_name, string p_tag, string p_toolTipText) {
+    public static OsmMarker makeOsmMarker(PointLatLng p_pos, Bitmap p_bitmap, string p_name, string p_tag = "", string p_toolTipText = "") {
       var marker = new OsmMarker(p_pos, p_bitmap);
       // A non-null Tag must hold a boxed Point, or the cast throws. That Point becomes the
       // marker's pixel offset.

@@ -12,7 +12,6 @@ using System.Data.SQLite;
 using System.Device.Location;
 using ValteLor;
 
-using ThoughtWorks.QRCode;
 
 namespace ValteLor
 {

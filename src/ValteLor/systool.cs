@@ -1,5 +1,4 @@
 using System;
-using Shared;
 using GMap.NET;
 using System.Windows.Forms;
 using GMap.NET.WindowsForms;

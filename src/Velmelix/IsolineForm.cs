@@ -1,6 +1,5 @@
 using ValteLor;
 using GMap.NET;
-using Nominatim;
 using QuaneLio;
 using System;
 using System.Collections.Generic;

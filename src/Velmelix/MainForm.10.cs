@@ -23,9 +23,6 @@ using System.Resources;
 using GMap.NET.Internals;
 
 using MySql.Data.MySqlClient;
-using gma.System.Windows;
-using PW.GeoToolBox;
-using static ThoughtWorks.QRCode.Codec.QRCodeEncoder;
 using ValteLor;
 
 namespace velmelix

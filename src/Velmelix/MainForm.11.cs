@@ -8,7 +8,6 @@ using System.IO.Ports;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
-using ThoughtWorks.QRCode;
 using GMap.NET;
 using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;
@@ -33,7 +32,7 @@ namespace velmelix
             // otherwise the import simply adds to what is there.
             if (TrackList != null && TrackList.Count > 0 && ovlTracks.Routes.Count > 0)
             {
-                DialogResult res = infoBox.Display("Do you want to keep the current track(s) on the map?", "Keep tracks", "Yes", "No");
+                DialogResult res = infoBox.Display("Do you want to keep the current track(s) on the map?", "Keep tracks", "Yes", "No", 1);
                 if (res == DialogResult.Cancel)
                 {
                     return;
@@ -45,7 +44,7 @@ namespace velmelix
                     // saving.
                     if (workTrackIndex >= 0 && TrackList[workTrackIndex] != null && TrackList[workTrackIndex].TrackPoints.Count > 1 && confirmCloseIfUnsavedData)
                     {
-                        DialogResult res1 = infoBox.Display("Do you want to save the current track(s)?", "Unsaved data", "Yes", "No");
+                        DialogResult res1 = infoBox.Display("Do you want to save the current track(s)?", "Unsaved data", "Yes", "No", 1);
                         if (res1 == DialogResult.Yes)
                         {
                             exportTracks ssf = new exportTracks();
@@ -516,7 +515,7 @@ namespace velmelix
             }
             // The track is pushed before workTrackIndex is switched to the clicked track, so undo
             // restores the track that was active when the menu was used.
-            undoStack.Push((GeoTrack)TrackList[workTrackIndex].TrackClone());
+            undoStack.Push(TrackList[workTrackIndex].TrackClone());
             if (clickedTrack != null)
             {
                 workTrackIndex = clickedTrack.Index;
@@ -531,7 +530,7 @@ namespace velmelix
                 return;
             }
             DialogResult res = infoBox.Display("Do you want to extend the track from \nthe B-marker or the current A-marker?", "Where to extend the track?",
-                "A-marker", DialogResult.Yes, "B-marker", DialogResult.No);
+                "A-marker", DialogResult.Yes, "B-marker", DialogResult.No, 1);
             if (res == DialogResult.Yes)
             {
                 extendTrackFromTrackStart = true;

@@ -268,7 +268,7 @@ namespace velmelix
         {
             // Showing the collection clears the routes of every overlay first; markers stay,
             // routes and tracks are removed.
-            DialogResult d = infoBox.Display("All other routes and tracks will be removed from the map", "Clear map", "Ok", "Cancel");
+            DialogResult d = infoBox.Display("All other routes and tracks will be removed from the map", "Clear map", "Ok", "Cancel", 1);
             if (d != DialogResult.OK)
             {
                 return;
@@ -614,7 +614,7 @@ namespace velmelix
 
             if (TrackList.Count > 0)
             {
-                DialogResult r = infoBox.Display("Do you want to draw a new track or edit an existing track?", "", "New track", DialogResult.Yes, "Existing track", DialogResult.No);
+                DialogResult r = infoBox.Display("Do you want to draw a new track or edit an existing track?", "", "New track", DialogResult.Yes, "Existing track", DialogResult.No, 1);
                 if (r == DialogResult.Yes)
                 {
                     startDrawMode(true);

@@ -15,9 +15,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml;
-using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
-using ThoughtWorks.QRCode.Codec.Util;
 
 namespace velmelix
 {
@@ -385,7 +382,7 @@ namespace velmelix
 					wayPoint.ToolTip.Font = new Font("Arial", 9, FontStyle.Regular);
 					wayPoint.ToolTip.Format.Alignment = StringAlignment.Near;
 					wayPoint.Use = "hrm";
-					wayPoint.ToolTipText = ValteLor.db_manage.makeTooltipText("HRwpt",
+					wayPoint.ToolTipText = db_manage.makeTooltipText("HRwpt",
 							"Point " + (HrMain.Waypoints[i].SequenceNr), HrMain.Waypoints[i].Name, HrMain.Waypoints[i].Address,
 							HrMain.Waypoints[i].Description, "", "", 9999,
 							general.PuntLatLonString(HrMain.Waypoints[i].Position, " / "));
@@ -744,8 +741,8 @@ namespace velmelix
 			QrDisplay dlg = new QrDisplay(clickPosition);
 			// The dialog is moved 50 pixels up and left of the cursor so it opens around the
 			// click.
-			dlg.Left = Cursor.Position.X - 50;
-			dlg.Top = Cursor.Position.Y - 50;
+			dlg.Left = System.Windows.Forms.Cursor.Position.X - 50;
+			dlg.Top = System.Windows.Forms.Cursor.Position.Y - 50;
 			dlg.ShowDialog();
 		}
 

@@ -3,8 +3,6 @@ using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
 using GMap.NET.WindowsForms.ToolTips;
-using GpsUtilities;
-using velmelix.VoiceAnnouncements;
 using Microsoft.Win32;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json.Linq;

@@ -18,7 +18,6 @@ using System.Runtime.InteropServices;
 using System.Security.Principal;
 using System.Windows.Forms;
 using System.Xml.Schema;
-using ThoughtWorks.QRCode.Codec;
 
 namespace velmelix
 {

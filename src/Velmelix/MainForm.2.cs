@@ -23,14 +23,10 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;//charts
 using System.Xml;
 using System.Xml.Serialization;
-using ThoughtWorks.QRCode.Codec;
 namespace velmelix
 {
     public partial class MainForm
     {
-        public static List<WayPoint> WaypointList { get; set; }
-        public static PointLatLng MainMapPosition { get; set; }
-
         public XmlTextWriter kmlWriter;
         private List<PointLatLng> punten = new List<PointLatLng>();
 
@@ -63,47 +59,16 @@ namespace velmelix
         public static RectLatLng selectedPoly = new RectLatLng(0, 0, 0, 0);
         public static MapRoute mRoute1 = null;
 
-        public string waypoints = "";
-        bool setABmarks = false; //destinct way to tell tht start/endpoint markers have been moved on the activX screen
-        int threadTimeout = 30000;
-        string routeALat = "", routeALon = "", routeBLat = "", routeBLon = "";
-
-        public List<PointLatLng> googlePoints = null;
-        public List<PointLatLng> bingPoints = null;
-        public List<PointLatLng> bingPointsSho = null;
-
-        double ShortestDistance = 0;
-        int FastestTravelTime = 0;
-
         public static bool useRoutingMapQuestPed;
         public static bool useRoutingMapQuestBic;
         public static bool useRoutingGooglePed;
         public static bool useRoutingGoogleBic;
         public static bool useRoutingBingPed;
 
-        public GMapControl MainMapControl;
         private ToolStripMenuItem start;
         private ToolStripMenuItem info;
         private RoMaskedPicture btnFastestRoute;
         private RoMaskedPicture btnShortestRoute;
-
-        public static List<PointLatLng> mapquestPointsFas;
-        public static List<PointLatLng> mapquestPointsSho;
-
-        public static GMapOverlay ovlRouteGoogle;
-        public static GMapOverlay ovlRouteMapQuest;
-        public static GMapOverlay ovlRouteMapQuestShortest;
-        public static GMapOverlay ovlRouteBing;
-        public static GMapOverlay ovlRouteMarkers;
-
-        public static PointLatLng markposRo;
-        public static PointLatLng markposGe;
-        public static PointLatLng markposGr;
-        public static PointLatLng markposBl;
-
-        public static string currentRoutingMode = "pedestrian"; // bicycle,pedestrian
-
-        public static bool crossmapzzRunning = false;
 
         /// <summary>
         /// Writes every shared style once; placemarks refer to them by id through styleUrl, so an
@@ -691,7 +656,7 @@ namespace velmelix
             // With fewer than two waypoints there is no start and end to use, so the user is not
             // asked.
             if (WaypointList.Count < 2) return false;
-            DialogResult answer = ValteLor.infoBox.Display("Starting point and end point not defined, do you want to use the first and last waypoint as starting point and end point?", "Missing info", "Yes", "No");
+            DialogResult answer = ValteLor.infoBox.Display("Starting point and end point not defined, do you want to use the first and last waypoint as starting point and end point?", "Missing info", "Yes", "No", 1);
             if (answer == DialogResult.Yes)
                 return true;
             else

@@ -7,7 +7,6 @@ using System.Drawing.Text;
 using System.Media;
 using System.Windows.Forms;
 using ValteLor;
-using ValteLor.UserInterface;
 
 namespace velmelix {
   /// <summary>

@@ -7,11 +7,6 @@ using GMap.NET.WindowsForms.Markers;
 using GMap.NET.WindowsForms.ToolTips;
 using Newtonsoft.Json;
 using fenteno;
-using RouteConverter.FileFormats.Igc;
-using RouteConverter.FileFormats.Necxus;
-using RouteConverter.FileFormats.TomTom;
-using RouteConverter.FileFormats.VDO;
-using Streetview;
 using System;
 using System.Collections.Generic;
 using System.Device.Location;
@@ -24,14 +19,9 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using ValteLor;
-using GPX;
-using KmlResult;
 using Microsoft.Win32;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json.Linq;
-using OsmResult;
-using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
 using Timer = System.Windows.Forms.Timer;
 
 namespace velmelix
@@ -619,10 +609,10 @@ namespace velmelix
                 string tmpStyle = ini.ReadValue("map", "MapCenterMarkerType", "0");
                 // Enum.Parse accepts both a member name and a number. A number that is not a
                 // defined member still parses and becomes that value.
-                this.MapCenterMarkerStyle = (MapCenterMarkerStyles)(Enum.Parse(typeof(MapCenterMarkerStyles), tmpStyle));
-                this.MapCenterMarkerSize = Convert.ToInt32(ini.ReadValue("map", "MapCenterMarkerSize", "40"));
-                this.MapCenterMarkerColor = general.makeColorFromHTML(ini.ReadValue("map", "MapCenterMarkerColor", "#FF0000"), Color.Red);
-                this.MapCenterMarkerLineWidth = Convert.ToInt32(ini.ReadValue("map", "MapCenterMarkerLineWidth", "1"));
+                MapCenterMarkerStyle = (MapCenterMarkerStyles)(Enum.Parse(typeof(MapCenterMarkerStyles), tmpStyle));
+                MapCenterMarkerSize = Convert.ToInt32(ini.ReadValue("map", "MapCenterMarkerSize", "40"));
+                MapCenterMarkerColor = general.makeColorFromHTML(ini.ReadValue("map", "MapCenterMarkerColor", "#FF0000"), Color.Red);
+                MapCenterMarkerLineWidth = Convert.ToInt32(ini.ReadValue("map", "MapCenterMarkerLineWidth", "1"));
 
 
 

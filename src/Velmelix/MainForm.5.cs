@@ -176,7 +176,7 @@ namespace velmelix
             try
             {
                 fenteno.inifile ini = new fenteno.inifile(Program.Velmelix_iniFile);
-                ini.WriteValue("misc", "latestUpdate", this.latestUpdate.ToString());
+                ini.WriteValue("misc", "latestUpdate", latestUpdate.ToString());
                 // Position and size are saved only in the Normal state. When the form is maximized
                 // or minimized, Left, Top, Width and Height do not describe the restorable window,
                 // so the values saved earlier are kept.
@@ -192,54 +192,54 @@ namespace velmelix
                 ini.WriteValue("map", "lat", general.MakeWebStringFromDouble(MainMapControl.Position.Lat));
                 ini.WriteValue("map", "lon", general.MakeWebStringFromDouble(MainMapControl.Position.Lng));
                 ini.WriteValue("map", "zoom", MainMapControl.Zoom.ToString());
-                ini.WriteValue("map", "markerSize", this.markerSize.ToString());
-                ini.WriteValue("misc", "pictureSize", this.pictureSize.ToString());
-                ini.WriteValue("misc", "mapfolder", this.imagesFolder);
-                ini.WriteValue("misc", "picturefolder", this.favouritesFolder);
-                ini.WriteValue("misc", "GPXfolder", this.tracksFolder);
+                ini.WriteValue("map", "markerSize", markerSize.ToString());
+                ini.WriteValue("misc", "pictureSize", pictureSize.ToString());
+                ini.WriteValue("misc", "mapfolder", imagesFolder);
+                ini.WriteValue("misc", "picturefolder", favouritesFolder);
+                ini.WriteValue("misc", "GPXfolder", tracksFolder);
                 ini.WriteValue("misc", "UseLastImagesFolder", UseLastImagesFolder.ToString());
                 ini.WriteValue("misc", "UseLastFavouritesFolder", UseLastFavouritesFolder.ToString());
                 ini.WriteValue("misc", "UseLastTracksFolder", UseLastTracksFolder.ToString());
-                ini.WriteValue("printing", "pageOrientation", this.pageOrientation.ToString());
-                ini.WriteValue("map", "mapProvider", this.MapProviderIndex.ToString());
-                ini.WriteValue("map", "magnifierZoom", this.MapMagnifierZoom.ToString());
-                ini.WriteValue("map", "quickMap1", this.quickmap1.ToString());
-                ini.WriteValue("map", "quickMap2", this.quickmap2.ToString());
-                ini.WriteValue("map", "quickMap3", this.quickmap3.ToString());
-                ini.WriteValue("map", "quickMap4", this.quickmap4.ToString());
-                ini.WriteValue("printing", "marginL", this.marginLtxt);
-                ini.WriteValue("printing", "marginR", this.marginRtxt);
-                ini.WriteValue("printing", "marginT", this.marginTtxt);
-                ini.WriteValue("printing", "marginB", this.marginBtxt);
-                ini.WriteValue("printing", "marginsSameSize", this.marginsSameSize.ToString());
+                ini.WriteValue("printing", "pageOrientation", pageOrientation.ToString());
+                ini.WriteValue("map", "mapProvider", MapProviderIndex.ToString());
+                ini.WriteValue("map", "magnifierZoom", MapMagnifierZoom.ToString());
+                ini.WriteValue("map", "quickMap1", quickmap1.ToString());
+                ini.WriteValue("map", "quickMap2", quickmap2.ToString());
+                ini.WriteValue("map", "quickMap3", quickmap3.ToString());
+                ini.WriteValue("map", "quickMap4", quickmap4.ToString());
+                ini.WriteValue("printing", "marginL", marginLtxt);
+                ini.WriteValue("printing", "marginR", marginRtxt);
+                ini.WriteValue("printing", "marginT", marginTtxt);
+                ini.WriteValue("printing", "marginB", marginBtxt);
+                ini.WriteValue("printing", "marginsSameSize", marginsSameSize.ToString());
                 ini.WriteValue("printing", "paperSource", this.paperSource.ToString());
-                ini.WriteValue("window", "startMaximized", this.startMaximized.ToString());
-                ini.WriteValue("misc", "showEarthButton", this.showEarthButton.ToString());
-                ini.WriteValue("map", "autoZoomToSelection", this.autoZoomToSelection.ToString());
-                ini.WriteValue("map", "autoZoomToRoute", this.autoZoomToRoute.ToString());
-                ini.WriteValue("misc", "showTips", this.showTips.ToString());
-                ini.WriteValue("misc", "ShowWaypointToolTips", this.ShowWaypointToolTips.ToString());
-                ini.WriteValue("streetview", "StreetviewStartOnTop", this.StreetviewStartOnTop.ToString());
-                ini.WriteValue("streetview", "StreetviewShowFavourites", this.StreetviewShowFavourites.ToString());
-                ini.WriteValue("streetview", "StreetviewMapFollowsCamera", this.StreetviewMapFollowsCamera.ToString());
-                ini.WriteValue("streetview", "StreetviewShowAddress", this.StreetviewShowAddress.ToString());
-                ini.WriteValue("map", "showFavourites", this.showFavourites.ToString());
-                ini.WriteValue("misc", "autoRetrieveElevation", this.autoRetrieveElevation.ToString());
-                ini.WriteValue("misc", "ShowGradients", this.ShowGradients.ToString());
-                ini.WriteValue("misc", "ShowTrackpoints", this.ShowTrackpoints.ToString());
-                ini.WriteValue("misc", "confirmTrackClose", this.confirmCloseIfUnsavedData.ToString());
-                ini.WriteValue("routing", "useRoutingMapQuestPed", this.useRoutingMapQuestPed.ToString());
-                ini.WriteValue("routing", "useRoutingMapQuestBic", this.useRoutingMapQuestBic.ToString());
-                ini.WriteValue("routing", "useRoutingMapQuestCar", this.useRoutingMapQuestCar.ToString());
-                ini.WriteValue("routing", "useRoutingMapQuestCarShortest", this.useRoutingMapQuestCarShortest.ToString());
-                ini.WriteValue("routing", "useRoutingGooglePed", this.useRoutingGooglePed.ToString());
-                ini.WriteValue("routing", "useRoutingGoogleBic", this.useRoutingGoogleBic.ToString());
-                ini.WriteValue("routing", "useRoutingGoogleCar", this.useRoutingGoogleCar.ToString());
-                ini.WriteValue("routing", "useRoutingBingPed", this.useRoutingBingPed.ToString());
-                ini.WriteValue("routing", "useRoutingBingCar", this.useRoutingBingCar.ToString());
-                ini.WriteValue("routing", "useRoutingBingCarShortest", this.useRoutingBingCarShortest.ToString());
+                ini.WriteValue("window", "startMaximized", startMaximized.ToString());
+                ini.WriteValue("misc", "showEarthButton", showEarthButton.ToString());
+                ini.WriteValue("map", "autoZoomToSelection", autoZoomToSelection.ToString());
+                ini.WriteValue("map", "autoZoomToRoute", autoZoomToRoute.ToString());
+                ini.WriteValue("misc", "showTips", showTips.ToString());
+                ini.WriteValue("misc", "ShowWaypointToolTips", ShowWaypointToolTips.ToString());
+                ini.WriteValue("streetview", "StreetviewStartOnTop", StreetviewStartOnTop.ToString());
+                ini.WriteValue("streetview", "StreetviewShowFavourites", StreetviewShowFavourites.ToString());
+                ini.WriteValue("streetview", "StreetviewMapFollowsCamera", StreetviewMapFollowsCamera.ToString());
+                ini.WriteValue("streetview", "StreetviewShowAddress", StreetviewShowAddress.ToString());
+                ini.WriteValue("map", "showFavourites", showFavourites.ToString());
+                ini.WriteValue("misc", "autoRetrieveElevation", autoRetrieveElevation.ToString());
+                ini.WriteValue("misc", "ShowGradients", ShowGradients.ToString());
+                ini.WriteValue("misc", "ShowTrackpoints", ShowTrackpoints.ToString());
+                ini.WriteValue("misc", "confirmTrackClose", confirmCloseIfUnsavedData.ToString());
+                ini.WriteValue("routing", "useRoutingMapQuestPed", useRoutingMapQuestPed.ToString());
+                ini.WriteValue("routing", "useRoutingMapQuestBic", useRoutingMapQuestBic.ToString());
+                ini.WriteValue("routing", "useRoutingMapQuestCar", useRoutingMapQuestCar.ToString());
+                ini.WriteValue("routing", "useRoutingMapQuestCarShortest", useRoutingMapQuestCarShortest.ToString());
+                ini.WriteValue("routing", "useRoutingGooglePed", useRoutingGooglePed.ToString());
+                ini.WriteValue("routing", "useRoutingGoogleBic", useRoutingGoogleBic.ToString());
+                ini.WriteValue("routing", "useRoutingGoogleCar", useRoutingGoogleCar.ToString());
+                ini.WriteValue("routing", "useRoutingBingPed", useRoutingBingPed.ToString());
+                ini.WriteValue("routing", "useRoutingBingCar", useRoutingBingCar.ToString());
+                ini.WriteValue("routing", "useRoutingBingCarShortest", useRoutingBingCarShortest.ToString());
 
-                ini.WriteValue("map", "zoomToMouse", this.zoomToMouse.ToString());
+                ini.WriteValue("map", "zoomToMouse", zoomToMouse.ToString());
 
                 ini.WriteValue("misc", "lengthUnit", LengthUnit);
 
@@ -541,7 +541,7 @@ namespace velmelix
             saveSettings();
             // Each kind of unsaved data asks on its own. A Cancel does not stop the later
             // questions, but any Cancel sets e.Cancel and keeps the form open.
-            if (this.confirmCloseIfUnsavedData)
+            if (confirmCloseIfUnsavedData)
             {
                 if (ovlWaypoints.Markers.Count > 0)
                 {

@@ -17,7 +17,6 @@ namespace velmelix
 	using GMap.NET.MapProviders;
 	using GMap.NET.WindowsForms;
 	using GMap.NET.WindowsForms.Markers;
-	using Microsoft.Win32;
 	using Newtonsoft.Json;
 	using Newtonsoft.Json.Linq;
 

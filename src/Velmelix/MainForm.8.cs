@@ -8,7 +8,6 @@ using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
 using GMap.NET.WindowsForms.ToolTips;
-using igeo2;
 using ValteLor;
 
 namespace velmelix
@@ -210,15 +209,6 @@ public partial class MainForm : Form
 
 	[DllImport("user32.dll")]
 	static extern bool GetIconInfo(IntPtr hIcon, ref IconInfo pIconInfo);
-
-	[StructLayout(LayoutKind.Sequential)]
-	struct IconInfo{
-		public bool fIcon;
-		public int xHotspot;
-		public int yHotspot;
-		public IntPtr hbmMask;
-		public IntPtr hbmColor;
-	}
 
 	private Cursor BitmapToCursor(Bitmap p_bitmap, int p_hotspotX, int p_hotspotY) {
 		IconInfo tmp = new IconInfo();

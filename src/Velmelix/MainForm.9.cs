@@ -19,8 +19,6 @@ using MySql;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
 using MySql.Data.MySqlClient;
-using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
 using System.Runtime.Remoting;
 using System.Net.NetworkInformation;
 
@@ -371,7 +369,7 @@ namespace velmelix {
 				clearSelectedArea();
 			} else {
 				if (MainForm.crossmapzzRunning) {
-					cross4.syncMapPositions(MainMapControl.Position, MainMapControl.FromLocalToLatLng(Control.MousePosition.X, Control.MousePosition.Y));
+					cross4.syncMapPositions(MainMapControl.Position, MainMapControl.FromLocalToLatLng(Control.MousePosition.X, Control.MousePosition.Y), false);
 				}
 				if (e.Button == MouseButtons.Left) {
 					PointLatLng tmplocation = MainMapControl.Position;
@@ -381,7 +379,7 @@ namespace velmelix {
 							// Street view opens only when the map itself was not panned during the
 							// click.
 							if (tmplocation == oldMaplocation) {
-								MainForm.lastUsedStreetView.showStreetView(true, clickPosition, CameraViewDirection);
+								MainForm.lastUsedStreetView.showStreetView(true, clickPosition, CameraViewDirection, false);
 							}
 						} else {
 							// Moving an automatic waypoint needs a network connection for
@@ -677,7 +675,7 @@ namespace velmelix {
 					if (StreetviewMode) {
 						CameraClickedPoint = clickPosition;
 						SetCameraDirection();
-						MainForm.lastUsedStreetView.showStreetView(false, CameraViewPosition, CameraViewDirection);
+						MainForm.lastUsedStreetView.showStreetView(false, CameraViewPosition, CameraViewDirection, false);
 					} else {
 						// With an area selected, a right click changes the orientation instead of
 						// opening the menu.

@@ -131,6 +131,64 @@ namespace velmelix
 			showHideDistancePanel(true);
 			}
 
+		/// <summary>
+		/// Requests a Bing Maps route as JSON and returns the route path points. The travel time
+		/// is stored in BingTravelTimeShortest for "&amp;optimize=distance", else in
+		/// BingTravelTimeDefault.
+		/// </summary>
+		public List<PointLatLng> makeBingXML(string transportMode, string p_options, string startLat, string startLon, string endLat, string endLon)
+			{
+			startLat = startLat.Replace(",", ".");
+			startLon = startLon.Replace(",", ".");
+			endLat = endLat.Replace(",", ".");
+			endLon = endLon.Replace(",", ".");
+
+			List<PointLatLng> rPoints = new List<PointLatLng>();
+			string key = "YOUR_BING_MAPS_KEY";
+			try
+				{
+				// Bing visits the points wp.0, wp.1, ... in number order, so the end point gets
+				// the number after the last waypoint. As with Google, waypoints are left out when
+				// hybrid routing is on.
+				string wayPoints = "wp.0=" + startLat + "," + startLon;
+				int wpNr = 1;
+				if ((WaypointList.Count > 0) && (hybridRoutingState < 1))
+					{
+					foreach (WayPoint wapo in WaypointList)
+						{
+						wayPoints = wayPoints + "&wp." + wpNr + "=" + general.MakeWebStringFromDouble(wapo.Position.Lat) + "," + general.MakeWebStringFromDouble(wapo.Position.Lng);
+						wpNr++;
+						}
+					}
+				wayPoints = wayPoints + "&wp." + wpNr + "=" + endLat + "," + endLon;
+				string reqString = "https://dev.virtualearth.net/REST/v1/Routes/" + transportMode + "?" + wayPoints + p_options + "&routeAttributes=routePath&distanceUnit=km&key=" + key;
+
+				WebRequest request = WebRequest.Create(reqString);
+				request.Method = "GET";
+				JObject jso;
+				// The response is closed so its connection is free for the next request.
+				using (WebResponse response = request.GetResponse())
+				using (StreamReader sr = new StreamReader(response.GetResponseStream()))
+					jso = JObject.Parse(sr.ReadToEnd());
+				JToken route = jso.SelectToken("resourceSets[0].resources[0]");
+
+				// travelDuration is in seconds.
+				if (p_options == "&optimize=distance")
+					BingTravelTimeShortest = (int)route.SelectToken("travelDuration");
+				else
+					BingTravelTimeDefault = (int)route.SelectToken("travelDuration");
+
+				// Each coordinate is a [lat, lon] pair.
+				foreach (JToken c in route.SelectToken("routePath.line.coordinates"))
+					rPoints.Add(new PointLatLng((double)c[0], (double)c[1]));
+				}
+			catch (Exception ex)
+				{
+				ValteLor.infoBox.Display("Bing route cannot be calculated.\nAre you connected to the Internet?  " + ex.Message, "Error while calculating route");
+				}
+			return rPoints;
+			}
+
 #region Google
 		/// <summary>
 		/// Requests a Google Directions route as XML. It returns the decoded overview points and
@@ -177,6 +235,7 @@ namespace velmelix
 				// points and once for the durations. A network stream cannot be rewound.
 				Stream inputStream = new MemoryStream();
 				dataStream1.CopyTo(inputStream);
+				response.Close();	// frees the connection for the next request
 				inputStream.Position = 0;
 				googlePoints = getGooglePointsList(inputStream);
 
@@ -479,6 +538,7 @@ namespace velmelix
 				Stream stream1 = http1.GetResponseStream();
 				StreamReader sr = new StreamReader(stream1);
 				string JSONPoints = sr.ReadToEnd();
+				http1.Close();	// frees the connection for the next request
 
 				JObject jso = JObject.Parse(JSONPoints);
 

@@ -8,7 +8,6 @@ using GMap.NET;
 using GMap.NET.MapProviders;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ThoughtWorks.QRCode.Codec;
 
 namespace velmelix {
   /// <summary>

@@ -79,7 +79,7 @@ namespace velmelix
         /// </summary>
         public static RoutePoint MakeHrManualRoutepoint(PointLatLng p_position, int p_index)
         {
-            RoutePoint rPoint = new RoutePoint(p_position, velmelix.ValteLor.MakeGraphic.circle(9, Color.Purple, 15, 1.0f, Color.White));
+            RoutePoint rPoint = new RoutePoint(p_position, ValteLor.MakeGraphic.circle(9, Color.Purple, 15, 1.0f, Color.White));
             rPoint.Index = p_index;
             rPoint.ToolTip = new GMap.NET.WindowsForms.GMapToolTip(rPoint);
             rPoint.ToolTip.Stroke = new Pen(Color.DarkOrchid, 1);

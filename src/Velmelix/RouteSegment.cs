@@ -15,7 +15,7 @@ namespace velmelix
     {
         public IEnumerator<RouteSegment> GetEnumerator()
         {
-            return GetEnumerator();
+            yield return this;
         }
 
         public List<RoutePoint> Routepoints { get; set; }
@@ -87,7 +87,7 @@ namespace velmelix
         /// </summary>
         public void AddManualRoutepoint(PointLatLng p_position)
         {
-            RoutePoint rPoint = new RoutePoint(p_position, velmelix.ValteLor.MakeGraphic.circle(7, System.Drawing.Color.DodgerBlue, 15, 0.0f, System.Drawing.Color.White));
+            RoutePoint rPoint = new RoutePoint(p_position, ValteLor.MakeGraphic.circle(7, System.Drawing.Color.DodgerBlue, 15, 0.0f, System.Drawing.Color.White));
             rPoint.SegmentId = this.UniqueId;
             rPoint.IsHitTestVisible = true;
             this.Routepoints.Add(rPoint);

@@ -19,7 +19,6 @@ namespace velmelix
 
 		public delegate void dlgMapPositon(PointLatLng p_point, double p_zoomFactor, Boolean p_useOffset);
 		public dlgMapPositon locatePlace;
-		public delegate void dlgZoomToFitMap(List<PointLatLng> p_LatLons, int p_maxZoom);
 		public dlgZoomToFitMap zoomMap;
 		public delegate void dlgShowWait(String p_Message, int p_Time);
 		public dlgShowWait showMessage;

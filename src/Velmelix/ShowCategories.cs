@@ -65,7 +65,7 @@ namespace velmelix
 					// stored; a missing file leaves the icon cell empty.
 					if (File.Exists(Program.iconFolderName + "\\" + general.filenameWithoutPath(iconFilename)))
 					{
-						foto = new Bitmap(Program.iconFolderName + "\\" + general.filenameWithoutPath(iconFilename));
+						foto = new Bitmap((Program.iconFolderName + "\\" + general.filenameWithoutPath(iconFilename)).Replace('\\', Path.DirectorySeparatorChar));
 						dgvCategories.Rows[i].Cells["ca_icon"].Value = new Bitmap(foto, 24, 24);
 					}
 				}

@@ -841,6 +841,9 @@ namespace velmelix
 
         // -------
 
+        /// <summary>p_show values for readFavourites: name = all favourites (2), showID = by the category's ca_show (1).</summary>
+        public static class favouritesSort { public const int name = 2; public const int showID = 1; }
+
         public static List<Favourite> readFavourites(int p_show, int p_use, int p_favId)
         {
             List<Favourite> readFavList = new List<Favourite>();
@@ -934,7 +937,7 @@ namespace velmelix
                 }
 
                 entryCategory = "";
-                favIcon = new Bitmap(Program.iconFolderName + "\\" + defaultIconName);
+                favIcon = new Bitmap((Program.iconFolderName + "\\" + defaultIconName).Replace('\\', Path.DirectorySeparatorChar));
                 fullPicture = null;
 
                 if (rowCount != 0)
@@ -961,7 +964,7 @@ namespace velmelix
                                 else entryCategory = Program.iconFolderName + "\\" + general.filenameWithoutPath(rijIndex["ca_icon_filename"].ToString());
 
                                 if (File.Exists(entryCategory))
-                                    favPicture = new Bitmap(entryCategory);
+                                    favPicture = new Bitmap(entryCategory.Replace('\\', Path.DirectorySeparatorChar));
                                 else
                                     favPicture = new Bitmap(favIconSize, favIconSize);
                                 // The shorter side is scaled to ca_icon_size and the aspect ratio

@@ -13,7 +13,6 @@ using MySql.Data.MySqlClient;
 
 using Newtonsoft.Json;
 using ValteLor;
-using ValteLor.CommonTools;
 
 using GMap.NET;
 using GMap.NET.WindowsForms;

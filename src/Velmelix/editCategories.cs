@@ -72,7 +72,7 @@ namespace velmelix
                 // With no readable file a blank 24x24 bitmap is used, so the icon cell still gets
                 // an image.
                 if (File.Exists(ci_Filename)) {
-                    ci = new Bitmap(ci_Filename);
+                    ci = new Bitmap(ci_Filename.Replace('\\', Path.DirectorySeparatorChar));
                 } else {
                     ci = new Bitmap(24,24);
                 }
@@ -157,16 +157,16 @@ namespace velmelix
             Int32 ca_id = Convert.ToInt32(dgvCategories.CurrentRow.Cells["cId"].Value);
             int used_count = db_manage.categoryUse(ca_id);
             if (used_count > 0) {
-                if (infoBox.Display(message: "This category is used by " + used_count.ToString() + " favourites,"
+                if (infoBox.Display("This category is used by " + used_count.ToString() + " favourites,"
                     + "\nIf you delete this category, those favourites will"
                     + " also be deleted permanently if they are not associated"
                     + " with another category.\n"
-                    + "Do you want to continue?", caption: "Warning", button1Text: "Yes", button2Text: "No", maxSize: 2)
+                    + "Do you want to continue?", "Warning", "Yes", "No", 2)
                 != DialogResult.Yes) { return; }
             } else {
                 DialogResult result = infoBox.Display(
-                    message: "Delete category?",
-                    caption: "Delete category", button1Text: "Yes", button2Text: "No", maxSize: 2);
+                    "Delete category?",
+                    "Delete category", "Yes", "No", 2);
                 if (result != DialogResult.Yes) { return; }
             }
             if (db_manage.cnSettings.State != ConnectionState.Open) {
@@ -317,8 +317,8 @@ namespace velmelix
             // Makes sure ca_order exists, creating it with default 0 if needed, before anything
             // reads or sorts by it.
             if (!db_manage.columnExists("categories", "ca_order"
-                , dbDefault: "INTEGER DEFAULT 0"
-                , force: true)) {
+                , "INTEGER DEFAULT 0"
+                , true)) {
                 infoBox.Display("Error EC248: No sort order field created in categories");
                 Close();
             }

@@ -69,7 +69,7 @@ namespace velmelix
 
             if (txbIconFile.Text != string.Empty)
             {
-                catIcon = new Bitmap(Program.iconFolderName + "\\" + txbIconFile.Text);
+                catIcon = new Bitmap((Program.iconFolderName + "\\" + txbIconFile.Text).Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 pxbIcon.BackgroundImage = catIcon;
             }
 

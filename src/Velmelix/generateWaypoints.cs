@@ -9,7 +9,6 @@ using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
 using System.Data.SQLite;
 using MySql.Data.MySqlClient;
-using ThoughtWorks.QRCode.Codec;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ValteLor;

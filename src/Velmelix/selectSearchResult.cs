@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ValteLor;
-using RoFilesFolders;
 using GMap.NET;
 using GMap.NET.WindowsForms.Markers;
 using GMap.NET.WindowsForms;

@@ -261,7 +261,7 @@ namespace velmelix
       }
       if (txbDescription.Text == string.Empty)
       {
-        DialogResult dr = infoBox.Display("It is allowed to upload a track without a description, but other users would appreciate some information about the track.\nDo you want to add a description?", "No description", "Yes", "No");
+        DialogResult dr = infoBox.Display("It is allowed to upload a track without a description, but other users would appreciate some information about the track.\nDo you want to add a description?", "No description", "Yes", "No", 1);
         if (dr == DialogResult.Yes)
         {
           return;
@@ -380,7 +380,7 @@ namespace velmelix
         if (n_tracks > 0)
         {
           DialogResult dr = infoBox.Display("This track was uploaded earlier.\nDo you want to update the existing track in the database?",
-              "Existing track", "Update track", DialogResult.Yes, "Upload as new track", DialogResult.No, "Cancel", DialogResult.Cancel);
+              "Existing track", "Update track", DialogResult.Yes, "Upload as new track", DialogResult.No, "Cancel", DialogResult.Cancel, 1);
           if (dr == DialogResult.Yes)
           {
             isNewTrack = false;

@@ -1,0 +1,9 @@
+namespace velmelix.dolphin
+{
+    /// <summary>
+    /// Named by a `using static` line in MainFormBase.cs; it holds nothing that is used.
+    /// </summary>
+    public static class SailMasterProtocol
+    {
+    }
+}
