@@ -382,6 +382,8 @@ namespace velmelix
         private void readSettings()
         {
             inifile ini = new inifile(Program.Velmelix_iniFile);
+            // When set, every web request goes to this base address instead (the local web services stand-in).
+            WebServiceRedirect.Register(ini.ReadValue("misc", "webServiceRedirect", ""));
             // All settings are read inside one try block. The first value that fails to parse,
             // such as a non-numeric number, a boolean other than True/False, or an unknown enum
             // name, stops the reading. Every setting after it keeps its field's initial value, and

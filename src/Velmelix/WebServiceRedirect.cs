@@ -16,7 +16,7 @@ namespace velmelix
     {
         /// <summary>
         /// Every web host the program requests: its services, the Places icons and the tile
-        /// servers of the map providers (one entry per server letter or number).
+        /// servers of the map providers; {abc} stands for each of the server letters or numbers in it.
         /// </summary>
         private static readonly string[] hosts =
         {
@@ -60,7 +60,12 @@ namespace velmelix
             // CreateDefault picks the creator by scheme only, so the new address is not redirected again.
             public WebRequest Create(Uri p_uri)
             {
-                return WebRequest.CreateDefault(new Uri(baseAddress + "/" + p_uri.Host + p_uri.PathAndQuery));
+                WebRequest request = WebRequest.CreateDefault(new Uri(baseAddress + "/" + p_uri.Host + p_uri.PathAndQuery));
+                // Some callers never close their response, and under Mono an open response keeps its connection;
+                // with every host behind one address the two connections allowed would soon all be held, so each
+                // request gets a connection group of its own.
+                request.ConnectionGroupName = Guid.NewGuid().ToString("N");
+                return request;
             }
         }
     }
