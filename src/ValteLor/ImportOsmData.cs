@@ -83,6 +83,7 @@ namespace ValteLor
 				infoBox.Display("Cannot read " + txbFile.Text + ":\n" + ex.Message, "Import");
 			}
 			lblResult.Text = imported.ToString() + " objects imported";
+			addToOverpassList(MainForm.OsmMarkerList.Count - imported);
 			zoomToImport();
 			if (MainForm.UseLastTracksFolder) MainForm.tracksFolder = Path.GetDirectoryName(txbFile.Text);
 		}
@@ -261,12 +262,29 @@ namespace ValteLor
 			p_marker.QueryColor = colour;
 			p_marker.QueryColor2 = MainForm.CurrentMarkerColor2;
 			p_marker.QueryId = MainForm.OsmQueryNr;
+			p_marker.SearchedFor = Path.GetFileName(txbFile.Text);
 			p_marker.Selected = true;
 			p_marker.ToolTip.Offset = new Point(20, 0);
 			p_marker.ToolTipMode = tooltipMode;
 			p_overlay.Markers.Add(p_marker);
 			MainForm.OsmMarkerList.Add(p_marker);
 			imported++;
+		}
+
+		/// <summary>
+		/// The imported features join the result list of the open Overpass window after its rows,
+		/// in OsmMarkerList order, since row n there is list entry n.
+		/// </summary>
+		private void addToOverpassList(int p_firstIndex)
+		{
+			Overpass overpass = Application.OpenForms.OfType<Overpass>().FirstOrDefault();
+			if (overpass == null || overpass.dgvFeatures.Rows.Count != p_firstIndex) return;
+			for (int i = p_firstIndex; i < MainForm.OsmMarkerList.Count; i++)
+			{
+				OsmMarker m = MainForm.OsmMarkerList[i];
+				int row = overpass.dgvFeatures.Rows.Add(m.QueryId.ToString(), m.Name + "  (" + m.OsmFeature.ObjectType + ": " + m.SearchedFor + ")");
+				overpass.dgvFeatures.Rows[row].Cells[0].Style.BackColor = m.QueryColor;
+			}
 		}
 
 		private GeoSurface makeSurface(List<PointLatLng> p_points, string p_name, string p_osmId)

@@ -180,7 +180,8 @@ namespace ValteLor
                 txbFile.Refresh();
             }
 
-            bmpLabel.Save(txbFile.Text, ImageFormat.Png);
+            // GDI+ on Mono takes no backslash paths.
+            bmpLabel.Save(txbFile.Text.Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Png);
             // fileName is public so the caller can read the saved path after the dialog closes.
             fileName = txbFile.Text;
             Toast.Show("File saved", 1400);

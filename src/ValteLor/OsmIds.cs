@@ -657,6 +657,10 @@ namespace ValteLor
                     OsmMarker middleMarker = OsmMarker.makeOsmMarker(rel_middle,
                                     bmpNode, lookupName, "rel:" + rel.Id, tags);
                     
+                    middleMarker.OsmFeature.ObjectType = ObjectTypes.relation;
+                    middleMarker.OsmFeature.Id = rel.Id;
+                    middleMarker.OsmFeature.Tags = rel.Tags;
+                    middleMarker.OsmFeature.Members = rel.Members;
                     middleMarker.Name = "rel " + rel.Id;
                     middleMarker.Offset = ((Point)bmpRelationCenter.Tag);
                     middleMarker.Tag = rel.Id;

@@ -220,9 +220,9 @@ namespace ValteLor
         {
             Bitmap bt = (Bitmap)pxbColours.BackgroundImage;
 
-            // Mouse coordinates are read straight as bitmap coordinates, matching the 270 by 270
-            // size at which the palette is drawn.
-            this.NewBaseColor = bt.GetPixel(e.X, e.Y);
+            // The palette is drawn zoomed into the box, which the form's font scaling can make
+            // larger than the 270 by 270 bitmap, so mouse coordinates are scaled to the bitmap.
+            this.NewBaseColor = bt.GetPixel(Math.Min(e.X * bt.Width / pxbColours.ClientSize.Width, bt.Width - 1), Math.Min(e.Y * bt.Height / pxbColours.ClientSize.Height, bt.Height - 1));
             this.pxbNewBaseColor.BackColor = NewBaseColor;
             this.NewFinalColor = NewBaseColor;
             this.pxbFinalColour.BackColor = NewFinalColor;
@@ -254,7 +254,7 @@ namespace ValteLor
         {
             Bitmap bt = (Bitmap)pxbColours.BackgroundImage;
 
-            this.NewBaseColor = bt.GetPixel(e.X, e.Y);
+            this.NewBaseColor = bt.GetPixel(Math.Min(e.X * bt.Width / pxbColours.ClientSize.Width, bt.Width - 1), Math.Min(e.Y * bt.Height / pxbColours.ClientSize.Height, bt.Height - 1));
             this.NewFinalColor = NewBaseColor;
             this.pxbFinalColour.BackColor = NewFinalColor;
 

@@ -192,6 +192,10 @@ namespace velmelix
 				MainForm.TrackList.Add(profileTrack);
 				// The new profile becomes the work track before paintTrack is invoked.
 				MainForm.workTrackIndex = MainForm.TrackList.Count - 1;
+				// Index and Tag carry its place in TrackList, by which paintProfileTrack finds and
+				// replaces its drawn route.
+				profileTrack.Index = MainForm.workTrackIndex;
+				profileTrack.Tag = profileTrack.Index;
 				MainForm.ovlTracks.Routes.Add(profileTrack);
 				
 				lblWait.Visible = false;

@@ -181,10 +181,10 @@ namespace velmelix
 
         private void DeleteWaypointClick(object sender, EventArgs e)
         {
-            // SequenceNr is 1-based and must match the list position (SequenceNr n sits at index
-            // n-1). Removing entry n shifts the later ones down, so each is rebuilt with number
-            // index+1. Example: deleting 2 of 4 turns the old 3 and 4 into 2 and 3.
-            int w1 = clickedWaypointMarker.SequenceNr;
+            // The list position is looked up: generated waypoints start at number 0, so SequenceNr
+            // is not always index+1. Removing an entry shifts the later ones down, so each is
+            // rebuilt with number index+1. Example: deleting 2 of 4 turns the old 3 and 4 into 2 and 3.
+            int w1 = WaypointList.IndexOf(clickedWaypointMarker) + 1;
             string curve1 = clickedWaypointMarker.CurveId;
             WaypointList.RemoveAt(w1 - 1);
             for (int w = w1 - 1; w < WaypointList.Count; w++)
@@ -269,7 +269,7 @@ namespace velmelix
             // Showing the collection clears the routes of every overlay first; markers stay,
             // routes and tracks are removed.
             DialogResult d = infoBox.Display("All other routes and tracks will be removed from the map", "Clear map", "Ok", "Cancel", 1);
-            if (d != DialogResult.OK)
+            if (d != DialogResult.Yes)
             {
                 return;
             }
@@ -290,9 +290,7 @@ namespace velmelix
             {
                 g = new GeoRoute(r.Points, r.Name.ToString());
                 g.Stroke = new Pen(Color.YellowGreen, 3);
-                // A fresh GeoRoute is added here, so the YellowGreen stroke set on g does not
-                // reach the map; the added route keeps its default stroke.
-                ovlRouteGPXRoute.Routes.Add(new GeoRoute(g.Points, g.Name.ToString()));
+                ovlRouteGPXRoute.Routes.Add(g);
             }
 
             MainMapControl.Invalidate();
@@ -429,7 +427,7 @@ namespace velmelix
             }
             // Any open place-search window is closed first, so only one search window and one set
             // of callbacks is active at a time.
-            Form f = Application.OpenForms["searchPlaces"];
+            Form f = Application.OpenForms["searchGooglePois"];
             if (f != null)
             {
                 f.Close();

@@ -251,7 +251,7 @@ namespace velmelix
 
 			int SegmentId = HrMain.GetRouteSegmentIdByIndex(p_segmentIndex);
 
-			ShowHideHybridRouteFromOverlayAutomaticById(p_segmentIndex, false);
+			ShowHideHybridRouteFromOverlayAutomaticById(SegmentId, false);
 			// get new route
 			RouteSegment rt = MakeRouteSegmentForHybridRouting(p_segmentIndex, frst.Position, next.Position, RouteTypes.HRautomaticSegment);
 
@@ -259,7 +259,7 @@ namespace velmelix
 			if (rt.Routepoints.Count < 2)
 			{
 				showWait("Cannot calculate route segment", 3000);
-				ShowHideHybridRouteFromOverlayAutomaticById(p_segmentIndex, true);
+				ShowHideHybridRouteFromOverlayAutomaticById(SegmentId, true);
 				return;
 			}
 

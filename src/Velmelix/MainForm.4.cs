@@ -455,6 +455,7 @@ namespace velmelix
                 StreetviewStartOnTop = Convert.ToBoolean(ini.ReadValue("streetview", "StreetviewStartOnTop", "True"));
                 StreetviewMapFollowsCamera = Convert.ToBoolean(ini.ReadValue("streetview", "StreetviewMapFollowsCamera", "False"));
                 StreetviewShowAddress = Convert.ToBoolean(ini.ReadValue("streetview", "StreetviewShowAddress", "False"));
+                StreetviewShowFavourites = Convert.ToBoolean(ini.ReadValue("streetview", "StreetviewShowFavourites", "False"));
 
                 markerSize = Convert.ToInt32(ini.ReadValue("map", "markerSize", "32"));
                 // A stored size below 4 would make the pushpin invisible and its offset

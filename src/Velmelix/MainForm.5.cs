@@ -318,7 +318,7 @@ namespace velmelix
                 ini.WriteValue("streetview", "StreetviewShowGrid", StreetviewShowGrid.ToString());
                 ini.WriteValue("favourites", "showFavTipCategory", showFavTipCategory.ToString());
                 ini.WriteValue("favourites", "showFavTipDescription", showFavTipDescription.ToString());
-                ini.WriteValue("favourites", "showFavTipAddress", showFavTipDescription.ToString());
+                ini.WriteValue("favourites", "showFavTipAddress", showFavTipAddress.ToString());
                 ini.WriteValue("favourites", "showFavTipElevation", showFavTipElevation.ToString());
                 ini.WriteValue("favourites", "showFavTipLink", showFavTipLink.ToString());
                 ini.WriteValue("favourites", "showFavTipLocation", showFavTipLocation.ToString());
@@ -532,13 +532,14 @@ namespace velmelix
         void MainFormFormClosing(object sender, FormClosingEventArgs e)
         {
             // Settings are saved before any unsaved-data prompt. Cancelling the close still leaves
-            // the settings written.
+            // the settings written. They are saved before the side-by-side window closes, which
+            // clears crossmapzzRunning, so runCrossmapzz keeps whether that window was open.
+            saveSettings();
             if (crossmapzzRunning)
             {
                 cross4.saveSettings();
                 cross4.Close();
             }
-            saveSettings();
             // Each kind of unsaved data asks on its own. A Cancel does not stop the later
             // questions, but any Cancel sets e.Cancel and keeps the form open.
             if (confirmCloseIfUnsavedData)

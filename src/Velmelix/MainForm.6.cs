@@ -695,9 +695,9 @@ namespace velmelix
             {
                 BtnDeleteRouteClick(null, null);
             }
-            // The track length is taken from the drawn overlay route at the same index, so this
-            // assumes overlay routes are in TrackList order.
-            TrackList[workTrackIndex].Length = ovlTracks.Routes[workTrackIndex].Distance;
+            // The track length is taken from the track itself: the drawn overlay routes are not
+            // in TrackList order once a track has been repainted.
+            TrackList[workTrackIndex].Length = geoTools.wholeTrackDistance(TrackList[workTrackIndex]);
 
             // Elevation is fetched only when the track has at most 5 points with non zero
             // elevation.
@@ -820,8 +820,7 @@ namespace velmelix
                 ValteLor.infoBox.Display("This track does not contain time or speed information,\nSpeed chart cannot be calculated", "No time or speed data");
                 return;
             }
-            // The distance comes from the first overlay route, not the route at workTrackIndex.
-            speedChart spd = new speedChart(TrackList[workTrackIndex], ovlTracks.Routes[0].Distance);
+            speedChart spd = new speedChart(TrackList[workTrackIndex], geoTools.wholeTrackDistance(TrackList[workTrackIndex]));
             spd.ShowDialog();
         }
 
@@ -899,6 +898,8 @@ namespace velmelix
             // A clone is drawn, so the overlay route and the track in TrackList are separate
             // objects.
             Track tr = p_gpxTrack.TrackClone();
+            // The drawn copy is tagged with its track index, which the removal below matches.
+            tr.Tag = tr.Index;
             // Existing drawings are only removed when the overlay has routes and the track's Index
             // is below the route count.
             if (ovlTracks.Routes.Count > 0 && (p_gpxTrack.Index < ovlTracks.Routes.Count))

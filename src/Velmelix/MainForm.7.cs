@@ -205,11 +205,11 @@ namespace velmelix
 				// it back.
 				redoStack.Push(TrackList[i].TrackClone());
 
-				// The old track and its route are removed only when a route exists at the same
-				// index; the inserts below assume tracks and routes share one index.
+				// The old track is removed only when a route exists at the same index; its drawn
+				// route is removed by the repaint below, which finds it by Tag (overlay positions
+				// change as tracks are repainted).
 				if ((ovlTracks.Routes.Count > 0) && (i < ovlTracks.Routes.Count) )
 				{
-					ovlTracks.Routes.RemoveAt(i);
 					ovlRouteAccent.Routes.Clear();
 					TrackList.RemoveAt(i);
 				}

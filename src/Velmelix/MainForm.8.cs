@@ -211,6 +211,8 @@ public partial class MainForm : Form
 	static extern bool GetIconInfo(IntPtr hIcon, ref IconInfo pIconInfo);
 
 	private Cursor BitmapToCursor(Bitmap p_bitmap, int p_hotspotX, int p_hotspotY) {
+		// Mono has no user32 icon calls (EntryPointNotFoundException): there a drag shows the hand cursor.
+		if(Type.GetType("Mono.Runtime") != null) return Cursors.Hand;
 		IconInfo tmp = new IconInfo();
 
 		// GetHicon creates a new icon handle and CreateIconIndirect creates another; neither is
@@ -376,9 +378,10 @@ public partial class MainForm : Form
 		Preferences pref = new Preferences(p_tab);
 		pref.ShowDialog();
 
-		// The offset depends on markerSize, which the dialog may change, so it is recomputed
-		// before the settings are applied.
+		// The offset and the pushpin size depend on markerSize, which the dialog may change, so
+		// they are recomputed before the settings are applied.
 		setPoiIconOffset();
+		setPushpinSize(markerSize);
 		applySettings(false);
 	}
 
@@ -591,7 +594,7 @@ public partial class MainForm : Form
 			case Keys.E:{
 				MainMapControl.Focus();
 				showWait("Elevation ...", 500);
-				showAltitude( clickPosition, localMouse.X, localMouse.Y - 10, false);
+				showAltitude( clickPosition, localMouse.X-MainMapControl.Left, localMouse.Y-MainMapControl.Top - 10, false);
 				break;
 			}
 
@@ -603,7 +606,7 @@ public partial class MainForm : Form
 
 			// show info of a location
 			case Keys.I:{
-				showAddressInfo( clickPosition.Lat, clickPosition.Lng, localMouse.X-20,  localMouse.Y-20);
+				showAddressInfo( clickPosition.Lat, clickPosition.Lng, localMouse.X-MainMapControl.Left-20,  localMouse.Y-MainMapControl.Top-20);
 				break;
 			}
 

@@ -1444,7 +1444,6 @@ namespace velmelix
 			// 
 			this.lblInfo.AutoSize = true;
 			this.lblInfo.BackColor = System.Drawing.Color.LightYellow;
-			this.lblInfo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.lblInfo.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblInfo.Location = new System.Drawing.Point(300, 300);
 			this.lblInfo.Name = "lblInfo";

@@ -738,8 +738,7 @@ namespace velmelix
                 kmlWriter = new XmlTextWriter(Program.VelmelixDataFolder + "\\velmelix.kml", null);
             kmlWriter.Formatting = Formatting.Indented;
             kmlWriter.WriteStartDocument(true);
-            kmlWriter.WriteStartElement("kml");
-            kmlWriter.WriteStartAttribute("kml", "xmlns=http://www.opengis.net/kml/2.2");
+            kmlWriter.WriteStartElement("kml", "http://www.opengis.net/kml/2.2");
             kmlWriter.WriteStartElement("Document");
             kmlWriter.WriteElementString("name", "velmelix");
 

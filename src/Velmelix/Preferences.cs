@@ -137,7 +137,7 @@ namespace velmelix
             TextBox txb = new TextBox();
             txb.Text = p_value ?? "";
             txb.Size = new Size(280, 20);
-            txb.Location = new Point(110, nextTop(p_page));
+            txb.Location = new Point(150, nextTop(p_page));
             p_page.Controls.Add(label(p_text, txb.Top));
             p_page.Controls.Add(txb);
             saveActions.Add(() => p_save(txb.Text.Trim()));

@@ -53,7 +53,6 @@ namespace velmelix
 		public SearchGooglePois(string p_searchWord)
 		{
 			InitializeComponent();
-            collapse();
 			this.Top = MainForm.mainformTop + 100;
 			// Aligns the dialog's right edge with the main form's right edge.
 			this.Left = MainForm.mainformLeft + MainForm.mainformWidth - this.Width;
@@ -63,6 +62,7 @@ namespace velmelix
 			initialHeight = this.Height;
 			initialWidth = this.Width;
 			initialLeft = this.Left;
+			collapse();
 
 			lblResults.Text = "";
 

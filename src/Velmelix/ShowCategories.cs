@@ -57,7 +57,8 @@ namespace velmelix
 				// aantCats counts both.
 				dgvCategories.Rows.Add();
 				dgvCategories.Rows[i].Cells["ca_id"].Value = dtCategories.Rows[i]["ca_id"];
-				dgvCategories.Rows[i].Cells["ca_show"].Value = dtCategories.Rows[i]["ca_show"];
+				// As a bool: Mono's check box cell shows only bool values, not the stored number.
+				dgvCategories.Rows[i].Cells["ca_show"].Value = Convert.ToInt32(dtCategories.Rows[i]["ca_show"]) != 0;
 				dgvCategories.Rows[i].Cells["ca_old"].Value = dtCategories.Rows[i]["ca_old"];
 				if (iconFilename != string.Empty)
 				{

@@ -126,7 +126,7 @@ namespace velmelix
             // empty.
             try
             {
-                catIcon = new Bitmap(txbIconFile.Text);
+                catIcon = new Bitmap(txbIconFile.Text.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 pxbIcon.BackgroundImage = catIcon;
                 setPxbPreviewSize();
             }
@@ -257,7 +257,7 @@ namespace velmelix
             DialogResult result = openFileDialog1.ShowDialog();
             if (result == DialogResult.OK)
             {
-                catIcon = new Bitmap(openFileDialog1.FileName);
+                catIcon = new Bitmap(openFileDialog1.FileName.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 txbIconFile.Text = openFileDialog1.FileName;
                 // The preview gets a copy scaled to the current box size. catIcon keeps the
                 // full-size image.

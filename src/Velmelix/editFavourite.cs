@@ -86,6 +86,8 @@ namespace velmelix
             List<string> ticked = new List<string>();
             foreach (object item in clbCategories.CheckedItems) ticked.Add(item.ToString());
             bool firstFill = categories == null;
+            // A category saved before this dialog opened (editCategories also sets the name) is not ticked.
+            if (firstFill) NewCategoryName = "";
 
             categories = new DataTable();
             SQLiteDataAdapter adapter = new SQLiteDataAdapter(

@@ -29,7 +29,6 @@ namespace velmelix
 			this.Top = MainForm.mainformTop;
 			cmbLineStyle.Items.AddRange(Enum.GetNames(typeof(MapObject.lineStyles)));
 			cmbFillStyle.Items.AddRange(Enum.GetNames(typeof(MapObject.fillStyles)));
-			fillList();
 			SelectMapObject(p_id);
 		}
 
@@ -44,6 +43,8 @@ namespace velmelix
 		/// </summary>
 		public void SelectMapObject(int p_id)
 		{
+			// The map objects may have been read again (imported, converted) since the list was filled
+			fillList();
 			int index = MainForm.MapObjectList.FindIndex(mo => mo.Id == p_id);
 			if (index < 0 && lsbObjects.Items.Count > 0) index = 0;
 			lsbObjects.SelectedIndex = index;
@@ -57,7 +58,6 @@ namespace velmelix
 		public void RefreshObject(int p_id, PointLatLng p_labelPosition)
 		{
 			int shownId = current == null ? -1 : current.Id;
-			fillList();
 			SelectMapObject(shownId);
 			if (current != null && current.Id == p_id)
 			{
@@ -150,7 +150,6 @@ namespace velmelix
 		void reloadAndRedraw(int p_id)
 		{
 			mapObjectsManage.LoadMapObjects(false);
-			fillList();
 			SelectMapObject(p_id);
 			if (updateTracks != null)
 			{

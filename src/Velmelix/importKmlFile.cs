@@ -411,7 +411,8 @@ namespace velmelix
 		/// </summary>
 		private void dgvTracksSelectionChanged(object sender, EventArgs e)
 		{
-			if (dgvTracks.Rows.Count > 0)
+			// The selection also changes while the grid is being created, before it has a current cell.
+			if (dgvTracks.Rows.Count > 0 && dgvTracks.CurrentCell != null)
 			{
 				currentRowIndex = dgvTracks.CurrentCell.RowIndex;
 			}

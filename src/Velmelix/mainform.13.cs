@@ -395,7 +395,7 @@ namespace velmelix
                 tmrGeoToolTip.Interval = p_timeout;
                 tmrGeoToolTip.Start();
             }
-            geoTooltip.Show(ttText, MainMapControl, (this.PointToClient(System.Windows.Forms.Control.MousePosition)));
+            geoTooltip.Show(ttText, MainMapControl, MainMapControl.PointToClient(System.Windows.Forms.Control.MousePosition));
         }
 
         private void tmrGeoToolTip_Tick(object sender, EventArgs e)

@@ -155,7 +155,12 @@ namespace velmelix
 			string address = "";
 			string link = "";
 			// Runs before the empty-grid check. SelectedItem is only set when fillCatCombo found
-			// at least one category.
+			// at least one category, and a favourite needs one.
+			if (cmbCategories.SelectedItem == null)
+			{
+				ValteLor.infoBox.Display("Please make a category first:\nmenu Favourites -> Edit categories", "No category");
+				return;
+			}
 			int catId = manageCategory(cmbCategories.SelectedItem.ToString());
 			int cntr = 0;
 			

@@ -43,7 +43,7 @@ namespace velmelix
 			
 			// The stored rotation is applied to the newly loaded bitmap before it is shown, so the
 			// arrows always display each photo turned as stored.
-			foto = new Bitmap(picFilename);
+			foto = new Bitmap(picFilename.Replace('\\', System.IO.Path.DirectorySeparatorChar));
 			rotatePic(Convert.ToInt32(dtPics.Rows[parPicIndex]["fp_rotate"]));
 			
 			

@@ -55,7 +55,7 @@ namespace velmelix
             if (lsbPictures.SelectedIndex < 0) return;
             string file = pictures.Rows[lsbPictures.SelectedIndex]["fp_picture_file"].ToString();
             if (!File.Exists(file)) return;
-            Bitmap bmp = new Bitmap(file);
+            Bitmap bmp = new Bitmap(file.Replace('\\', Path.DirectorySeparatorChar));
             switch (Convert.ToInt32(pictures.Rows[lsbPictures.SelectedIndex]["fp_rotate"]))
             {
                 case 90: bmp.RotateFlip(RotateFlipType.Rotate90FlipNone); break;

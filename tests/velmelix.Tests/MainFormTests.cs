@@ -25,6 +25,8 @@ namespace velmelix.Tests
 
         static void StartShowAndClose()
         {
+            // A first start: no settings left by other tests (a visible search panel, say).
+            System.IO.File.Delete(Program.Velmelix_iniFile);
             var form = new MainForm(new string[0]);   // as Program.Main makes it
             // Message boxes raised while starting or closing are closed, so none can hold the test.
             var closer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -48,8 +50,8 @@ namespace velmelix.Tests
             Assert.True(form.IsDisposed);
 
             var ini = new inifile(Program.Velmelix_iniFile);
-            Assert.Equal("51.5", ini.ReadValue("map", "lat", ""));
-            Assert.Equal("4.25", ini.ReadValue("map", "lon", ""));
+            Assert.Equal(51.5, general.MakeDoubleFromWebString(ini.ReadValue("map", "lat", "")), 6);
+            Assert.Equal(4.25, general.MakeDoubleFromWebString(ini.ReadValue("map", "lon", "")), 6);
             Assert.Equal("11", ini.ReadValue("map", "zoom", ""));
             ini.Close();
 

@@ -420,7 +420,7 @@ namespace GMap.NET.WindowsForms
         #region mouse
         Point dragStart;
         GPoint dragCenter;
-        bool dragging, selecting;
+        bool dragging, selecting, selectionMoved;
         PointLatLng selectionStart;
 
         protected override void OnMouseEnter(EventArgs e)
@@ -434,17 +434,21 @@ namespace GMap.NET.WindowsForms
             HitTest(e.Location);
             base.OnMouseDown(e); // first, so that handlers may still change CanDragMap or DisableAltForSelection
             bool alt = (ModifierKeys & Keys.Alt) != 0;
+            // A press on a marker neither pans nor selects: the program drags the marker itself.
+            if (IsMouseOverMarker) return;
             if (e.Button == DragButton && CanDragMap && !alt)
             {
                 dragging = true;
                 dragStart = e.Location;
                 dragCenter = CenterPixel;
             }
-            else if (e.Button == MouseButtons.Left && (alt || DisableAltForSelection))
+            else if ((e.Button == MouseButtons.Left || e.Button == MouseButtons.Right) && (alt || DisableAltForSelection))
             {
+                // A press that is not a drag (e.g. the right button) selects; the old selection
+                // stays until the mouse moves, so a plain click can still clear it or open a menu.
                 selecting = true;
+                selectionMoved = false;
                 selectionStart = FromLocalToLatLng(e.X, e.Y);
-                SelectedArea = RectLatLng.Empty;
             }
         }
 
@@ -462,7 +466,8 @@ namespace GMap.NET.WindowsForms
             else if (selecting)
             {
                 PointLatLng p = FromLocalToLatLng(e.X, e.Y);
-                SelectedArea = RectLatLng.FromLTRB(Math.Min(p.Lng, selectionStart.Lng), Math.Max(p.Lat, selectionStart.Lat), Math.Max(p.Lng, selectionStart.Lng), Math.Min(p.Lat, selectionStart.Lat));
+                selectionMoved |= p != selectionStart;
+                if (selectionMoved) SelectedArea = RectLatLng.FromLTRB(Math.Min(p.Lng, selectionStart.Lng), Math.Max(p.Lat, selectionStart.Lat), Math.Max(p.Lng, selectionStart.Lng), Math.Min(p.Lat, selectionStart.Lat));
             }
             else HitTest(e.Location);
             base.OnMouseMove(e);
@@ -474,7 +479,7 @@ namespace GMap.NET.WindowsForms
             if (selecting)
             {
                 selecting = false;
-                OnSelectionChange?.Invoke(selectedArea, false);
+                if (selectionMoved) OnSelectionChange?.Invoke(selectedArea, false);
             }
             base.OnMouseUp(e);
         }

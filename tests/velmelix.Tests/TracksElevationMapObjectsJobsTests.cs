@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using GMap.NET;
+using Xunit;
+
+namespace velmelix.Tests
+{
+    // Tracks, elevation and map objects (jobs J13, J14, J18). The windows need an X display (CI sets DISPLAY).
+    public class TracksElevationMapObjectsJobsTests : IClassFixture<WebServicesStandIn>
+    {
+        static Track MakeTrack(string p_name, double p_lat, int p_count)
+        {
+            var points = new List<TrackPoint>();
+            for (int i = 0; i < p_count; i++) points.Add(new TrackPoint { Position = new PointLatLng(p_lat + i * 0.0005, 6.16 + i * 0.0007), time = "" });
+            return new Track(points, p_name);
+        }
+
+        // Runs p_body on an STA thread, with message boxes closed by a timer.
+        static void OnStaThread(Action p_body)
+        {
+            Exception failure = null;
+            var thread = new Thread(() =>
+            {
+                var closer = new System.Windows.Forms.Timer { Interval = 200 };
+                closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); break; } };
+                closer.Start();
+                try { p_body(); } catch (Exception e) { failure = e; } finally { closer.Stop(); }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(120000), "the window did not close");
+            if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
+        [Fact]
+        public void TrackElevationsComeFromTheElevationServiceInPointOrder()
+        {
+            // 150 points: asked for in two parts of at most 100
+            Track track = MakeTrack("walk", 46.19, 150);
+
+            List<double> elevations = new trackElevationListGoogle().getElevationList(track);
+
+            Assert.Equal(150, elevations.Count);
+            for (int i = 0; i < 150; i++)
+            {
+                PointLatLng p = track.TrackPoints[i].Position;
+                double height = 120 + 80 * Math.Sin(50 * p.Lat) * Math.Cos(35 * p.Lng) + 25 * Math.Sin(310 * p.Lat + 170 * p.Lng);
+                Assert.InRange(elevations[i], height - 0.51, height + 0.51);
+            }
+        }
+
+        [Fact]
+        public void KmlLineImportedFromTheImportWindowJoinsTheTracks()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "velmelix-test-" + Path.GetRandomFileName() + ".kml");
+            File.WriteAllText(file, "<?xml version=\"1.0\"?><kml xmlns=\"http://www.opengis.net/kml/2.2\"><Document>" +
+                "<Placemark><name>Quay</name><LineString><coordinates>6.16,46.19,380 6.161,46.191,382 6.162,46.192,385</coordinates></LineString></Placemark></Document></kml>");
+            MainForm.TrackList.Clear();
+            OnStaThread(() =>
+            {
+                using (var import = new importKmlFile(file, "trk"))
+                {
+                    import.Show();
+                    ((Button)import.Controls.Find("btnImport", true)[0]).PerformClick();
+                }
+            });
+
+            Track imported = MainForm.TrackList.Single();
+            MainForm.TrackList.Clear();
+            Assert.Equal("Quay", imported.Name);
+            Assert.Equal(new[] { 46.19, 46.191, 46.192 }, imported.TrackPoints.Select(tp => tp.Position.Lat));
+            Assert.Equal(new[] { 380.0, 382.0, 385.0 }, imported.TrackPoints.Select(tp => tp.elevation));
+        }
+
+        [Fact]
+        public void EditingAndUndoingOneTrackLeavesEveryTrackDrawnOnce()
+        {
+            OnStaThread(() =>
+            {
+                var form = new MainForm(new string[0]);
+                try
+                {
+                    MainForm.ovlTracks.Routes.Clear();
+                    MainForm.TrackList.Clear();
+                    MainForm.TrackList.Add(MakeTrack("first", 46.19, 4));
+                    MainForm.TrackList.Add(MakeTrack("second", 46.2, 3));
+                    form.PaintAllTracks(true, -1);
+
+                    // The track editor's invert: the first track is drawn anew, after the second
+                    var undo = (Stack<Track>)typeof(MainForm).GetField("undoStack", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    undo.Push(MainForm.TrackList[0].TrackClone());
+                    MainForm.TrackList[0].TrackPoints = geoTools.invertTrackPointsList(MainForm.TrackList[0].TrackPoints);
+                    form.paintTrackWithTrackpoints(MainForm.TrackList[0], true, true, true, true, true, true);
+                    form.undoLastTrackEdit();
+
+                    Assert.Equal(new[] { "first", "second" }, MainForm.ovlTracks.Routes.Select(r => r.Name).OrderBy(n => n));
+                    Assert.Equal(46.19, MainForm.ovlTracks.Routes.Single(r => r.Name == "first").Points[0].Lat, 6);
+                }
+                finally
+                {
+                    MainForm.ovlTracks.Routes.Clear();
+                    MainForm.TrackList.Clear();
+                    form.Dispose();
+                }
+            });
+        }
+    }
+}
