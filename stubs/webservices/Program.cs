@@ -292,6 +292,7 @@ static class Program
 
     static byte[] Icon(string type)
     {
+        lock (TileLock)
         using (var bmp = new Bitmap(71, 71))
         using (Graphics g = Graphics.FromImage(bmp))
         using (var font = new Font(FontFamily.GenericSansSerif, 28, FontStyle.Bold, GraphicsUnit.Pixel))
@@ -318,6 +319,7 @@ static class Program
         int w = Math.Max(16, Math.Min(640, int.Parse(size[0]))), ht = Math.Max(16, Math.Min(640, int.Parse(size[1])));
         double[] c = LatLon(Get(p, "location"));
         double heading = Num(p, "heading", 0), pitch = Num(p, "pitch", 0), fov = Num(p, "fov", 90);
+        lock (TileLock)
         using (var bmp = new Bitmap(w, ht))
         using (Graphics g = Graphics.FromImage(bmp))
         using (var font = new Font(FontFamily.GenericSansSerif, 12, GraphicsUnit.Pixel))
@@ -446,6 +448,8 @@ static class Program
     // ---- map tiles ----
 
     /// <summary>The tile at zoom/x/y, read from any of the providers' tile addresses.</summary>
+    static readonly object TileLock = new object();
+
     static byte[] Tile(string host, string url)
     {
         long z, x = 0, y = 0;
@@ -462,6 +466,8 @@ static class Program
         else if ((m = Regex.Match(url, @"/(\d+)/(\d+)/(\d+)")).Success) { z = long.Parse(m.Groups[1].Value); x = long.Parse(m.Groups[2].Value); y = long.Parse(m.Groups[3].Value); }
         else throw new ArgumentException("Not a web service or tile address of velmelix: " + host + url);
 
+        // Mono's text drawing is not safe when several pictures are drawn at once: one at a time.
+        lock (TileLock)
         using (var bmp = new Bitmap(256, 256))
         using (Graphics g = Graphics.FromImage(bmp))
         using (var font = new Font(FontFamily.GenericSansSerif, 20, GraphicsUnit.Pixel))
