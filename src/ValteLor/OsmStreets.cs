@@ -798,7 +798,9 @@ namespace ValteLor
 				lsbLocations.Items.Add(mPlaats.Name + "   (obj. " + mPlaats.OsmFeature.Id + ")");
 			}
 			
-			// Move to the first found place and show it
+			// Move to the first found place and show it; the list is shown first, as selecting and
+			// focusing an item of a hidden list fails under Mono.
+			showHideListBox(false);
 			if (lsbLocations.Items.Count > 0) lsbLocations.SelectedIndex = 0;
 		}	// fillLocations
 		

@@ -23,10 +23,9 @@ public partial class MainForm : Form
 		Rectangle screenRectangle = RectangleToScreen(this.ClientRectangle);
 
 		// The +14/+7 shift lines up the drop point with the drawn marker rather than the cursor
-		// tip; the waypoint path uses -12/-6 against MainMapControl instead, so the two offsets
-		// are not interchangeable.
-		int x = Cursor.Position.X-screenRectangle.Left+14;
-		int y = Cursor.Position.Y-screenRectangle.Top+7;
+		// tip; the waypoint path uses -12/-6 instead, so the two offsets are not interchangeable.
+		int x = Cursor.Position.X-screenRectangle.Left-MainMapControl.Left+14;
+		int y = Cursor.Position.Y-screenRectangle.Top-MainMapControl.Top+7;
 		// clickPosition is shared state: the later magnifyMapTo call and other handlers read it,
 		// so it must be set before setABProps runs.
 		clickPosition = MainMapControl.FromLocalToLatLng(x, y);
@@ -51,8 +50,8 @@ public partial class MainForm : Form
 	/// </summary>
 	void BtnRoutingBMouseUp(object sender, MouseEventArgs e){
 		Rectangle screenRectangle = RectangleToScreen(this.ClientRectangle);
-		int x = Cursor.Position.X-screenRectangle.Left+14;
-		int y = Cursor.Position.Y-screenRectangle.Top+7;
+		int x = Cursor.Position.X-screenRectangle.Left-MainMapControl.Left+14;
+		int y = Cursor.Position.Y-screenRectangle.Top-MainMapControl.Top+7;
 		clickPosition = MainMapControl.FromLocalToLatLng(x, y);
 		markRouteB.Position = clickPosition;
 		setABProps(ref markRouteB, e);

@@ -17,6 +17,9 @@ namespace velmelix
 		public dlgMapPositon gotoObject;
 		public dlgUpdateTracks updateTracks;
 		MapObject current;
+		// The ids of the listed objects, row by row: MapObjectList may be read again in another order
+		// (an object added or imported elsewhere) while the list stays as it was filled.
+		List<int> listedIds = new List<int>();
 
 		public editMapObject() : this(-1)
 		{
@@ -35,7 +38,12 @@ namespace velmelix
 		void fillList()
 		{
 			lsbObjects.Items.Clear();
-			foreach (MapObject mo in MainForm.MapObjectList) lsbObjects.Items.Add(mo.Name);
+			listedIds.Clear();
+			foreach (MapObject mo in MainForm.MapObjectList)
+			{
+				lsbObjects.Items.Add(mo.Name);
+				listedIds.Add(mo.Id);
+			}
 		}
 
 		/// <summary>
@@ -71,11 +79,12 @@ namespace velmelix
 			int i = lsbObjects.SelectedIndex;
 			current = null;
 			dgvPoints.Rows.Clear();
-			if (i >= 0 && i < MainForm.MapObjectList.Count)
+			MapObject shown = i >= 0 && i < listedIds.Count ? MainForm.MapObjectList.Find(mo => mo.Id == listedIds[i]) : null;
+			if (shown != null)
 			{
-				current = MainForm.MapObjectList[i].MapObjectClone();
+				current = shown.MapObjectClone();
 				// The clone leaves out the stored centre of circles and isolines
-				current.CenterPosition = MainForm.MapObjectList[i].CenterPosition;
+				current.CenterPosition = shown.CenterPosition;
 			}
 			pnlObject.Enabled = current != null;
 			if (current == null) return;

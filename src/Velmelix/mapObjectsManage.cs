@@ -989,7 +989,7 @@ namespace velmelix
             result.Points = makePllListFromTrackpointList(p_track.TrackPoints);
             result.LabelPosition = result.Points[0];
             result.Name = p_track.Name;
-            result.Description =  p_track.Description;
+            result.Description =  p_track.Description ?? "";
             result.Active = true;
             result.Type = "line";
             result.LineColor = "#FFFF0000";

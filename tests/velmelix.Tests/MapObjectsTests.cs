@@ -1,5 +1,8 @@
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using GMap.NET;
 using Xunit;
 
@@ -7,8 +10,7 @@ namespace velmelix.Tests
 {
     public class MapObjectsTests
     {
-        [Fact]
-        public void AddedMapObjectIsLoadedBackWithItsPoints()
+        static void UseTemporaryDatabase()
         {
             string dir = Path.Combine(Path.GetTempPath(), "velmelix-test-" + Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
@@ -20,6 +22,14 @@ namespace velmelix.Tests
                 cn.ConnectionString = "Data Source=" + dbFile + ";Version=3;";
             }
             mapObjectsManage.dbCreate(dbFile);
+        }
+
+        static Track Way(string p_name) => new Track(new List<PointLatLng> { new PointLatLng(52.011, 4.357), new PointLatLng(52.012, 4.358) }, p_name);
+
+        [Fact]
+        public void AddedMapObjectIsLoadedBackWithItsPoints()
+        {
+            UseTemporaryDatabase();
 
             var line = new MapObject();
             line.Type = "line";
@@ -49,6 +59,57 @@ namespace velmelix.Tests
                 Assert.Equal(line.Points[i].Lat, loaded.Points[i].Lat, 5);
                 Assert.Equal(line.Points[i].Lng, loaded.Points[i].Lng, 5);
             }
+        }
+
+        [Fact]
+        public void TrackWithoutDescriptionIsConvertedToAMapObject()
+        {
+            UseTemporaryDatabase();
+            // Relation, hand-drawn and split tracks are made without a description.
+            MainForm.TrackList.Clear();
+            MainForm.TrackList.Add(Way("Relation way"));
+            try
+            {
+                Ui.OnSta(() =>
+                {
+                    using (var convert = new ConvertTracksToMapObjects())
+                    {
+                        convert.Show();
+                        Ui.Click(convert, "BtnConvertClick");
+                        Assert.Equal(1, convert.aantConverted);
+                    }
+                });
+                MapObject converted = MainForm.MapObjectList.Single(mo => mo.Name == "Relation way");
+                Assert.Equal("", converted.Description);
+                Assert.Equal(2, converted.Points.Count);
+            }
+            finally
+            {
+                MainForm.TrackList.Clear();
+            }
+        }
+
+        [Fact]
+        public void EditorShowsTheObjectOfTheClickedRowAfterAnObjectWasAdded()
+        {
+            UseTemporaryDatabase();
+            foreach (string name in new[] { "Bridge", "Canal" }) mapObjectsManage.addObject(mapObjectsManage.MakeMapObjectFromTrack(Way(name)));
+            mapObjectsManage.LoadMapObjects(false);
+            Ui.OnSta(() =>
+            {
+                using (var editor = new editMapObject())
+                {
+                    editor.Show();
+                    // Added while the editor is open (as the anchor's radius circle is): the objects are read again, by name.
+                    mapObjectsManage.addObject(mapObjectsManage.MakeMapObjectFromTrack(Way("Anchor circle")));
+                    mapObjectsManage.LoadMapObjects(false);
+
+                    var rows = (ListBox)editor.Controls.Find("lsbObjects", true)[0];
+                    rows.SelectedIndex = 1;
+                    Assert.Equal("Canal", rows.SelectedItem);
+                    Assert.Equal("Canal", editor.Controls.Find("txbName", true)[0].Text);
+                }
+            });
         }
     }
 }
