@@ -75,7 +75,7 @@ namespace velmelix {
     private Point clickPositionOriginal = new Point(0, 0);
     private Point clickPositionNew = new Point(0, 0);
     private List<string> searchTexts = new List<string>();
-    private elevationChart elechrt;
+    private elevationChart elechrt = new elevationChart();
     private Stack<Track> undoStack = new Stack<Track>();
     private Stack<Track> redoStack = new Stack<Track>();
     private int nextItemPanelTop = 120;

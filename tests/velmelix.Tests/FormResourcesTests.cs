@@ -18,7 +18,6 @@ namespace velmelix.Tests
     // Left out, as they cannot be created or shown without an outside server: editAlias, uploadTrack and downloadTrack
     // (the GPX-exchange MySQL server, whose login is cut from the token behind the licence gate), weather and weatherview
     // (the weather server, asked in the constructor) and streetview (the Google Street View server, asked when shown).
-    // elevationChart is left out as well: Mono's Chart control (System.Windows.Forms.DataVisualization) is not implemented.
     public class FormResourcesTests : IDisposable
     {
         static readonly PointLatLng At = new PointLatLng(52.0, 4.3);
@@ -51,6 +50,7 @@ namespace velmelix.Tests
             { "editFavCats", () => new editFavCats() },
             { "EditFavourites", () => new EditFavourites() },
             { "editWeatherList", () => new editWeatherList() },
+            { "elevationChart", () => new elevationChart(MapTrack, "track") },
             { "ElevationProfiler", () => new ElevationProfiler() },
             { "exportFavourites", () => new exportFavourites() },
             { "exportRoute", () => new exportRoute("route") },

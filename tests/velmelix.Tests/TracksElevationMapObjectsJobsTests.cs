@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using GMap.NET;
 using Xunit;
 
@@ -76,6 +78,91 @@ namespace velmelix.Tests
             Assert.Equal("Quay", imported.Name);
             Assert.Equal(new[] { 46.19, 46.191, 46.192 }, imported.TrackPoints.Select(tp => tp.Position.Lat));
             Assert.Equal(new[] { 380.0, 382.0, 385.0 }, imported.TrackPoints.Select(tp => tp.elevation));
+        }
+
+        [Fact]
+        public void ElevationChartHoldsTheTrackElevationsAndEmphasizesAClickedPoint()
+        {
+            Track track = MakeTrack("climb", 46.19, 6);
+            double[] heights = { 380, 395, 410, 402, 420, 431 };
+            for (int i = 0; i < heights.Length; i++) track.TrackPoints[i].elevation = heights[i];
+            string oldUnit = MainForm.LengthUnit, oldMode = MainForm.elevationChartMode;
+            OnStaThread(() =>
+            {
+                try
+                {
+                    MainForm.LengthUnit = "imperial";
+                    using (var inFeet = new elevationChart(track, "track"))
+                    {
+                        var chart = (Chart)inFeet.Controls.Find("chartElevations", true)[0];
+                        Assert.Equal(heights.Select(h => h * 3.28084), chart.Series["elev"].Points.Select(dp => dp.YValues[0]));
+                    }
+
+                    // As when the chart is opened from the track menu: the track on the map, its points highlighted there too
+                    MainForm.LengthUnit = "metric";
+                    MainForm.TrackList.Clear();
+                    MainForm.TrackList.Add(track);
+                    MainForm.elevationChartMode = "trk";
+                    using (var form = new elevationChart(track, "track"))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        var chart = (Chart)form.Controls.Find("chartElevations", true)[0];
+                        Assert.Equal(heights, chart.Series["elev"].Points.Select(dp => dp.YValues[0]));
+
+                        // A click on point 3, where the chart draws it
+                        DataPoint third = chart.Series["elev"].Points[3];
+                        var click = new MouseEventArgs(MouseButtons.Left, 1, (int)Math.Round(chart.ChartAreas[0].AxisX.ValueToPixelPosition(third.XValue)),
+                            (int)Math.Round(chart.ChartAreas[0].AxisY.ValueToPixelPosition(third.YValues[0])), 0);
+                        typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(chart, new object[] { click });
+
+                        Assert.Equal(new[] { 3 }, Enumerable.Range(0, 6).Where(i => chart.Series["elev"].Points[i].Color == Color.Yellow));
+                        Assert.Equal("3", form.Controls.Find("txbPointNr", true)[0].Text);
+                        Assert.Equal(track.TrackPoints[3].Position, MainForm.ovlPointsOverTracks.Markers.Single(m => "ePoint".Equals(m.Tag)).Position);
+                        form.Close();
+                    }
+                }
+                finally
+                {
+                    MainForm.LengthUnit = oldUnit;
+                    MainForm.elevationChartMode = oldMode;
+                    MainForm.ovlPointsOverTracks.Markers.Clear();
+                    MainForm.TrackList.Clear();
+                }
+            });
+        }
+
+        [Fact]
+        public void SpeedChartHoldsTheSpeedOverEachTimedStretch()
+        {
+            // Equal steps, walked in 60, 120, 60 and 30 seconds
+            Track track = MakeTrack("ride", 46.19, 5);
+            int[] seconds = { 0, 60, 180, 240, 270 };
+            for (int i = 0; i < 5; i++) track.TrackPoints[i].time = new DateTime(2024, 5, 1, 10, 0, 0).AddSeconds(seconds[i]).ToString("yyyy-MM-ddTHH:mm:ssZ", System.Globalization.CultureInfo.InvariantCulture);
+            double step = geoTools.geoDistance(track.TrackPoints[0].Position, track.TrackPoints[1].Position, "km");
+            string oldUnit = MainForm.LengthUnit;
+            OnStaThread(() =>
+            {
+                MainForm.LengthUnit = "metric";
+                try
+                {
+                    using (var form = new speedChart(track, 4 * step))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        var points = ((Chart)form.Controls.Find("chartSpeed", true)[0]).Series["speed"].Points;
+                        Assert.Equal(4, points.Count);
+                        double[] speeds = { step * 60, step * 30, step * 60, step * 120 };
+                        for (int i = 0; i < 4; i++)
+                        {
+                            Assert.InRange(points[i].XValue, (i + 1) * step * 0.999, (i + 1) * step * 1.001);
+                            Assert.InRange(points[i].YValues[0], speeds[i] * 0.999, speeds[i] * 1.001);
+                        }
+                        form.Close();
+                    }
+                }
+                finally { MainForm.LengthUnit = oldUnit; }
+            });
         }
 
         [Fact]
