@@ -10,7 +10,7 @@ namespace velmelix.Tests
 {
     public class MapObjectsTests
     {
-        static void UseTemporaryDatabase()
+        internal static void UseTemporaryDatabase()
         {
             string dir = Path.Combine(Path.GetTempPath(), "velmelix-test-" + Path.GetRandomFileName());
             Directory.CreateDirectory(dir);

@@ -75,13 +75,7 @@ namespace velmelix.Tests
         [Fact]
         public void AnchorCircleHasHalfTheOfferedRadiusAndIsSavedAsACircleMapObject()
         {
-            string dbFile = TempFile(".sqlite");
-            foreach (SQLiteConnection cn in new[] { mapObjectsManage.cnMapObjects, mapObjectsManage.cnLookup, mapObjectsManage.cnSettings, mapObjectsManage.cnDb_manage, mapObjectsManage.cnFavourites2 })
-            {
-                cn.Close();
-                cn.ConnectionString = "Data Source=" + dbFile + ";Version=3;";
-            }
-            mapObjectsManage.dbCreate(dbFile);
+            MapObjectsTests.UseTemporaryDatabase();
             MainForm.LengthUnit = "metric";
             var anchor = new PointLatLng(46.2, 6.15);
 
