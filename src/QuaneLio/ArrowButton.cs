@@ -61,6 +61,7 @@ namespace QuaneLio
       FlatAppearance.BorderSize = 1;
       FlatAppearance.BorderColor = Color.Gray;
       ArrowMenuIsVisible = false;
+      BackgroundImage = arrowDown;
 
     }
     #endregion
