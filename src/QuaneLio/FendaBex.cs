@@ -304,7 +304,7 @@ namespace QuaneLio
         {
             rectangle = new RectangleF(0.0f, 0.0f, Width, Height);
             graphPath = getOutline();
-            Region = new Region(graphPath);
+            Region = Style == Styles.System ? null : new Region(graphPath);
         }
 
         private void mEnter(object sender, System.EventArgs e)
@@ -536,6 +536,7 @@ namespace QuaneLio
                                                  - zoomImage.Height / 2;
                         Point xy = new Point(x, y);
                         be.Graphics.DrawImage(zoomImage, xy);
+                        zoomImage.Dispose();
                         return;
                     case ImageLayout.Stretch:
                         be.Graphics.DrawImage(BackgroundImage, rectangle);
