@@ -171,8 +171,13 @@ namespace QuaneLio
                     // At 100 the opacity pass is skipped, since the color matrix would leave the
                     // pixels unchanged.
                     if (this.PictureOpacity < 100)
-                        newBitmap = (Bitmap)this.SetBitmapOpacity(newBitmap, this.PictureOpacity);
+                    {
+                        Bitmap stretchedBitmap = newBitmap;
+                        newBitmap = (Bitmap)this.SetBitmapOpacity(stretchedBitmap, this.PictureOpacity);
+                        stretchedBitmap.Dispose();
+                    }
                     ne.Graphics.DrawImage(newBitmap, this.controlRectangle);
+                    newBitmap.Dispose();
                 }
             }
         }
@@ -198,8 +203,13 @@ namespace QuaneLio
                 {
                     Bitmap newBitmap = this.makeStrechedBitmap((Bitmap)this.BackgroundImage, this.paintRectangle);
                     if (this.PictureOpacity < 100)
-                        newBitmap = (Bitmap)this.SetBitmapOpacity(newBitmap, this.PictureOpacity);
+                    {
+                        Bitmap stretchedBitmap = newBitmap;
+                        newBitmap = (Bitmap)this.SetBitmapOpacity(stretchedBitmap, this.PictureOpacity);
+                        stretchedBitmap.Dispose();
+                    }
                     ne.Graphics.DrawImage(newBitmap, this.controlRectangle);
+                    newBitmap.Dispose();
                 }
             }
         }
