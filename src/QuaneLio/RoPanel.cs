@@ -114,6 +114,7 @@ namespace QuaneLio
                 case Styles.System:
                     // System hands painting to the base panel and returns before the centered Text
                     // is drawn.
+                    base.OnPaintBackground(e);
                     base.OnPaint(e);
                     return;
 
@@ -125,7 +126,11 @@ namespace QuaneLio
                         this.GraphPath = GetRoundPath(controlRect, this.CornerRadius);
                         // The region is set while painting, so a change of size or radius reshapes
                         // the window only when the panel is next repainted.
-                        this.Region = new Region(this.GraphPath);
+                        Region panelRegion = new Region(this.GraphPath);
+                        if (this.Region == null || !this.Region.Equals(panelRegion, e.Graphics))
+                            this.Region = panelRegion;
+                        else
+                            panelRegion.Dispose();
 
                         e.Graphics.FillPath(this.backgroundBrush, this.GraphPath);
 
@@ -173,7 +178,11 @@ namespace QuaneLio
                 case Styles.Ellipse:
                     this.GraphPath = new GraphicsPath();
                     this.GraphPath.AddEllipse(controlRect);
-                    this.Region = new Region(this.GraphPath);
+                    Region ellipseRegion = new Region(this.GraphPath);
+                    if (this.Region == null || !this.Region.Equals(ellipseRegion, e.Graphics))
+                        this.Region = ellipseRegion;
+                    else
+                        ellipseRegion.Dispose();
 
                     e.Graphics.FillPath(this.backgroundBrush, this.GraphPath);
 
