@@ -130,7 +130,7 @@ namespace QuaneLio
         {
             controlRectangle = new RectangleF(0, 0, Width, Height);
             controlGraphPath = getControlOutline();
-            Region = new Region(controlGraphPath);
+            Region = Style == Styles.System ? null : new Region(controlGraphPath);
         }
         
         private void mEnter(object sender, System.EventArgs e)
