@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
@@ -12,6 +13,13 @@ namespace QuaneLio
     {
         public RoTextBox() : base()
         {
+        }
+
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            SetStyle(ControlStyles.UserPaint, !Enabled);
+            base.OnEnabledChanged(e);
+            Invalidate();
         }
 
         protected override void OnPaint(PaintEventArgs e)
