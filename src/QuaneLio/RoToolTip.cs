@@ -299,7 +299,7 @@ namespace QuaneLio
 
 
             //将绘制的矩形框的颜色设置为窗口的背景色  
-            e.Graphics.Clear(e.AssociatedControl.Parent.BackColor);
+            e.Graphics.Clear((e.AssociatedControl.Parent ?? e.AssociatedControl).BackColor);
 
             //填充Graphics对象的内部（绘制提示工具的背景）  
             e.Graphics.FillPath(new SolidBrush(BackColor), TipPath);
