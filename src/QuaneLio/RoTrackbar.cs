@@ -99,7 +99,8 @@ namespace QuaneLio
                     this.Text = val.ToString();
                     // Maps the value to a pixel using integer division, which truncates. Example:
                     // Min 0, Max 10, barMargin 6, barLength 88, value 5 gives 6 + 440 / 10 = 50.
-                    clickX = barMargin + ((val - MinValue) * barLength) / (MaxValue - MinValue);
+                    if (MaxValue != MinValue)
+                        clickX = barMargin + ((val - MinValue) * barLength) / (MaxValue - MinValue);
                 }
             }
         }
@@ -328,14 +329,15 @@ namespace QuaneLio
             rectangleBase = new Rectangle(0, 0, this.Width,this.Height);
             e.Graphics.FillRectangle(new SolidBrush(this.BackColor), rectangleBase);
 
-            // While disabled, the colour properties themselves are overwritten with grey. The
+            // While disabled, the colour properties are set to grey for this paint only. The
             // hover border is drawn in BackColor so it does not show.
+            Color barColor = BarColor, barColorStart = BarColorStart, barColorEnd = BarColorEnd;
+            Color hoverBorderColor = HoverBorderColor, sliderColor = SliderColor, tickMarkColor = TickMarkColor;
             if (!Enabled)
             {
                 BarColor = Color.Gray;
                 BarColorStart = Color.Gray;
                 BarColorEnd = Color.Gray;
-                ForeColor = Color.Gray;
                 HoverBorderColor = BackColor;
                 SliderColor = Color.Gray;
                 TickMarkColor = Color.Gray;
@@ -539,7 +541,7 @@ namespace QuaneLio
             {
                 // Centred over the whole control via textStringFormat, on top of the bar and
                 // handle.
-                e.Graphics.DrawString(Text, Font, new SolidBrush(ForeColor), rectangleBase, textStringFormat);
+                e.Graphics.DrawString(Text, Font, new SolidBrush(Enabled ? ForeColor : Color.Gray), rectangleBase, textStringFormat);
             }
 
             // The dashed frame sits 1 px inside the edge and is drawn only while the pointer is
@@ -552,6 +554,13 @@ namespace QuaneLio
                 p.Alignment = PenAlignment.Inset;
                 e.Graphics.DrawRectangle(p, r);
             }
+
+            BarColor = barColor;
+            BarColorStart = barColorStart;
+            BarColorEnd = barColorEnd;
+            HoverBorderColor = hoverBorderColor;
+            SliderColor = sliderColor;
+            TickMarkColor = tickMarkColor;
         }
 
         /// <summary>
