@@ -345,8 +345,11 @@ namespace QuaneLio
             e.Graphics.DrawLine(currentBottomPen, bottomRect.X + bottomRect.Width / 2 - P / 2, bottomRect.Y + bottomRect.Height / 2 + 2, bottomRect.Right - topRect.Width / 2 + P / 2, bottomRect.Y + bottomRect.Height / 2 + 2);
             Brush valueForeBrush = new SolidBrush(this.ValueForeColor);
             // Size D/2 in points, e.g. 7 for D = 15.
-            Font font = new Font(this.Font.FontFamily, D / 2, FontStyle.Regular);
-            e.Graphics.DrawString(this.ZoomValue.ToString(), font, valueForeBrush, middleRect, textStringFormat);
+            if (D / 2 > 0)
+            {
+                Font font = new Font(this.Font.FontFamily, D / 2, FontStyle.Regular);
+                e.Graphics.DrawString(this.ZoomValue.ToString(), font, valueForeBrush, middleRect, textStringFormat);
+            }
             Pen middlePen = new Pen(BorderColor, 1.0f);
             // 1 px rules separating the value section from the buttons.
             e.Graphics.DrawLine(middlePen, middleRect.X, middleRect.Y, middleRect.Right, middleRect.Y);
