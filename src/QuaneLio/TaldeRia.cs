@@ -101,10 +101,16 @@ namespace QuaneLio
           base.OnPaint(e);
           return;
         case Styles.RoundedCorners:
-          // If CornerRadius is zero or less, the path from an earlier paint is reused.
+          // If CornerRadius is zero or less, the path from an earlier paint is reused, or a plain
+          // rectangle if there is none yet.
           if (CornerRadius > 0)
           {
             GraphPath = GetRoundPath(controlRectangle, CornerRadius);
+          }
+          else if (GraphPath == null)
+          {
+            GraphPath = new GraphicsPath();
+            GraphPath.AddRectangle(controlRectangle);
           }
           // The Region clips the control to the shape, so anything outside the outline is neither
           // painted nor hit by the mouse.
