@@ -94,11 +94,12 @@ namespace ValteLor
 						p_lineList.RemoveAt(nextIndex);
 					}
 					indexOfAdd++;
+					nextIndex = 0;
 				}
 				else
 				{
-					// A miss on the last line ends the chain. Lines already passed are not
-					// rescanned.
+					// A miss on the last line ends the chain. Lines already passed are
+					// rescanned after each join.
 					if (nextIndex > p_lineList.Count - 2)
 					{
 						break;
