@@ -371,6 +371,10 @@ namespace ValteLor
 
         private void dgvOsmMarkers_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (dgvOsmMarkers.CurrentRow == null)
+            {
+                return;
+            }
             dgvOsmMarkers.CurrentCell = dgvOsmMarkers.CurrentRow.Cells[1];
 
             // Moving the current cell off the check box column ends its edit, so the Value read
@@ -640,7 +644,11 @@ namespace ValteLor
             if (chkIncludeWaysLine.Checked)
             {
                 // Length stays locked for OSM, which never writes it.
-                if (rbnTypeOsm.Checked == false)
+                if (rbnTypeMobc.Checked)
+                {
+                    chkWriteLength.Checked = true;
+                }
+                else if (rbnTypeOsm.Checked == false)
                 {
                     chkWriteLength.Enabled = true;
                 }
@@ -670,7 +678,11 @@ namespace ValteLor
             if (chkIncludeWayspolygon.Checked)
             {
                 // Area stays locked for OSM, which never writes it.
-                if (rbnTypeOsm.Checked == false)
+                if (rbnTypeMobc.Checked)
+                {
+                    chkWriteArea.Checked = true;
+                }
+                else if (rbnTypeOsm.Checked == false)
                 {
                     chkWriteArea.Enabled = true;
                 }
