@@ -119,10 +119,10 @@ namespace ValteLor
 
 				if (p_sourceMemberList.Count > 0 && nextIndex < p_sourceMemberList.Count)
 				{
-					// A member with a different role is skipped without advancing nextIndex, so it
-					// only uses up attempts until maximumTries is reached.
+					// A member with a different role is skipped and stays in the list for a later chain.
 					if (p_sourceMemberList[nextIndex].Role != currentRole)
 					{
+						nextIndex++;
 						indexOfAdd++;
 						continue;
 					}
@@ -148,12 +148,13 @@ namespace ValteLor
 					{
 						p_sourceMemberList.RemoveAt(nextIndex);
 					}
+					nextIndex = 0;
 					indexOfAdd++;
 				}
 				else
 				{
-					// Stops after a miss on the last remaining member. Earlier members are not
-					// rescanned once the chain has grown.
+					// Stops after a miss on the last remaining member. Earlier members are
+					// rescanned from the start whenever the chain has grown.
 					if (nextIndex > p_sourceMemberList.Count - 2)
 					{
 						break;
