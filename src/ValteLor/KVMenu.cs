@@ -52,11 +52,10 @@ namespace ValteLor
             if (t != null)
             {
                 Width = t.Width;
-                Point p = PointToScreen(t.Location);
-                int x = p.X + Owner.Location.X + Owner.ClientRectangle.X;
-                // Subtracting one pixel makes the list overlap the field's bottom edge. Owner must
-                // be set.
-                int y = p.Y + t.Height - 1 + Owner.Location.Y + Owner.ClientRectangle.Y;
+                Point p = t.Parent.PointToScreen(t.Location);
+                int x = p.X;
+                // Subtracting one pixel makes the list overlap the field's bottom edge.
+                int y = p.Y + t.Height - 1;
                 this.Location = new Point(x, y);
                 this.BringToFront();
             }
