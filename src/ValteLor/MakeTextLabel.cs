@@ -96,11 +96,15 @@ namespace ValteLor
             // when paintLabel runs again.
             Graphics gSample = this.CreateGraphics();
             Rectangle sampleRect = new Rectangle(4, 4, 160, 120);
-            gSample.FillRectangle(new SolidBrush(BackColor), sampleRect.X, sampleRect.Y, sampleRect.Width + 20, sampleRect.Height + 20); // clear the area so new iamge is drawn correctly
+            using (SolidBrush bBack = new SolidBrush(BackColor))
+            {
+                gSample.FillRectangle(bBack, sampleRect.X, sampleRect.Y, sampleRect.Width + 20, sampleRect.Height + 20); // clear the area so new iamge is drawn correctly
+            }
             // The area is cleared before this return, so empty text removes the preview, but
             // bmpLabel keeps its last image.
             if (txbText.Text == String.Empty)
             {
+                gSample.Dispose();
                 return;
             }
 
@@ -119,6 +123,10 @@ namespace ValteLor
             // The bitmap is 2 pixels larger than fLabelRect because the path runs along X+Width
             // and Y+Height, and a bitmap of exactly that size would cut off the right and bottom
             // edges.
+            if (bmpLabel != null)
+            {
+                bmpLabel.Dispose();
+            }
             bmpLabel = new Bitmap(fLabelRect.Width + 2, fLabelRect.Height + 2);
             gFile = Graphics.FromImage(bmpLabel);
             gScreen = this.CreateGraphics();
@@ -132,9 +140,11 @@ namespace ValteLor
                 Bitmap bit = (Bitmap)rm.GetObject("vreeland");
                 // The map is drawn before the label image so the label sits on top of it.
                 gSample.DrawImage(bit, sampleRect);
+                bit.Dispose();
             }
 
             // draw path to bitmap file
+            fLabelPath.Dispose();
             fLabelPath = GetRoundedPath(fLabelRect, trkCornerRadius.Value);
             SolidBrush bFill = new SolidBrush(fillColor);
             gFile.FillPath(bFill, fLabelPath);
@@ -152,6 +162,12 @@ namespace ValteLor
             SolidBrush bText = new SolidBrush(pxbFontColor.BackColor);
             gFile.DrawString(txbText.Text, txtFont, bText, fTxtRect);
             gScreen.DrawImage(bmpLabel, sLabelRect);
+            bText.Dispose();
+            bPen.Dispose();
+            bFill.Dispose();
+            gScreen.Dispose();
+            gFile.Dispose();
+            gSample.Dispose();
         }
     private void btnSave_Click(object sender, EventArgs e)
         {
