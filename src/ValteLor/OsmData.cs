@@ -92,11 +92,11 @@ namespace ValteLor
                     if (oneFeature != String.Empty)
                     {
                         // A numeric id yields "(id:123)" and narrows the around search to the
-                        // named type; "id:" alone sets a type those builders do not match.
+                        // named type; "id:" alone keeps the search on all types.
                         if (general.IsNumeric(oneFeature, false))
                         {
                             kvString = "(id:" + oneFeature + ")";
-                            Overpass.aroundOneFeature = oneFeatureQ;
+                            if (oneFeatureQ != "id") Overpass.aroundOneFeature = oneFeatureQ;
                         }
                         else
                         {
