@@ -85,8 +85,8 @@ namespace ValteLor
         }
 
         /// <summary>
-        /// The marker bitmaps are built once, from the marker colours current when the window was
-        /// constructed.
+        /// The marker bitmaps are built from the current marker colours, when the window is
+        /// constructed and again whenever the marker colour changes.
         /// </summary>
         private void defineBitmaps()
         {
@@ -735,6 +735,10 @@ namespace ValteLor
         {
             // This reads OsmMarkerList at the selected row index, which relies on the list and the
             // list box being in the same order.
+            if (lsbLocations.SelectedIndex < 0 || lsbLocations.SelectedIndex >= MainForm.OsmMarkerList.Count)
+            {
+                return;
+            }
             OsmMarker clickedPlace = (OsmMarker)MainForm.OsmMarkerList[lsbLocations.SelectedIndex];
             if (tagWindow != null)
             {
@@ -816,6 +820,7 @@ namespace ValteLor
             MainForm.CurrentMarkerColor1 = pxbMarkerColor.BackColor;
             if (MainForm.CurrentMarkerColor1 != oldColor)
             {
+                defineBitmaps();
                 // The question is asked only when the last search placed markers and results are
                 // not being kept. The answer sets Keep results for the next search.
                 if (latestPlacedMarkers > 0 && !chkKeepResults.Checked)
