@@ -203,11 +203,13 @@ namespace ValteLor
 
             foreach (OsmNode item in l_list)
             {
-                // Groups without a latitude are never emitted; the next id's data is merged into
-                // the same object instead.
-                if (item.Id != oldNodeId && newNode.Lat != string.Empty)
+                // Groups without a latitude are never emitted.
+                if (item.Id != oldNodeId)
                 {
-                    l_temp.Add(newNode);
+                    if (newNode.Lat != string.Empty)
+                    {
+                        l_temp.Add(newNode);
+                    }
                     newNode = new OsmNode();
                 }
 
