@@ -239,10 +239,9 @@ namespace ValteLor
                     l_name = tag.V;
                     break;
                 }
-                else if (tag.K == "addr:street" && tag.V != string.Empty)
+                else if (tag.K == "addr:street" && tag.V != string.Empty && l_name == string.Empty)
                 {
                     l_name = tag.V;
-                    break;
                 }
             }
 
