@@ -511,6 +511,7 @@ namespace ValteLor
 			
 			string shapeTypeIs = "r";  // can be l (line) or r (area)
 			latestPlacedMarkers = 0;
+			bmpNode = MakeGraphic.OsmMarker("nd", MainForm.CurrentMarkerColor1);
 			
 			foreach (OsmNode node in nodeList)
 			{
@@ -751,6 +752,8 @@ namespace ValteLor
 						mShapeCentre = new OsmMarker(ctrPoint, centreShapeMarker);
 					}
 					lookupName = rel.GetName(txbStreetName.Text + ", " + txbHouseNumber.Text);
+					mShapeCentre.Name = lookupName;
+					mShapeCentre.OsmFeature.Id = rel.Id;
 					
 					mShapeCentre.ToolTip = new GMapToolTip(mShapeCentre);
 					mShapeCentre.ToolTip.Stroke = new System.Drawing.Pen(Color.Black, 1);
@@ -760,6 +763,7 @@ namespace ValteLor
 					mShapeCentre.ToolTipText = rel.GetAllTags();
 					mShapeCentre.ToolTipMode = showObjectTips;
 					mShapeCentre.Tag = rel.Id;
+					mShapeCentre.OsmFeature.Tags = rel.Tags;
 					MainForm.ovlOsmRelations.Markers.Add(mShapeCentre);					
 					MainForm.OsmMarkerList.Add(mShapeCentre);
 					latestPlacedMarkers++;
@@ -1021,6 +1025,7 @@ namespace ValteLor
 
 		void lsbLocations_DoubleClick(object sender, EventArgs e)
 		{
+			if (lsbLocations.SelectedIndex < 0 || lsbLocations.SelectedIndex >= MainForm.OsmMarkerList.Count) return;
 			clickedPlacePosition = MainForm.OsmMarkerList[lsbLocations.SelectedIndex].Position;
 			// Zoom and Center
 			locatePlace(clickedPlacePosition, 16, true);
@@ -1073,6 +1078,7 @@ namespace ValteLor
 
 		void lsbLocations_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
+			if (lsbLocations.SelectedIndex < 0 || lsbLocations.SelectedIndex >= MainForm.OsmMarkerList.Count) return;
 			OsmMarker marker = MainForm.OsmMarkerList[lsbLocations.SelectedIndex];
 			PointLatLng gpl = marker.Position;
 			locatePlace(gpl, 1, false);		// 1 == no zooming 
