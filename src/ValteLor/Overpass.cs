@@ -476,6 +476,8 @@ namespace ValteLor {
 				                                       + "Do you want to switch to advanced mode?", "Value not allowed", "Yes",  "No",  2);
 				if (dr == DialogResult.Yes) {
 					chkExpertMode.Checked = true;
+					ExpertMode = true;
+					setExpertModeControls();
 				} else {
 					return;
 				}
@@ -500,15 +502,17 @@ namespace ValteLor {
 			}
 			
 			if (queryStr == string.Empty) return;
-			// The lambda reads the queryStr field and writes searchResultDocument from another
-			// thread. Neither field may change until Join returns.
-			thrSearchOsm = new Thread(() => { searchResultDocument = OsmData.QueryOverpass(queryStr);});
+			// The lambda works only on locals, so a thread that outlasts Join cannot overwrite
+			// the fields later.
+			string threadQuery = queryStr;
+			XmlDocument threadResult = null;
+			thrSearchOsm = new Thread(() => { threadResult = OsmData.QueryOverpass(threadQuery);});
 			prbSearching.Value = 0;
 			tmrProgressBar.Enabled = true;
 			tmrProgressBar.Start();
 			showMessage.Invoke("Searching database ......", 25000);
 			// querySuccess is set to true before the thread starts. The check after Join fails
-			// only if it is set back to false while the query runs.
+			// if it is set back to false while the query runs or if Join times out.
 			querySuccess = true;
 			thrSearchOsm.Start();
 			
@@ -518,7 +522,7 @@ namespace ValteLor {
 			}
 			// Waits at most 25000 ms, the same span as [timeout:25] in settingsString. Join
 			// returns after that time even if the thread is still running.
-			thrSearchOsm.Join(25000);
+			if (!thrSearchOsm.Join(25000)) querySuccess = false;
 			tmrProgressBar.Stop();
 			tmrProgressBar.Enabled = false;
 			showMessage.Invoke("", 0);
@@ -528,6 +532,7 @@ namespace ValteLor {
 				return;
 			}
 
+			searchResultDocument = threadResult;
 			nrOfResults = processPoiQueryResult(searchResultDocument, ref nodeList, ref wayList, ref relationList);
 			if (nrOfResults > 0) showFeatures();
 			showHideListBox();
@@ -1312,6 +1317,7 @@ namespace ValteLor {
 			}
 		}
 		private void dgvFeatures_MouseClick(object sender, MouseEventArgs e) {
+			if (dgvFeatures.SelectedRows.Count == 0) return;
 			OsmMarker marker = MainForm.OsmMarkerList[dgvFeatures.SelectedRows[0].Index];
 			PointLatLng position = marker.Position;
 			if (isIsolated) {
@@ -1329,6 +1335,7 @@ namespace ValteLor {
 		private void dgvFeatures_DoubleClick(object sender, EventArgs e) {
 			// Double-clicking the same item a second time while isolated shows everything again. A
 			// different item switches the isolation to it.
+			if (dgvFeatures.SelectedRows.Count == 0) return;
 			isolatedMarkerId = (string)MainForm.OsmMarkerList[dgvFeatures.SelectedRows[0].Index].Tag;
 			if (isIsolated) {
 				if (isolatedMarkerId == previousIsolatedMarkerId) {
@@ -1346,7 +1353,7 @@ namespace ValteLor {
 		}
 		
 		private void dgvFeatures_MouseUp(object sender, MouseEventArgs e) {
-			if (e.Button == MouseButtons.Right) {
+			if (e.Button == MouseButtons.Right && dgvFeatures.SelectedRows.Count > 0) {
 			    // Copies the marker's Tag id to the clipboard.
 			    string id = (string)MainForm.OsmMarkerList[dgvFeatures.SelectedRows[0].Index].Tag;
 			    Clipboard.SetText(id);
@@ -1359,8 +1366,9 @@ namespace ValteLor {
 	
 		private bool typeExists(string p_typeTxt) {
 			// Advanced mode and an empty text always pass. Otherwise the trimmed text must equal a
-			// preset value exactly, including case. Trimming lets a 40-character padded value
-			// column match.
+			// preset value exactly, including case. Text beyond 40 characters is the key column
+			// of a menu item and is dropped, and trimming lets the padded value column match.
+			if (p_typeTxt.Length > 40) p_typeTxt = p_typeTxt.Substring(0, 40);
 			p_typeTxt = p_typeTxt.Trim();
 			if (ExpertMode || p_typeTxt == string.Empty) return true;
 			foreach (OsmTag ot in allNonExpertTopTags) {
@@ -1744,6 +1752,8 @@ namespace ValteLor {
 						                                       + "Do you want to switch to advanced mode?", "Value not allowed", "Yes",  "No",  2);
 							if (dr == DialogResult.Yes) {
 								chkExpertMode.Checked = true;
+								ExpertMode = true;
+								setExpertModeControls();
 							} else {
 								return;
 							}
