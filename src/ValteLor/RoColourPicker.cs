@@ -538,10 +538,10 @@ namespace ValteLor
                 && int.TryParse(p_B, out i)
             )
             {
-                int trans = Convert.ToInt16(p_Trans);
-                int r = Convert.ToInt16(p_R);
-                int g = Convert.ToInt16(p_G);
-                int b = Convert.ToInt16(p_B);
+                int trans = Convert.ToInt32(p_Trans);
+                int r = Convert.ToInt32(p_R);
+                int g = Convert.ToInt32(p_G);
+                int b = Convert.ToInt32(p_B);
                 if (trans >= 0 && trans <= 255 && r >= 0 && r <= 255 && g >= 0 && g <= 255 && b >= 0 && b <= 255)
                 {
                     htmlCol = "#"
@@ -623,16 +623,18 @@ namespace ValteLor
         /// <param name="e"></param>
         private void txbTransparency_KeyDown(object sender, KeyEventArgs e)
         {
+            int cur;
+            if (!Int32.TryParse(this.txbTransparency.Text, out cur)) return;
             if (e.KeyCode == Keys.Up)
             {
-                int i = Convert.ToInt16(this.txbTransparency.Text) + upDownStep;
+                int i = cur + upDownStep;
                 // Clamped to 255: from 250, Up gives 255, not 260.
                 if (i > 255) i = 255;
                 this.txbTransparency.Text = i.ToString();
             }
             if (e.KeyCode == Keys.Down)
             {
-                int i = Convert.ToInt16(this.txbTransparency.Text) - upDownStep;
+                int i = cur - upDownStep;
                 if (i < 0) i = 0; ;
                 this.txbTransparency.Text = i.ToString();
             }
@@ -640,15 +642,17 @@ namespace ValteLor
 
         private void txbRed_KeyDown(object sender, KeyEventArgs e)
         {
+            int cur;
+            if (!Int32.TryParse(this.txbRed.Text, out cur)) return;
             if (e.KeyCode == Keys.Up)
             {
-                int i = Convert.ToInt16(this.txbRed.Text) + upDownStep;
+                int i = cur + upDownStep;
                 if (i > 255) i = 255;
                 this.txbRed.Text = i.ToString();
             }
             if (e.KeyCode == Keys.Down)
             {
-                int i = Convert.ToInt16(this.txbRed.Text) - upDownStep;
+                int i = cur - upDownStep;
                 if (i < 0) i = 0; ;
                 this.txbRed.Text = i.ToString();
             }
@@ -656,15 +660,17 @@ namespace ValteLor
 
         private void txbGreen_KeyDown(object sender, KeyEventArgs e)
         {
+            int cur;
+            if (!Int32.TryParse(this.txbGreen.Text, out cur)) return;
             if (e.KeyCode == Keys.Up)
             {
-                int i = Convert.ToInt16(this.txbGreen.Text) + upDownStep;
+                int i = cur + upDownStep;
                 if (i > 255) i = 255;
                 this.txbGreen.Text = i.ToString();
             }
             if (e.KeyCode == Keys.Down)
             {
-                int i = Convert.ToInt16(this.txbGreen.Text) - upDownStep;
+                int i = cur - upDownStep;
                 if (i < 0) i = 0; ;
                 this.txbGreen.Text = i.ToString();
             }
@@ -672,15 +678,17 @@ namespace ValteLor
 
         private void txbBlue_KeyDown(object sender, KeyEventArgs e)
         {
+            int cur;
+            if (!Int32.TryParse(this.txbBlue.Text, out cur)) return;
             if (e.KeyCode == Keys.Up)
             {
-                int i = Convert.ToInt16(this.txbBlue.Text) + upDownStep;
+                int i = cur + upDownStep;
                 if (i > 255) i = 255;
                 this.txbBlue.Text = i.ToString();
             }
             if (e.KeyCode == Keys.Down)
             {
-                int i = Convert.ToInt16(this.txbBlue.Text) - upDownStep;
+                int i = cur - upDownStep;
                 if (i < 0) i = 0; ;
                 this.txbBlue.Text = i.ToString();
             }
