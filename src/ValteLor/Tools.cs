@@ -346,11 +346,13 @@ namespace ValteLor
             foreach (OsmWay item in l_list)
             {
                 // A finished group is emitted only when the id changes and the group has located
-                // nodes. Otherwise newWay is reused, so a group without nodes can take in the next
-                // id's data.
-                if (item.Id != oldWayId && newWay.Nds.Count > 0 && newWay.Nds[0].Lat != string.Empty)
+                // nodes. A new way is started on every id change.
+                if (item.Id != oldWayId)
                 {
-                    l_temp.Add(newWay);
+                    if (newWay.Nds.Count > 0 && newWay.Nds[0].Lat != string.Empty)
+                    {
+                        l_temp.Add(newWay);
+                    }
                     newWay = new OsmWay();
                 }
 
