@@ -84,7 +84,9 @@ namespace velmelix
 		private void BtnSelectAllClick(object sender, EventArgs e)
 		{
 			for (var i = 0; i < aantRows; i++) {
-				dgvTracks.Rows[i].Cells["chkSelect"].Value = true;
+				if (!dgvTracks.Rows[i].Cells["chkSelect"].ReadOnly) {
+					dgvTracks.Rows[i].Cells["chkSelect"].Value = true;
+				}
 			}
 			dgvTracks.Refresh();
 		}
