@@ -574,10 +574,11 @@ namespace velmelix
 			ovlRouteMarkersRB.Markers.Clear();
 			foreach(GMapMarker marker in p_markers)
 			{
-				ovlRouteMarkersLT.Markers.Add(marker);
-				ovlRouteMarkersRT.Markers.Add(marker);
-				ovlRouteMarkersLB.Markers.Add(marker);
-				ovlRouteMarkersRB.Markers.Add(marker);
+				WayPoint w = marker as WayPoint;
+				ovlRouteMarkersLT.Markers.Add(w != null ? (GMapMarker)w.WaypointClone() : marker);
+				ovlRouteMarkersRT.Markers.Add(w != null ? (GMapMarker)w.WaypointClone() : marker);
+				ovlRouteMarkersLB.Markers.Add(w != null ? (GMapMarker)w.WaypointClone() : marker);
+				ovlRouteMarkersRB.Markers.Add(w != null ? (GMapMarker)w.WaypointClone() : marker);
 			}
 		}
 		
