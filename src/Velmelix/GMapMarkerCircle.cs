@@ -67,10 +67,14 @@ namespace Velmelix
 		void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
 		{
 			base.GetObjectData(info, context);
+			info.AddValue("Radius", Radius);
+			info.AddValue("IsFilled", IsFilled);
 		} // GetObjectData
 
 		protected GMapMarkerCircle(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
+			Radius = info.GetInt32("Radius");
+			IsFilled = info.GetBoolean("IsFilled");
 		}
 	} // GmapmarkerCircle
 
