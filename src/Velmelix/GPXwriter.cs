@@ -274,7 +274,7 @@ namespace velmelix
                     if (p_include.Count > 0 && p_include["ele"])
                     {
                         gpxXmlWriter.WriteStartElement("ele");
-                        gpxXmlWriter.WriteValue(p_trackpointList[c].elevation.ToString());
+                        gpxXmlWriter.WriteValue(p_trackpointList[c].elevation.ToString(System.Globalization.CultureInfo.InvariantCulture));
                         gpxXmlWriter.WriteEndElement();
                     }
                     // A missing or empty time string is skipped, so the time element is never
@@ -290,22 +290,22 @@ namespace velmelix
                     if (p_include.Count > 0 && p_include["hdop"] && p_trackpointList[c].hdop != 0.0d)
                     {
                         gpxXmlWriter.WriteStartElement("hdop");
-                        // ToString uses the current culture, so the decimal separator can be a
-                        // comma on some systems. Elevation and speed are formatted the same way.
-                        gpxXmlWriter.WriteValue(Math.Round(p_trackpointList[c].hdop, 3).ToString());
+                        // ToString uses the invariant culture, so the decimal separator is always a
+                        // point. Elevation and speed are formatted the same way.
+                        gpxXmlWriter.WriteValue(Math.Round(p_trackpointList[c].hdop, 3).ToString(System.Globalization.CultureInfo.InvariantCulture));
                         gpxXmlWriter.WriteEndElement();
                     }
                     if (p_include.Count > 0 && p_include["vdop"] && p_trackpointList[c].vdop != 0.0d)
                     {
                         gpxXmlWriter.WriteStartElement("vdop");
-                        gpxXmlWriter.WriteValue(Math.Round(p_trackpointList[c].vdop, 3).ToString());
+                        gpxXmlWriter.WriteValue(Math.Round(p_trackpointList[c].vdop, 3).ToString(System.Globalization.CultureInfo.InvariantCulture));
                         gpxXmlWriter.WriteEndElement();
                     }
                     if (p_include.Count > 0 && p_include["speed"] && p_trackpointList[c].speed != 0.0d)
                     {
                         gpxXmlWriter.WriteStartElement("extensions");
                         gpxXmlWriter.WriteStartElement("speed");
-                        gpxXmlWriter.WriteValue(Math.Round(p_trackpointList[c].speed, 4).ToString());
+                        gpxXmlWriter.WriteValue(Math.Round(p_trackpointList[c].speed, 4).ToString(System.Globalization.CultureInfo.InvariantCulture));
                         gpxXmlWriter.WriteEndElement();
                         gpxXmlWriter.WriteEndElement();
                     }
@@ -329,7 +329,7 @@ namespace velmelix
                 gpxXmlWriter.WriteAttributeString("lon", general.MakeWebStringFromDouble(p_routepointList[c].Position.Lng));
                 {
                     gpxXmlWriter.WriteStartElement("ele");
-                    gpxXmlWriter.WriteValue(p_routepointList[c].Elevation.ToString());
+                    gpxXmlWriter.WriteValue(p_routepointList[c].Elevation.ToString(System.Globalization.CultureInfo.InvariantCulture));
                     gpxXmlWriter.WriteEndElement();
                 }
                 gpxXmlWriter.WriteEndElement();
@@ -395,6 +395,7 @@ namespace velmelix
             strmReaderBuildStream.Close();
 
             gpxXmlWriter.Close();
+            gpxXmlWriter = null;
 
             return strBuild;
         }
@@ -461,6 +462,7 @@ namespace velmelix
             strmReaderBuildStream.Close();
 
             gpxXmlWriter.Close();
+            gpxXmlWriter = null;
 
             return strBuild;
         }
@@ -482,7 +484,7 @@ namespace velmelix
                 gpxXmlWriter.WriteAttributeString("lat", general.MakeWebStringFromDouble(wpt.Position.Lat));
                 gpxXmlWriter.WriteAttributeString("lon", general.MakeWebStringFromDouble(wpt.Position.Lng));
                 gpxXmlWriter.WriteStartElement("ele");
-                gpxXmlWriter.WriteValue(wpt.Elevation.ToString());
+                gpxXmlWriter.WriteValue(wpt.Elevation.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 gpxXmlWriter.WriteEndElement();
                 gpxXmlWriter.WriteStartElement("name");
                 // Name is written with no null check, unlike Description and Address. A waypoint
@@ -536,13 +538,25 @@ namespace velmelix
 
             if (p_saveWaypoints && p_hybridRoute.Waypoints.Count > 0)
             {
+                List<String> originalNames = new List<String>();
                 foreach (WayPoint wpt in p_hybridRoute.Waypoints)
                 {
-                    // The route name prefix is written into the caller's waypoint objects
-                    // themselves. Saving the same route twice adds the prefix twice.
+                    // The route name prefix is written into the caller's waypoint objects only
+                    // while they are written, and their original names are restored afterwards.
+                    originalNames.Add(wpt.Name);
                     wpt.Name = p_routeName + ": " + wpt.Name;
                 }
-                writeWaypoints(p_file, p_hybridRoute.Waypoints, "JHR wpt", p_routeName);
+                try
+                {
+                    writeWaypoints(p_file, p_hybridRoute.Waypoints, "JHR wpt", p_routeName);
+                }
+                finally
+                {
+                    for (int n = 0; n < originalNames.Count; n++)
+                    {
+                        p_hybridRoute.Waypoints[n].Name = originalNames[n];
+                    }
+                }
             }
 
             if (p_saveRoute && p_hybridRoute.SegmentCount > 0)
