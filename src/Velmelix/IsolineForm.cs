@@ -209,8 +209,8 @@ namespace velmelix
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            // This counts every route in the shared overlay, not only this form's isoline.
-            if (MainForm.ovlRouteAccent.Routes.Count > 0)
+            // Only this form's unsaved isoline triggers the questions.
+            if (UnsavedIsolineOnMap)
             {
                 var saveResult = infoBox.Display("Do you want to save the isoline as a map object?", "There is an unsaved isoline on the map",
                                     "Yes", DialogResult.Yes, "No", DialogResult.No, 1);
@@ -243,20 +243,26 @@ namespace velmelix
 
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            // Removes only the first route in the shared overlay. The break stops the loop right
+            // Removes only the route of this isoline from the shared overlay. The break stops the loop right
             // after Remove, so enumeration does not continue over the changed collection.
             foreach (Track tRoute in MainForm.ovlRouteAccent.Routes)
             {
-                MainForm.ovlRouteAccent.Routes.Remove(tRoute);
-                break;
+                if (tRoute.UniqueId == LastLineId)
+                {
+                    MainForm.ovlRouteAccent.Routes.Remove(tRoute);
+                    break;
+                }
             }
 
-            // Same pattern for the marker: only the first one goes, and break ends the loop after
+            // Same pattern for the marker: only the one tagged with this isoline's id goes, and break ends the loop after
             // the change.
             foreach (TrackPoint tMarker in MainForm.ovlRouteAccent.Markers)
             {
-                MainForm.ovlRouteAccent.Markers.Remove(tMarker);
-                break;
+                if (object.Equals(tMarker.Tag, LastLineId))
+                {
+                    MainForm.ovlRouteAccent.Markers.Remove(tMarker);
+                    break;
+                }
             }
             UnsavedIsolineOnMap = false;
             SetControlStates();
