@@ -21,8 +21,8 @@ namespace velmelix
         public ObservableCollectionThreadSafe<Track> Tracks = new ObservableCollectionThreadSafe<Track>();
 
         /// <summary>
-        /// Only this constructor wires the collection events; an overlay built with a name never
-        /// copies new waypoints into Markers.
+        /// Both constructors wire the collection events, so new waypoints are copied into
+        /// Markers.
         /// </summary>
         public JMapOverlay()
         {
@@ -32,6 +32,7 @@ namespace velmelix
         public JMapOverlay(string p_name) : base(p_name)
         {
             Waypoints.Clear();
+            CreateEvents();
         }
 
         void CreateEvents()
@@ -80,6 +81,17 @@ namespace velmelix
                 }
             }
 
+            if (e.OldItems != null)
+            {
+                foreach (WayPoint p in e.OldItems)
+                {
+                    if (p != null)
+                    {
+                        Markers.Remove(p);
+                    }
+                }
+            }
+
             // Control is null until the overlay is attached to a map, so no redraw is requested
             // before then.
             if (Control != null)
@@ -111,7 +123,7 @@ namespace velmelix
             // Waypoints are drawn differently due to normal and hover tooltip functionality
             if (Control.MarkersEnabled)
             {
-                foreach (WayPoint p in Waypoints) { p.OnRender(g); p.IsHitTestVisible = true; }
+                foreach (WayPoint p in Waypoints) { if (p.IsVisible) { p.OnRender(g); p.IsHitTestVisible = true; } }
             }
 
             // Waypoints drawn in the loop above are drawn a second time here when they are
