@@ -185,13 +185,12 @@ namespace velmelix
             // is not always index+1. Removing an entry shifts the later ones down, so each is
             // rebuilt with number index+1. Example: deleting 2 of 4 turns the old 3 and 4 into 2 and 3.
             int w1 = WaypointList.IndexOf(clickedWaypointMarker) + 1;
-            string curve1 = clickedWaypointMarker.CurveId;
             WaypointList.RemoveAt(w1 - 1);
             for (int w = w1 - 1; w < WaypointList.Count; w++)
             {
                 WayPoint wpx = WaypointList[w].WaypointClone();
-                // The renumbered waypoints all take the deleted waypoint's CurveId, not their own.
-                WayPoint wp1 = geoTools.createNewWaypoint(wpx, w + 1, curve1);
+                // The renumbered waypoints keep their own CurveId.
+                WayPoint wp1 = geoTools.createNewWaypoint(wpx, w + 1, wpx.CurveId);
                 WaypointList[w] = wp1;
             }
             refreshWaypoints();
