@@ -223,7 +223,10 @@ namespace velmelix {
 
       // mustClose can be set during construction. Close is only called here, once the form has
       // been shown.
-      if (mustClose) Close();
+      if (mustClose) {
+        Close();
+        return;
+      }
 
       db_manage.readFavourites(1, 0, -1);
       db_manage.readBookmarks();
