@@ -31,6 +31,7 @@ namespace velmelix
 		{
 			// Add point to the center of two points
 			// the point to be inserted is at the right of the right-clicked one.
+			if (TrackList[workTrackIndex].TrackPoints.Count < 2) return;
 			undoStack.Push(TrackList[workTrackIndex].TrackClone());
 			if ((clickedTrackpointMarker == null) && (!mouseIsOverTrackpointMarker())) return;
 			int index1 = clickedTrackpointMarker.sequenceNr;
@@ -129,6 +130,7 @@ namespace velmelix
 		private void moveTrackpoint(TrackPoint p_punt, PointLatLng p_oldPos, PointLatLng p_newPos, bool p_getElevation)
 		{
 			// Create track object with old position for undo action
+			if (p_punt.trackIndex >= TrackList.Count) return;		// double mouse up or???
 			TrackList[p_punt.trackIndex].TrackPoints[p_punt.sequenceNr].Position = p_oldPos;
 			undoStack.Push(TrackList[p_punt.trackIndex].TrackClone());
 			TrackList[p_punt.trackIndex].TrackPoints[p_punt.sequenceNr].Position = p_newPos;
@@ -143,7 +145,7 @@ namespace velmelix
 			if (p_newPos != p_oldPos)
 			{
 				// The move can arrive after the track list has shrunk, so an index past the end
-				// stops here, after the undo snapshot has already been pushed.
+				// stops here as well as at the start.
 				if (i >= TrackList.Count) return;		// double mouse up or???
 				TrackList[p_punt.trackIndex].TrackPoints[p_punt.sequenceNr].Position = p_newPos;
 				// Elevation is always overwritten on a real move: either with a fresh lookup or
@@ -352,7 +354,7 @@ namespace velmelix
 				updateNewTrackIndices();
 				workTrackIndex = TrackList.Count - 1;
 
-				if (TrackList[workTrackIndex] != null)
+				if (workTrackIndex >= 0 && TrackList[workTrackIndex] != null)
 				{
 					paintTrackWithTrackpoints(TrackList[workTrackIndex], false, false, true, true, false, true);
 					MainMapControl.ZoomAndCenterRoutes("ovlRouteGPXTrack");
@@ -641,6 +643,7 @@ namespace velmelix
 			// Only the last track is updated, so this must be called right after a single track is
 			// appended.
 			int ind = TrackList.Count - 1;
+			if (ind < 0) return;
 			TrackList[ind].Index = ind;
 			foreach (TrackPoint p in TrackList[ind].TrackPoints)
 			{
