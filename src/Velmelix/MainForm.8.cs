@@ -209,13 +209,21 @@ public partial class MainForm : Form
 	[DllImport("user32.dll")]
 	static extern bool GetIconInfo(IntPtr hIcon, ref IconInfo pIconInfo);
 
+	[DllImport("user32.dll")]
+	static extern bool DestroyIcon(IntPtr hIcon);
+
+	[DllImport("gdi32.dll")]
+	static extern bool DeleteObject(IntPtr hObject);
+
+	private IntPtr lastDragCursorPtr = IntPtr.Zero;
+
 	private Cursor BitmapToCursor(Bitmap p_bitmap, int p_hotspotX, int p_hotspotY) {
 		// Mono has no user32 icon calls (EntryPointNotFoundException): there a drag shows the hand cursor.
 		if(Type.GetType("Mono.Runtime") != null) return Cursors.Hand;
 		IconInfo tmp = new IconInfo();
 
-		// GetHicon creates a new icon handle and CreateIconIndirect creates another; neither is
-		// destroyed here, so each drag start allocates native handles.
+		// GetHicon creates a new icon handle and CreateIconIndirect creates another; the first is
+		// destroyed here and the cursor handle is kept until the next drag start replaces it.
 		IntPtr ptr = p_bitmap.GetHicon();
 		GetIconInfo(ptr, ref tmp);
 		tmp.xHotspot = p_hotspotX;
@@ -224,6 +232,13 @@ public partial class MainForm : Form
 		// effect.
 		tmp.fIcon = false;
 		IntPtr cursorPtr =  CreateIconIndirect(ref tmp);
+		DestroyIcon(ptr);
+		DeleteObject(tmp.hbmMask);
+		DeleteObject(tmp.hbmColor);
+		if(lastDragCursorPtr != IntPtr.Zero){
+			DestroyIcon(lastDragCursorPtr);
+		}
+		lastDragCursorPtr = cursorPtr;
 		return new Cursor(cursorPtr);
 	}
 	#endregion color stuff
