@@ -163,6 +163,7 @@ namespace velmelix
                         showWait("Cannot calculate second route segment", 3000);
                         p_waypoint.Position = p_oldposition;
                         ShowHideHybridRouteFromOverlayAutomaticById(rs2Id, true);
+                        if (rs1rt != RouteTypes.HRautomaticSegment) { rs1.SetRoutepointPostion(rs1.Routepoints.Count - 1, p_oldposition); }
                         ShowHideHybridRouteFromOverlayAutomaticById(rs1Id, true);
                         // Undoes the early add of rs1, so a failed second segment leaves the
                         // overlay as it was before the drag.
