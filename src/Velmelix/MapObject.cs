@@ -216,6 +216,7 @@ namespace velmelix
             cMapObject.FillColor = FillColor;
             cMapObject.FillStyle = FillStyle;
             cMapObject.LabelPosition = LabelPosition;
+            cMapObject.centerPosition = centerPosition;
             // The copy gets its own list, so adding or removing nodes on either item leaves the
             // other unchanged.
             cMapObject.Points = PointLatLonList(this.Points);         // clone points in a new list
