@@ -258,6 +258,7 @@ namespace velmelix
 				// 0.30000000000000004 becomes 0.3.
 				if (!radiusValueIsOk(CircleRadius.ToString("N2"), false))
 				{
+					CircleRadius = Convert.ToDouble(txbRadius.Text);
 					return;
 				}
 
@@ -270,6 +271,7 @@ namespace velmelix
 				CircleRadius -= stepvalue;
 				if (!radiusValueIsOk(CircleRadius.ToString("N2"), false))
 				{
+					CircleRadius = Convert.ToDouble(txbRadius.Text);
 					return;
 				}
 
@@ -303,10 +305,10 @@ namespace velmelix
 
 			// Validation also stores the parsed value in CircleRadius, so every successful check
 			// changes the radius the next DrawAll uses.
-			CircleRadius = Convert.ToDouble(p_radiusString);     // mi or km
+			double radius = Convert.ToDouble(p_radiusString);     // mi or km
 
 			// The accepted range is 0.1 to 999.999 in the current unit.
-			if (CircleRadius < 0.1)
+			if (radius < 0.1)
 			{
 				if (!p_silent)
 				{
@@ -315,7 +317,7 @@ namespace velmelix
 				return false;
 			}
 
-			if (CircleRadius > 999.999)
+			if (radius > 999.999)
 			{
 				if (!p_silent)
 				{
@@ -324,6 +326,7 @@ namespace velmelix
 				return false;
 			}
 
+			CircleRadius = radius;
 			return true;
 		}
 
@@ -355,6 +358,10 @@ namespace velmelix
 					}
 				}
 
+				if (MainForm.MapCenterUse == 1)
+				{
+					MainForm.MapCenterUse = 0;
+				}
 				chkSetMapCenterAsStart.Checked = false;
 				chkSetMapCenterAsStart.Refresh();
 			}
@@ -393,6 +400,10 @@ namespace velmelix
 					}
 				}
 
+				if (MainForm.MapCenterUse == 2)
+				{
+					MainForm.MapCenterUse = 0;
+				}
 				chkSetMapCenterAsDestination.Checked = false;
 				chkSetMapCenterAsDestination.Refresh();
 			}
