@@ -310,10 +310,12 @@ namespace velmelix
         /// <param name="p_points"></param>
         public void AddRoutepoints(int p_segIndex, List<RoutePoint> p_points)
         {
-            // The rebuilt segment gets a new random UniqueId and loses its old Index, so ids
-            // stored elsewhere no longer match it.
+            // The rebuilt segment keeps its old UniqueId and Index, so ids stored elsewhere
+            // still match it.
             this.Segments[p_segIndex].Routepoints.AddRange(p_points);
             RouteSegment seg = new RouteSegment(this.Segments[p_segIndex].Routepoints, this.Segments[p_segIndex].Name, this.Segments[p_segIndex].Description, this.Segments[p_segIndex].RouteType, "");
+            seg.UniqueId = this.Segments[p_segIndex].UniqueId;
+            seg.Index = this.Segments[p_segIndex].Index;
             this.Segments[p_segIndex] = seg;
             this.ReindexRoutepoints(p_segIndex);
         }
@@ -324,6 +326,7 @@ namespace velmelix
             // find its segment.
             p_routepoint.SegmentId = Segments[p_segIndex].UniqueId;
             this.Segments[p_segIndex].Routepoints.Insert(p_pointIndex, p_routepoint);
+            this.Segments[p_segIndex].Points.Insert(p_pointIndex, p_routepoint.Position);
             this.ReindexRoutepoints(p_segIndex);
         }
 
