@@ -670,12 +670,13 @@ namespace velmelix
 
             for (int i = 0; i < markerCount; i++)
             {
-                queryStr = "UPDATE markers SET ma_name = @name, ma_lat = @lat, ma_lon = @lon;";
+                queryStr = "UPDATE markers SET ma_name = @name, ma_lat = @lat, ma_lon = @lon WHERE rowid = (SELECT rowid FROM markers ORDER BY rowid LIMIT 1 OFFSET @row);";
                 cmdUpdate.CommandText = queryStr;
                 cmdUpdate.Parameters.Clear();
                 cmdUpdate.Parameters.AddWithValue("@name", par_markers[i, 0]);
                 cmdUpdate.Parameters.AddWithValue("@lat", par_markers[i, 1]);
                 cmdUpdate.Parameters.AddWithValue("@lon", par_markers[i, 2]);
+                cmdUpdate.Parameters.AddWithValue("@row", i);
                 cmdUpdate.ExecuteNonQuery();
             }
 
@@ -987,6 +988,7 @@ namespace velmelix
                             }
                             catch
                             {
+                                fullPicture = favIcon;
                             }
 
                             if (latCur == latPrev && lonCur == lonPrev)
@@ -1333,6 +1335,7 @@ namespace velmelix
                 if (cnDb_manage.State != ConnectionState.Open) cnDb_manage.Open();
                 adapterBookmark.Fill(bookmarkTable);
                 cnDb_manage.Close();
+                MainForm.BookmarkList.Clear();
             }
             catch (SQLiteException sqle)
             {
@@ -1345,8 +1348,8 @@ namespace velmelix
 
             int rowCount = bookmarkTable.Rows.Count;
 
-            // The list is cleared only when rows were read. An empty table, or a failed read,
-            // leaves the previous bookmarks in place.
+            // The list is cleared once the read succeeds. A failed read leaves the previous
+            // bookmarks in place.
             if (rowCount != 0)
             {
                 MainForm.BookmarkList.Clear();
