@@ -303,6 +303,9 @@ namespace velmelix
             if (nrOfTracks == 0)
             {
                 lblNrOfTracks.Text = "no tracks found";
+                ovlTracks.Routes.Clear();
+                curRedRoute = null;
+                gMapControlPreview.Invalidate();
                 return;
             }
             if (nrOfTracks == 1)
@@ -483,7 +486,7 @@ namespace velmelix
         /// </summary>
         private void showCurrentTrack(int p_rowIndex)
         {
-            if (initializing) { return; }
+            if (initializing || p_rowIndex < 0) { return; }
 
             // With no current row, the details are blanked.
             if (dgvSelectedTracks.CurrentRow  == null)
@@ -1017,7 +1020,7 @@ namespace velmelix
         {
             int nrOfRoutes = ovlTracks.Routes.Count;
 
-            if(nrOfRoutes == 0) { return; }
+            if (initializing) { return; }
 
             // Every route under the pointer is highlighted and its grid row selected. The loop
             // count is fixed before AccentuateSelectedTrack adds routes.
@@ -1047,6 +1050,7 @@ namespace velmelix
                         }
 
                         CurTrackIdString = trackIndex.ToString();
+                        rowIndex = trackIndex;
                         updateControls(trackIndex);
                     }
                 }
