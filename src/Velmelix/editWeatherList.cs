@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SQLite;
+using System.Text;
 using System.Windows.Forms;
 
 namespace velmelix
@@ -20,7 +21,7 @@ namespace velmelix
 		}
 
 		/// <summary>
-		/// Runs on every filter keystroke and builds a new table, so ticks not yet saved are
+		/// Builds a new table from the database, so ticks not yet saved are
 		/// dropped.
 		/// </summary>
 		public void fillDgvFavourites()
@@ -40,7 +41,7 @@ namespace velmelix
 
 			// fa_old repeats fa_weather as loaded, so updateFavs can write only the rows whose
 			// tick changed. Selected rows sort first.
-			string query = "SELECT fa_weather, fa_name, fa_id, fa_weather AS fa_old FROM favourites " + strFilter + " ORDER BY fa_weather DESC, fa_name ASC;";
+			string query = "SELECT fa_weather, fa_name, fa_id, fa_weather AS fa_old, fa_description FROM favourites " + strFilter + " ORDER BY fa_weather DESC, fa_name ASC;";
 			SQLiteDataAdapter da = new SQLiteDataAdapter(query, db_manage.cnSettings);
 
 			// @filter is bound only when the WHERE clause uses it. The % on both sides match the
@@ -66,6 +67,7 @@ namespace velmelix
 			dgvFavourites.Columns["fa_name"].ReadOnly = true;
 			dgvFavourites.Columns["fa_id"].Visible = false;
 			dgvFavourites.Columns["fa_old"].Visible = false;
+			dgvFavourites.Columns["fa_description"].Visible = false;
 			dgvFavourites.Columns["fa_name"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
 			dgvFavourites.Refresh();
@@ -84,7 +86,7 @@ namespace velmelix
 
 		void updateFavs()
 		{
-			int rows = dgvFavourites.Rows.Count;
+			int rows = dtFavourites.Rows.Count;
 
 			// With an empty grid there is nothing to save, and the connection is never opened.
 			if (rows == 0)
@@ -109,10 +111,10 @@ namespace velmelix
 
 			for (int i = 0; i < rows; i++)
 			{
-				if (Convert.ToInt32(dgvFavourites.Rows[i].Cells["fa_weather"].Value) != Convert.ToInt32(dgvFavourites.Rows[i].Cells["fa_old"].Value))
+				if (Convert.ToInt32(dtFavourites.Rows[i]["fa_weather"]) != Convert.ToInt32(dtFavourites.Rows[i]["fa_old"]))
 				{
-					cmd.Parameters["id"].Value = dgvFavourites.Rows[i].Cells["fa_id"].Value;
-					cmd.Parameters["inlist"].Value = Convert.ToInt32(dgvFavourites.Rows[i].Cells["fa_weather"].Value);
+					cmd.Parameters["id"].Value = dtFavourites.Rows[i]["fa_id"];
+					cmd.Parameters["inlist"].Value = Convert.ToInt32(dtFavourites.Rows[i]["fa_weather"]);
 					cmd.ExecuteNonQuery();
 					pgb1.Value = i;
 					pgb1.Refresh();
@@ -127,7 +129,30 @@ namespace velmelix
 
 		void TxbFilterTextChanged(object sender, EventArgs e)
 		{
-			fillDgvFavourites();
+			// Filters the loaded rows in place, so unsaved ticks are kept.
+			string f = escapeLike(txbFilter.Text);
+			dtFavourites.DefaultView.RowFilter = txbFilter.Text == string.Empty ? "" : "fa_name LIKE '%" + f + "%' OR fa_description LIKE '%" + f + "%'";
+		}
+
+		private static string escapeLike(string s)
+		{
+			StringBuilder sb = new StringBuilder();
+			foreach (char c in s)
+			{
+				if (c == '*' || c == '%' || c == '[' || c == ']')
+				{
+					sb.Append('[').Append(c).Append(']');
+				}
+				else if (c == '\'')
+				{
+					sb.Append("''");
+				}
+				else
+				{
+					sb.Append(c);
+				}
+			}
+			return sb.ToString();
 		}
 
 		void PxbRefreshClick(object sender, EventArgs e)
