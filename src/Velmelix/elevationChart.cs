@@ -226,7 +226,7 @@ namespace velmelix
             double done = p_points[0].Elevation * unitFactor;
             for (int p = 0; p < p_points.Count; p++) {
                 // X is the point number here, while the axis maximum set below is tDistance.
-                DataPoint eledp = new DataPoint(p, p_points[p].Elevation * unitFactor);
+                DataPoint eledp = new DataPoint(p, p_points[p].Elevation * (MainForm.LengthUnit == "metric" ? 1.0 : 3.28084D));
                 eledp.ToolTip = "Point " + p.ToString() + "\nElevation " + geoTools.formattedLength(p_points[p].Elevation, "m", 1, true).ToString();
                 chartElevations.Series["elev"].Points.Add(eledp);
                 chartElevations.ChartAreas[0].AxisX.Maximum = tDistance;
