@@ -149,10 +149,16 @@ namespace velmelix
 			string all = sr.ReadToEnd();
 			sr.BaseStream.Flush();
 			sr.Close();
-			// Added favourites go just before the last "</gpx>", so the closing tag stays at the
+			// Added favourites go just before the first "<rte" or "<trk", as waypoints come before
+			// routes and tracks, else before the last "</gpx>", so the closing tag stays at the
 			// end. If the file has no "</gpx>", LastIndexOf returns -1 and Substring throws
 			// ArgumentOutOfRangeException.
 			int insertPunt = all.LastIndexOf("</gpx>"); // insertion point is just before '</gpx>'
+			foreach (string follower in new string[] { "<rte", "<trk" })
+			{
+				int followerPunt = all.IndexOf(follower);
+				if (followerPunt >= 0 && followerPunt < insertPunt) insertPunt = followerPunt;
+			}
 			string buffOrg = all.Substring(0, insertPunt);
 			string buffOrg2 = all.Substring(insertPunt);
 			string buff = "";
@@ -191,7 +197,7 @@ namespace velmelix
 			//To create XML
 			gpxXmlWriter.WriteStartDocument(false);
 			// Start GPX element
-			gpxXmlWriter.WriteStartElement("gpx");
+			gpxXmlWriter.WriteStartElement("gpx", "http://www.topografix.com/GPX/1/1");
 			gpxXmlWriter.WriteAttributeString("version", "1.1");
 			gpxXmlWriter.WriteAttributeString("creator", "velmelix");
 			
@@ -226,7 +232,7 @@ namespace velmelix
 			if (chkElevation.Checked)
 			{
 				gpxXmlWriter.WriteStartElement("ele");
-				gpxXmlWriter.WriteString(curr.Cells["fa_elevation"].Value.ToString());
+				gpxXmlWriter.WriteString(general.PuntLatLonString(curr.Cells["fa_elevation"].Value.ToString()));
 				gpxXmlWriter.WriteEndElement();
 			}
 			gpxXmlWriter.WriteStartElement("name");
@@ -326,7 +332,7 @@ namespace velmelix
 			//To create XML
 			gpxXmlWriter.WriteStartDocument(false);
 			// Start KML element
-			gpxXmlWriter.WriteStartElement("kml");
+			gpxXmlWriter.WriteStartElement("kml", "http://www.opengis.net/kml/2.2");
 			// Binds the prefixes kml and gx to their namespaces on the root element.
 			gpxXmlWriter.WriteAttributeString("xmlns", "kml", null, "http://www.opengis.net/kml/2.2");
 			gpxXmlWriter.WriteAttributeString("xmlns", "gx", null, "http://www.google.com/kml/ext/2.2");
