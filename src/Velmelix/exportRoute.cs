@@ -51,7 +51,7 @@ namespace velmelix {
         }
         /// <summary>
         /// Static, so the choice from an earlier export stays in effect for later dialogs. It is
-        /// only reassigned when the target file already exists.
+        /// reassigned when the target file already exists and reset to "ovr" when it does not.
         /// </summary>
         public static string exportChoice = "ovr";
 
@@ -85,6 +85,8 @@ namespace velmelix {
                     // The new name does not exist yet, so it is written as a new file below.
                     txbFileName.Text = general.nonExistentFilename(txbFileName.Text);
                 }
+            } else {
+                exportChoice = "ovr";
             }
             ValteLor.GeoRoute geoRouteOrg = null;
             switch (choice) {
