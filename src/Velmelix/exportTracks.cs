@@ -152,9 +152,11 @@ namespace velmelix
     				txbFileName.Text = general.nonExistentFilename(txbFileName.Text);
 
     		}
+    		else
+    			exportChoice = "ovr";
 
     		// exportChoice is static. When the target file does not exist, the dialog is skipped
-    		// and the value left from an earlier export picks the branch.
+    		// and a new file is written through the overwrite branch.
     		if (exportChoice == "ovr" || exportChoice == "cha" || exportChoice == "gen")
     		{
     			if (rbnTypeGpx.Checked)
