@@ -378,8 +378,8 @@ namespace velmelix
             XmlNode anchor;
             bool firstNewWaypoint;
 			
-			// If the file has no wpt, the first new waypoint goes directly under the root. Later
-			// ones then follow it as siblings.
+			// If the file has no wpt, the first new waypoint goes directly under the root, before
+			// any rte, trk or extensions. Later ones then follow it as siblings.
 			if (laatsteWpt == null)
 			{
 				anchor = root;
@@ -399,7 +399,7 @@ namespace velmelix
 					
 					if (firstNewWaypoint)
 					{
-						anchor.AppendChild(newWpt);
+						anchor.InsertBefore(newWpt, root.SelectSingleNode("sp:rte|sp:trk|sp:extensions", ns));
 						// Re-query so that later waypoints are appended to the parent of the one
 						// just added, which is the root.
 						anchor = root.SelectSingleNode(".//sp:wpt[last()]", ns);
@@ -407,10 +407,10 @@ namespace velmelix
 					}
 					else
 					{
-						// Appends at the end of the parent's children, not directly after the
-						// anchor. Any later sibling, such as a trk, ends up before the new
-						// waypoint.
-						anchor.ParentNode.AppendChild(newWpt);
+						// Inserts directly after the anchor, so any later sibling, such as a trk,
+						// stays after the new waypoint.
+						anchor.ParentNode.InsertAfter(newWpt, anchor);
+						anchor = newWpt;
 					}
 					
 					aantExported += 1;
@@ -471,7 +471,7 @@ namespace velmelix
 
 			gpxXmlWriter.Formatting = Formatting.Indented;
 			gpxXmlWriter.WriteStartDocument(false);
-			gpxXmlWriter.WriteStartElement("gpx");
+			gpxXmlWriter.WriteStartElement("gpx", "http://www.topografix.com/GPX/1/1");
 			gpxXmlWriter.WriteAttributeString("version", "1.1");
 			gpxXmlWriter.WriteAttributeString("creator", "velmelix");
 
