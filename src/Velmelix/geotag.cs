@@ -39,14 +39,12 @@ namespace velmelix
         /// </summary>
         private void WriteCoordinatesToImage(string Filename, double dLat, double dLong)
         {
-            byte[] LongParam1 = BitConverter.GetBytes(dLat);
-            byte[] LongParam2 = BitConverter.GetBytes(dLong);
+            byte[] LongParam1 = ConvertToRationalTriplet(Math.Abs(dLong));
+            byte[] LongParam2 = ConvertToRationalTriplet(Math.Abs(dLat));
 
             byte[] imagedata = File.ReadAllBytes(Filename);
             using (MemoryStream ms = new MemoryStream(imagedata))
             {
-
-                File.Delete(Filename);
 
                 using (Image img = Image.FromStream(ms))
                 {
@@ -65,6 +63,7 @@ namespace velmelix
                     pi.Value = LongParam1;
 
                     img.SetPropertyItem(pi);
+                    File.Delete(Filename);
                     img.Save(Filename);
                 }
 
