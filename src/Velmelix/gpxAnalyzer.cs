@@ -80,12 +80,13 @@ namespace velmelix
         /// <summary>
         /// Counts closing tags in the raw text. For example, three &lt;/wpt&gt; and one
         /// &lt;/trk&gt; show 3, 1 and 0, and enable only the waypoint and track buttons. Buttons
-        /// are only ever enabled here.
+        /// are enabled or disabled here from the counts.
         /// </summary>
         private void analyze()
         {
             StreamReader reader = new StreamReader(this.txbGpxFile.Text.Trim());
             string data = reader.ReadToEnd();
+            reader.Close();
 
             MatchCollection wPt = Regex.Matches(data, @"</wpt>");
             aantalWpt = wPt.Count;
@@ -103,9 +104,9 @@ namespace velmelix
             this.txbTrk.Text = aantalTrk.ToString();
             this.txbRte.Text = aantalRte.ToString();
 
-            if (aantalWpt > 0 ) { this.btnWpt.Enabled = true; }
-            if (aantalTrk > 0 ) { this.btnTrk.Enabled = true; }
-            if (aantalRte > 0 ) { this.btnRte.Enabled = true; }
+            this.btnWpt.Enabled = aantalWpt > 0;
+            this.btnTrk.Enabled = aantalTrk > 0;
+            this.btnRte.Enabled = aantalRte > 0;
 
         }
 
