@@ -324,7 +324,7 @@ namespace velmelix
        
         private void showSelectedTrack(int p_dgvRowNr, bool p_checked)
         {
-            if (p_dgvRowNr < 0)
+            if (p_dgvRowNr < 0 || p_dgvRowNr >= tracksInFile.Count)
             {
                 return;
             }
@@ -412,7 +412,7 @@ namespace velmelix
                 return;
             }
 
-            for (int m = 0; m < matches; m++)
+            for (int m = matches - 1; m >= 0; m--)
             {
                 if (ovlRoutesPreview.Routes[m].IsMouseOver)
                 {
