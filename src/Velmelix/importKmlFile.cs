@@ -86,7 +86,7 @@ namespace velmelix
                 txbKmlFile.Text = p_kmlFile;
             }
             MainForm.setEmptyMapBackground(ref gMapControlPreview);
-            listContents(p_kmlFile);
+            if (p_kmlFile != string.Empty) listContents(p_kmlFile);
             initializing = false;
         }
 		#endregion init_
@@ -218,7 +218,7 @@ namespace velmelix
         /// <param name="p_dgvRowNr">dgvTracks index</param>
         private void showSelectedTrack(int p_dgvRowNr)
         {
-            if (p_dgvRowNr < 0)
+            if (p_dgvRowNr < 0 || p_dgvRowNr >= trackList.Count)
                 return;
             // This is the number of routes in the overlay, used as the upper bound for the row
             // number.
@@ -296,6 +296,7 @@ namespace velmelix
                     int j = Convert.ToInt32(ovlTracksPreview.Routes[i].Tag);
                     if (j > -1)
                         toggleSelected(j);
+                    break;
                 }
             }
         }
@@ -401,7 +402,7 @@ namespace velmelix
             }
             doc = null;
 			// update main path
-			if (MainForm.UseLastTracksFolder)
+			if (MainForm.UseLastTracksFolder && txbKmlFile.Text != string.Empty)
 				MainForm.tracksFolder = Path.GetDirectoryName(txbKmlFile.Text);
 			Close();
 		}
