@@ -69,6 +69,7 @@ namespace velmelix
 			if (!File.Exists(p_inputFile)) {
 				dgvFavourites.Rows.Clear();
 				dgvFavourites.Refresh();
+				aantWaypoints = 0;
 				btnImport.Enabled = false;
 				return;
 			}
