@@ -54,8 +54,15 @@ namespace velmelix
             tmrTimeout.Interval = timeout;
             // Each call adds another Tick subscription to the same timer.
             tmrTimeout.Tick += new EventHandler(tmrTimeout_Tick);
+            tmrTimeout.Tick += delegate { lbl.Dispose(); };
             tmrTimeout.Start();
 
+            Form host = Form.ActiveForm;
+            if (host != null)
+            {
+                host.Controls.Add(lbl);
+                lbl.BringToFront();
+            }
             lbl.Show();
             
 
