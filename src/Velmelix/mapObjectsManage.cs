@@ -821,7 +821,7 @@ namespace velmelix
                 if ((int)MainForm.ovlMapObjects.Markers[i].Tag == p_id)
                 {
                     MainForm.ovlMapObjects.Markers.RemoveAt(i);
-                    break;
+                    i--;
                 }
             }
         }
