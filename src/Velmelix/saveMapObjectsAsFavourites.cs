@@ -79,7 +79,7 @@ namespace velmelix
                 cmbCategories.Items.Add(dt.Rows[i]["ca_name"]);
             }
 
-            // Selecting the first item keeps SelectedItem non-null when the Save handler reads it.
+            // Selecting the first item gives the combo a category name when the Save handler reads it.
             cmbCategories.SelectedIndex = 0;
         }
 
@@ -149,7 +149,12 @@ namespace velmelix
             string osmDescription = "";
             // The category is resolved once, before the loop, so every saved object gets the same
             // category.
-            int categoryiD = manageCategory(cmbCategories.SelectedItem.ToString());
+            int categoryiD = manageCategory(cmbCategories.Text);
+            if (categoryiD == 0)
+            {
+                infoBox.Display("Unknown category: " + cmbCategories.Text);
+                return;
+            }
             PointLatLng point = PointLatLng.Empty;
 
 
