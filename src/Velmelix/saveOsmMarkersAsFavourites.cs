@@ -508,7 +508,12 @@ namespace velmelix
 			string name = "";
 			string description = "";
 			string color = "";
-			int caId = manageCategory(cmbCategories.SelectedItem.ToString());
+			int caId = manageCategory(cmbCategories.Text);
+			if (caId == 0)
+			{
+				ValteLor.infoBox.Display("Unknown category: " + cmbCategories.Text);
+				return;
+			}
 			PointLatLng coord = PointLatLng.Empty;
 			int impored = 0;
 			
