@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Threading;
+using System.Globalization;
 using System.Data.SQLite;
 using GMap.NET;
 
@@ -202,7 +203,7 @@ namespace velmelix
 							dgvFavourites.Rows[i].Cells["ele"].Value.ToString() == string.Empty ||
 							dgvFavourites.Rows[i].Cells["ele"].Value.ToString() == "0")
 						{
-							m_ele = geoTools.get1Elevation(Convert.ToDouble(dgvFavourites.Rows[i].Cells["lat"].Value), Convert.ToDouble(dgvFavourites.Rows[i].Cells["lon"].Value));
+							m_ele = geoTools.get1Elevation(Convert.ToDouble(dgvFavourites.Rows[i].Cells["lat"].Value, CultureInfo.InvariantCulture), Convert.ToDouble(dgvFavourites.Rows[i].Cells["lon"].Value, CultureInfo.InvariantCulture));
 						}
 						else
 						{
