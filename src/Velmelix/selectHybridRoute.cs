@@ -52,9 +52,9 @@ namespace velmelix
 
 			// Distances are rounded to two decimals before comparing, so 12.344 and 12.341 both
 			// become 12.34 and both get the shortest marker.
-			distMapquest = Math.Round(grMapquest.Distance,2);
-			distBing = Math.Round(grBing.Distance,2);
-			distGoogle = Math.Round(grGoogle.Distance,2);
+			distMapquest = grMapquest == null ? 0 : Math.Round(grMapquest.Distance,2);
+			distBing = grBing == null ? 0 : Math.Round(grBing.Distance,2);
+			distGoogle = grGoogle == null ? 0 : Math.Round(grGoogle.Distance,2);
 			minDistance = 0;
 			
 			// Starts as an empty route and chosen stays "Unknown", so Cancel or closing the window
