@@ -38,7 +38,7 @@ namespace velmelix
 
             if (rowPixels < 600)
             {
-                this.Height = rowPixels;
+                this.ClientSize = new Size(this.ClientSize.Width, rowPixels);
             }
             else
             {
