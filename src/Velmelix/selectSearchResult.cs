@@ -25,6 +25,8 @@ namespace velmelix
     private int aantLocationsMapquest;
 
     private Bitmap visorImage;
+    private bool oldOverlayVisible;
+    private List<WayPoint> dialogMarkers = new List<WayPoint>();
 
 		private System.ComponentModel.IContainer components;
 		private ListBox lsbLocations;
@@ -53,6 +55,7 @@ namespace velmelix
           (Math.Round(locationsBing[i].Lon, 5)).ToString() + ")");
       }
 			// Markers are added even while hidden, so the switch only toggles overlay visibility.
+			oldOverlayVisible = MainForm.ovlPointsOverRoutes.IsVisibile;
 			MainForm.ovlPointsOverRoutes.IsVisibile = chkShowMarkers.Checked;
 			ShowMarkers();
 		}
@@ -126,13 +129,16 @@ namespace velmelix
 					h.Position, visorImage, new Point(-visorImage.Width / 2, -visorImage.Height / 2));
 				oRouteWayPoint.ToolTipText = h.FormattedAddress;
 				MainForm.ovlPointsOverRoutes.Markers.Add(oRouteWayPoint);
+				dialogMarkers.Add(oRouteWayPoint);
       }
 		}
 
 		void selectSearchResult_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Clearing here removes this dialog's markers from the shared overlay.
-			MainForm.ovlPointsOverRoutes.Clear();
+			// Removing here takes this dialog's markers from the shared overlay.
+			foreach (WayPoint m in dialogMarkers)
+				MainForm.ovlPointsOverRoutes.Markers.Remove(m);
+			MainForm.ovlPointsOverRoutes.IsVisibile = oldOverlayVisible;
 		}
 
 		protected override void Dispose(bool disposing)
