@@ -126,6 +126,11 @@ namespace velmelix
 		}
 		void BtnSplitClick(object sender, EventArgs e)
 		{
+			if(!enoughInfo())
+			{
+				DialogResult = DialogResult.None;
+				return;
+			}
 			split();
 			updateAllTrackIndices();
 			Close();
