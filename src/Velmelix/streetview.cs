@@ -296,8 +296,13 @@ namespace velmelix
 					 requestParameters;
 
 				WebRequest myRequest = WebRequest.Create(URL);
-				WebResponse myResponse = myRequest.GetResponse();
-				Bitmap myBitmap = new Bitmap(myResponse.GetResponseStream());
+				Bitmap myBitmap;
+				using (WebResponse myResponse = myRequest.GetResponse())
+				using (Stream responseStream = myResponse.GetResponseStream())
+				using (Bitmap loadedBitmap = new Bitmap(responseStream))
+				{
+					myBitmap = new Bitmap(loadedBitmap);
+				}
 
 				pnlBrowser.BackgroundImage = (Image)myBitmap;
 
@@ -327,6 +332,8 @@ namespace velmelix
 				Stream responseStream = myResponse.GetResponseStream();
 				StreamReader reader = new StreamReader(responseStream);
 				string output = reader.ReadToEnd();
+				reader.Close();
+				myResponse.Close();
 				StreetviewMetadata myDeserializedClass = (StreetviewMetadata)JsonConvert.DeserializeObject(output, typeof(StreetviewMetadata));
 				if (myDeserializedClass.status == "OK")
 				{
