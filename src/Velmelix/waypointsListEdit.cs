@@ -35,6 +35,12 @@ namespace velmelix
 			this.dgvWaypointsList.Columns["name"].Width = 140; // Naam
 			this.dgvWaypointsList.Columns["desc"].Width = 180; // Omschrijving	   
 			
+			// Grid rows must keep the list order, so columns are not sortable.
+			foreach (DataGridViewColumn col in this.dgvWaypointsList.Columns)
+			{
+				col.SortMode = DataGridViewColumnSortMode.NotSortable;
+			}
+			
 			// size
 			this.dgvWaypointsList.Columns["desc"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 			// Rows grow in height to fit the wrapped description text.
