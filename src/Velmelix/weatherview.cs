@@ -538,6 +538,8 @@ namespace velmelix
 		}
 		void BtnRemoveClick(object sender, EventArgs e)
 		{
+			if (dgvWeatherlist.CurrentRow == null)
+				return;
 			// Only clears the weather flag; the favourite itself stays in the table.
 			string sqlUpd = "UPDATE favourites SET fa_weather = 0 WHERE fa_id = @faid;";
 			SQLiteCommand upd_favourites = new SQLiteCommand(sqlUpd, db_manage.cnSettings);
