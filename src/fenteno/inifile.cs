@@ -181,6 +181,7 @@ namespace fenteno
 			for (int i = sectionnr + 1; i <= lastEntry; i++)
 			{
 				string longstring = iniArraylist[i].ToString();
+				if (longstring.IndexOf("=") < 0) { continue; }
 				subsname = longstring.Substring(0, longstring.IndexOf("="));
 				subsvalue = longstring.Substring(longstring.IndexOf("=") + 1);
 				// Item names must be unique within the section, because Hashtable.Add throws on a
@@ -216,6 +217,7 @@ namespace fenteno
 				vsubs = (string)iniArraylist[(int)t];
 				if (vsubs.Substring(0, 1) == "[") { break; }
 				if (vsubs == string.Empty) { continue; }
+				if (vsubs.IndexOf("=") < 0) { continue; }
 				// The stored name is trimmed but itemName is not, and the comparison is
 				// case-sensitive.
 				if (vsubs.Substring(0, vsubs.IndexOf("=")).Trim().Equals(itemName) == false) { continue; }
