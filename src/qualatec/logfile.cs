@@ -51,12 +51,12 @@ namespace qualatec
 		static string crlf = cr.ToString() + lf.ToString();
 		public int WriteLine(string text)
 		{
-			schrijf(text, true);
+			resultaat = schrijf(text, true);
 			return (resultaat);
 		}
 		public int Write(string text)
 		{
-			schrijf(text, false);
+			resultaat = schrijf(text, false);
 			return (resultaat);
 		}
 		static int resultaat = 0;
@@ -85,7 +85,13 @@ namespace qualatec
 		}
 		public void Open()
 		{
+			if (logFileStream != null)
+			{
+				try { logFileStream.Close(); }
+				catch { }
+			}
 			logFileStream = new FileStream(logIfilename, FileMode.OpenOrCreate);
+			logWriter = new StreamWriter((Stream)logFileStream);
 			logfilelength = logFileStream.Length;
 			logFileStream.Seek(0L, SeekOrigin.End);
 		}
