@@ -36,6 +36,7 @@ namespace velmelix
     {
       StreamReader sr = new StreamReader(txbKmlFile.Text.Trim());
       string st = sr.ReadToEnd();
+      sr.Close();
       // Closing tags are counted as plain text, so each "</Point>" counts as one waypoint,
       // wherever it appears.
       MatchCollection wptMatches = Regex.Matches(st, @"</Point>");
@@ -48,9 +49,9 @@ namespace velmelix
       txbWpt.Text = aantalWpt.ToString();
       txbTrk.Text = aantalTrk.ToString();
       txbGxTrk.Text = aantalGxTrk.ToString();
-      if (aantalWpt > 0) btnWpt.Enabled = true;
-      if (aantalTrk > 0) btnTrk.Enabled = true;
-      if (aantalGxTrk > 0) btnGxTrk.Enabled = true; 
+      btnWpt.Enabled = aantalWpt > 0;
+      btnTrk.Enabled = aantalTrk > 0;
+      btnGxTrk.Enabled = aantalGxTrk > 0;
     }
     
     void BtnWptClick(object sender, EventArgs e)
