@@ -61,5 +61,31 @@ namespace velmelix.Tests
             Assert.Equal(151.2153, Convert.ToDouble(back[1].Cells["fa_longitude"].Value), 6);
             export.Dispose();
         }
+
+        [Fact]
+        public void WeatherTicksHiddenByTheFilterAreStillSaved()
+        {
+            UseNewDatabase();
+            int mills = importFavourites.categoryId("Mills");
+            db_manage.addFavourite("Old mill", "", new int[,] { { mills, 0, 1 } }, "", 52.0912, 5.1217, 0, "");
+            db_manage.addFavourite("Water mill", "", new int[,] { { mills, 0, 1 } }, "", 52.1, 5.2, 0, "");
+            Ui.OnSta(() =>
+            {
+                using (var edit = new editWeatherList())
+                {
+                    edit.Show();
+                    var grid = (DataGridView)edit.Controls.Find("dgvFavourites", true)[0];
+                    grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["fa_name"].Value.ToString() == "Old mill").Cells["fa_weather"].Value = true;
+                    Ui.SetText(edit, "txbFilter", "Water");
+                    grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["fa_name"].Value.ToString() == "Water mill").Cells["fa_weather"].Value = true;
+                    Ui.Click(edit, "BtnOkClick");
+                }
+            });
+            var count = new SQLiteCommand("SELECT COUNT(*) FROM favourites WHERE fa_weather = 1;", db_manage.cnSettings);
+            db_manage.cnSettings.Open();
+            long ticked = (long)count.ExecuteScalar();
+            db_manage.cnSettings.Close();
+            Assert.Equal(2, ticked);
+        }
     }
 }

@@ -56,6 +56,30 @@ namespace velmelix.Tests
         }
 
         [Fact]
+        public void TrackSavedAfterTracksWereAddedToAFileIsWrittenWithDecimalPoints()
+        {
+            CultureInfo kept = CultureInfo.CurrentCulture;
+            var include = new Dictionary<string, bool> { { "ele", true }, { "time", true }, { "hdop", true }, { "vdop", true }, { "speed", true }, { "color", false } };
+            string existing = TempFile("existing.gpx"), file = TempFile("track.gpx");
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("nl-NL");
+                GPXwriter.writeGPXfromRoute(MakeTrack(), existing, "Canal walk", "trk", include);
+                // exportTracks adds the chosen tracks to an existing file this way.
+                GPXwriter.addTracksToGpxFile(new List<Track> { MakeTrack() }, existing, "trk", include);
+                GPXwriter.writeGPXfromRoute(MakeTrack(), file, "Canal walk", "trk", include);
+
+                var doc = new XmlDocument();
+                doc.Load(file);
+                Assert.Equal("7.25", doc.SelectNodes("//*[local-name()='ele']")[1].InnerText);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = kept;
+            }
+        }
+
+        [Fact]
         public void KmlHoldsTheTrackCoordinates()
         {
             Track track = MakeTrack();

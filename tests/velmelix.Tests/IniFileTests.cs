@@ -29,6 +29,17 @@ namespace velmelix.Tests
         }
 
         [Fact]
+        public void CommentLineInASectionDoesNotHideItsValues()
+        {
+            string file = TempIni();
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "[map]\n; note\nzoom=12\n");
+            var ini = new inifile(file);
+            Assert.Equal("12", ini.ReadValue("map", "zoom", "0"));
+            ini.Close();
+        }
+
+        [Fact]
         public void MissingKeyOrSectionGivesDefault()
         {
             var ini = new inifile(TempIni());

@@ -77,6 +77,10 @@ namespace velmelix.Tests
                         convert.Show();
                         Ui.Click(convert, "BtnConvertClick");
                         Assert.Equal(1, convert.aantConverted);
+                        // Select all leaves the converted row unticked, so converting again adds nothing.
+                        Ui.Click(convert, "BtnSelectAllClick");
+                        Ui.Click(convert, "BtnConvertClick");
+                        Assert.Equal(0, convert.aantConverted);
                     }
                 });
                 MapObject converted = MainForm.MapObjectList.Single(mo => mo.Name == "Relation way");

@@ -49,6 +49,45 @@ namespace velmelix.Tests
             Assert.All(line.Points, p => Assert.Equal(52.0, p.Lat));
         }
 
+        static readonly PointLatLng P0 = new PointLatLng(52.0, 4.0), P1 = new PointLatLng(52.0, 4.1), P2 = new PointLatLng(52.1, 4.1), P3 = new PointLatLng(52.1, 4.0);
+
+        static OsmMember Way(string id, string role, params PointLatLng[] points)
+        {
+            var inv = System.Globalization.CultureInfo.InvariantCulture;
+            return new OsmMember("way", id, role, points.Select(p => new OsmNd("n" + p, p.Lat.ToString(inv), p.Lng.ToString(inv))).ToList());
+        }
+
+        [Fact]
+        public void OuterWaysOutOfRingOrderAroundAnInnerWayAreGluedIntoOnePolygon()
+        {
+            var relation = new OsmRelation("8");
+            relation.Members.Add(Way("1", "outer", P0, P1));
+            relation.Members.Add(Way("3", "outer", P2, P3));
+            relation.Members.Add(Way("9", "inner", new PointLatLng(52.05, 4.05), new PointLatLng(52.06, 4.05), new PointLatLng(52.06, 4.06), new PointLatLng(52.05, 4.05)));
+            relation.Members.Add(Way("2", "outer", P1, P2));
+            relation.Members.Add(Way("4", "outer", P3, P0));
+            var lines = new List<GeoLine>();
+            var polygons = new List<GeoSurface>();
+
+            GlueRelationMembers.makeTracksAndPolygonsFromrelationMembers(relation, ref lines, ref polygons, 0);
+
+            Assert.Empty(lines);
+            Assert.Equal(2, polygons.Count);
+            Assert.Equal(new[] { P0, P1, P2, P3, P0 }, polygons[0].Points);
+        }
+
+        [Fact]
+        public void LinesGivenOutOfOrderAreConnectedIntoOne()
+        {
+            var a = new GeoLine(new List<PointLatLng> { P0, P1 }, "a");
+            var c = new GeoLine(new List<PointLatLng> { P2, P3 }, "c");
+            var b = new GeoLine(new List<PointLatLng> { P1, P2 }, "b");
+
+            // The glue window's default gap is 20 m.
+            GeoLine line = Assert.Single(ConnectLines.ConnectGeoLines(new List<GeoLine> { a, c, b }, 20));
+            Assert.Equal(new[] { P0, P1, P2, P3 }, line.Points);
+        }
+
         static OsmMarker Marker(string type, string id, double lat, double lon, string name, bool selected)
         {
             OsmMarker marker = OsmMarker.makeOsmMarker(new PointLatLng(lat, lon), new Bitmap(9, 9), name, type + ":" + id, "");

@@ -81,6 +81,7 @@ namespace velmelix.Tests
                     route.AddWaypoint(new WayPoint(name, p, new Bitmap(4, 4)));
 
                 GPXwriter.saveHybridRoute(file, "Tour", route, "rte", true, true, true);
+                Assert.Equal(new[] { "Start", "Bridge", "End" }, route.Waypoints.Select(w => w.Name));
                 MainForm.HrMain = new Route();
                 importHybridRoute1.importGRouteAndWaypoints(file);
 
@@ -99,6 +100,36 @@ namespace velmelix.Tests
             {
                 MainForm.HrMain = kept;
                 File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void PointInsertedIntoAHybridRouteSegmentIsDrawnWhereItsRoutepointIs()
+        {
+            Route kept = MainForm.HrMain;
+            try
+            {
+                OnStaThread(() =>
+                {
+                    using (var form = new MainForm(new string[0]))
+                    {
+                        MainForm.HrMain = new Route();
+                        MainForm.HrMain.AddRouteSegment(new RouteSegment(new List<PointLatLng> { Centre, new PointLatLng(52.0205, 4.3512), new PointLatLng(52.0251, 4.3633) }, "Route segment", RouteTypes.HRmanualSegment, "Manual"));
+                        // "Insert point" from the context menu of the segment's second routepoint.
+                        form.GetType().GetField("clickedHrRoutepoint", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, MainForm.HrMain.GetRouteSegmentByIndex(0).Routepoints[1]);
+                        Call(form, "InsertHrManualPoint_Click");
+
+                        RouteSegment drawn = (RouteSegment)MainForm.ovlHybridRoutesAutomatic.Routes.Last();
+                        Assert.Equal(4, drawn.Routepoints.Count);
+                        Assert.Equal(drawn.Routepoints.Select(p => p.Position), drawn.Points);
+                        MainForm.ovlHybridRoutesAutomatic.Routes.Clear();
+                        MainForm.ovlHybridRouteManual.Markers.Clear();
+                    }
+                });
+            }
+            finally
+            {
+                MainForm.HrMain = kept;
             }
         }
 

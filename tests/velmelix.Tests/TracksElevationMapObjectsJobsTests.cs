@@ -166,6 +166,56 @@ namespace velmelix.Tests
         }
 
         [Fact]
+        public void ExportToANewFileWritesItAfterAnEarlierExportAddedToAFile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "velmelix-test-" + Path.GetRandomFileName() + ".gpx");
+            string oldFolder = MainForm.tracksFolder;
+            MainForm.TrackList.Clear();
+            MainForm.TrackList.Add(MakeTrack("harbour", 46.19, 3));
+            exportTracks.exportChoice = "add";
+            OnStaThread(() =>
+            {
+                try
+                {
+                    using (var export = new exportTracks())
+                    {
+                        export.Show();
+                        export.Controls.Find("txbFileName", true)[0].Text = file;
+                        ((Button)export.Controls.Find("btnExport", true)[0]).PerformClick();
+                    }
+                }
+                finally
+                {
+                    MainForm.TrackList.Clear();
+                    MainForm.tracksFolder = oldFolder;
+                }
+            });
+            Assert.Contains("harbour", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void SplitWithTwoEqualNamesKeepsTheDialogOpenAndTheTrackWhole()
+        {
+            MainForm.TrackList.Clear();
+            MainForm.TrackList.Add(MakeTrack("loop", 46.19, 5));
+            OnStaThread(() =>
+            {
+                try
+                {
+                    using (var split = new splitSaveTrack(0, 2))
+                    {
+                        split.Show();
+                        split.Controls.Find("txbName2", true)[0].Text = split.Controls.Find("txbName1", true)[0].Text;
+                        ((Button)split.Controls.Find("btnSplit", true)[0]).PerformClick();
+                        Assert.NotEqual(DialogResult.OK, split.DialogResult);
+                        Assert.Equal(new[] { "loop" }, MainForm.TrackList.Select(t => t.Name));
+                    }
+                }
+                finally { MainForm.TrackList.Clear(); }
+            });
+        }
+
+        [Fact]
         public void EditingAndUndoingOneTrackLeavesEveryTrackDrawnOnce()
         {
             OnStaThread(() =>

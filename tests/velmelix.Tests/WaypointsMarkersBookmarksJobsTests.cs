@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -138,6 +140,37 @@ namespace velmelix.Tests
             Assert.Equal("Animal park", left.Name);
             Assert.Equal(zoo, left.Id);
             Assert.Equal(new PointLatLng(46.25, 6.1), left.Position);
+
+            db_manage.DeleteBookmark(zoo);
+            db_manage.readBookmarks();
+            Assert.Empty(MainForm.BookmarkList);
+        }
+
+        [Fact]
+        public void SortingTheWaypointEditListByNameKeepsEachNameOnItsWaypoint()
+        {
+            List<WayPoint> keptWaypoints = MainForm.WaypointList;
+            MainForm.WaypointList = new List<WayPoint> { new WayPoint("B", new PointLatLng(46.2, 6.1), new Bitmap(4, 4)), new WayPoint("A", new PointLatLng(46.3, 6.2), new Bitmap(4, 4)) };
+            try
+            {
+                OnStaThread(() =>
+                {
+                    using (var edit = new waypointsListEdit())
+                    {
+                        edit.Show();
+                        var grid = (DataGridView)edit.Controls.Find("dgvWaypointsList", true)[0];
+                        typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(grid.Columns["name"].Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+                        Ui.Click(edit, "BtnCloseClick");
+                    }
+                });
+                Assert.Equal(new[] { "B", "A" }, MainForm.WaypointList.Select(w => w.Name));
+                Assert.Equal(46.2, MainForm.WaypointList[0].Position.Lat, 6);
+            }
+            finally
+            {
+                MainForm.WaypointList = keptWaypoints;
+            }
         }
     }
 }
