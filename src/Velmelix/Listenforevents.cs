@@ -1,7 +1,7 @@
 namespace velmelix
 {
     /// <summary>
-    /// Named by a `using static` line in MainFormBase.cs; it holds nothing that is used.
+    /// Named by a `using static` line in MainForm.HybridRouteWaypoints.cs; it holds nothing that is used.
     /// </summary>
     public static class Listenforevents
     {
