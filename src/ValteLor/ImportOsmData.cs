@@ -395,8 +395,8 @@ namespace ValteLor
 		private TextBox txbFile;
 		private Button btnSelectFile;
 		private Label lblResult;
-		private QuaneLio.FendaBex btnImport;
-		private QuaneLio.FendaBex btnClose;
+		private QuaneLio.RoButton btnImport;
+		private QuaneLio.RoButton btnClose;
 
 		private void InitializeComponent()
 		{
@@ -404,8 +404,8 @@ namespace ValteLor
 			this.txbFile = new System.Windows.Forms.TextBox();
 			this.btnSelectFile = new System.Windows.Forms.Button();
 			this.lblResult = new System.Windows.Forms.Label();
-			this.btnImport = new QuaneLio.FendaBex();
-			this.btnClose = new QuaneLio.FendaBex();
+			this.btnImport = new QuaneLio.RoButton();
+			this.btnClose = new QuaneLio.RoButton();
 			this.SuspendLayout();
 			// 
 			// lblFile
@@ -467,12 +467,12 @@ namespace ValteLor
 			this.btnImport.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnImport.Name = "btnImport";
 			this.btnImport.Size = new System.Drawing.Size(60, 23);
-			this.btnImport.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnImport.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnImport.TabIndex = 4;
 			this.btnImport.TemplateButton = null;
 			this.btnImport.Text = "Import";
-			this.btnImport.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnImport.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnImport.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnImport.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnImport.Transparency = 255;
 			this.btnImport.UseVisualStyleBackColor = false;
 			this.btnImport.Click += new System.EventHandler(this.btnImport_Click);

@@ -19,7 +19,7 @@ namespace ValteLor
         private System.ComponentModel.IContainer components;
         private TextBox txbText;
         private Font txtFont;
-        private FendaBex btnFont;
+        private RoButton btnFont;
         private Size txtSize;
         private Rectangle sLabelRect;        // Screen rectangle
         private Rectangle fLabelRect;        // File rectangle
@@ -49,8 +49,8 @@ namespace ValteLor
         private Button btnSelectFile;
         private Label lblFile;
         public string fileName = "";
-        private FendaBex btnSave;
-        private FendaBex btnClose;
+        private RoButton btnSave;
+        private RoButton btnClose;
         private RoSwitch chkShowOnMap;
         public static string exportChoice = "ovr"; // for prompting overwrite, change name, or cancel. same in exportChoices
         private GraphicsPath fLabelPath = new GraphicsPath(); // for the file, may or may not be rounded corners path, depending on trkCornerRadius value
@@ -322,8 +322,8 @@ namespace ValteLor
             this.btnSelectFile = new System.Windows.Forms.Button();
             this.lblFile = new System.Windows.Forms.Label();
             this.chkShowOnMap = new RoSwitch();
-            this.btnClose = new QuaneLio.FendaBex();
-            this.btnSave = new QuaneLio.FendaBex();
+            this.btnClose = new QuaneLio.RoButton();
+            this.btnSave = new QuaneLio.RoButton();
             this.pnlBorder = new QuaneLio.RoPanel();
             this.lblLineColor = new System.Windows.Forms.Label();
             this.pxbLineColor = new System.Windows.Forms.PictureBox();
@@ -338,7 +338,7 @@ namespace ValteLor
             this.lblFillTransparency = new System.Windows.Forms.Label();
             this.trkFillTransparency = new QuaneLio.RoTrackbar();
             this.pnlFont = new QuaneLio.RoPanel();
-            this.btnFont = new QuaneLio.FendaBex();
+            this.btnFont = new QuaneLio.RoButton();
             this.label3 = new System.Windows.Forms.Label();
             this.pxbFontColor = new System.Windows.Forms.PictureBox();
             this.label2 = new System.Windows.Forms.Label();
@@ -437,12 +437,12 @@ namespace ValteLor
             this.btnClose.MouseOverForeColor = System.Drawing.Color.White;
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(73, 21);
-            this.btnClose.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnClose.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnClose.TabIndex = 211;
             this.btnClose.TemplateButton = null;
             this.btnClose.Text = "Close";
-            this.btnClose.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnClose.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnClose.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnClose.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnClose.Transparency = 255;
             this.btnClose.UseVisualStyleBackColor = false;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
@@ -472,12 +472,12 @@ namespace ValteLor
             this.btnSave.MouseOverForeColor = System.Drawing.Color.White;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(73, 21);
-            this.btnSave.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnSave.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnSave.TabIndex = 210;
             this.btnSave.TemplateButton = null;
             this.btnSave.Text = "Save";
-            this.btnSave.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnSave.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnSave.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnSave.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnSave.Transparency = 255;
             this.btnSave.UseVisualStyleBackColor = false;
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
@@ -784,12 +784,12 @@ namespace ValteLor
             this.btnFont.MouseOverForeColor = System.Drawing.Color.White;
             this.btnFont.Name = "btnFont";
             this.btnFont.Size = new System.Drawing.Size(76, 20);
-            this.btnFont.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnFont.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnFont.TabIndex = 5;
             this.btnFont.TemplateButton = null;
             this.btnFont.Text = "Font";
-            this.btnFont.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnFont.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnFont.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnFont.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnFont.Transparency = 255;
             this.btnFont.UseVisualStyleBackColor = false;
             this.btnFont.Click += new System.EventHandler(this.btnFont_Click);

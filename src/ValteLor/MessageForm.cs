@@ -14,7 +14,7 @@ namespace ValteLor
 	public class MessageForm : Form
 	{
 		private int timeout;
-		private FendaBex[] buttons;
+		private RoButton[] buttons;
 
 		public MessageForm(string p_message)
 			: this(p_message, "", 0) { }
@@ -68,7 +68,7 @@ namespace ValteLor
 		private void setup(string p_message, string p_title, string[] p_texts, DialogResult[] p_results, int p_defaultButton, int p_timeout)
 		{
 			InitializeComponent();
-			buttons = new FendaBex[] { btnButton1, btnButton2, btnButton3 };
+			buttons = new RoButton[] { btnButton1, btnButton2, btnButton3 };
 			Text = p_title ?? "";
 			lblMessage.Text = p_message ?? "";
 			timeout = p_timeout;
@@ -131,18 +131,18 @@ namespace ValteLor
 
 		private System.ComponentModel.IContainer components;
 		private Label lblMessage;
-		private FendaBex btnButton1;
-		private FendaBex btnButton2;
-		private FendaBex btnButton3;
+		private RoButton btnButton1;
+		private RoButton btnButton2;
+		private RoButton btnButton3;
 		private Timer tmrTimeout;
 
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
 			this.lblMessage = new System.Windows.Forms.Label();
-			this.btnButton1 = new QuaneLio.FendaBex();
-			this.btnButton2 = new QuaneLio.FendaBex();
-			this.btnButton3 = new QuaneLio.FendaBex();
+			this.btnButton1 = new QuaneLio.RoButton();
+			this.btnButton2 = new QuaneLio.RoButton();
+			this.btnButton3 = new QuaneLio.RoButton();
 			this.tmrTimeout = new System.Windows.Forms.Timer(this.components);
 			this.SuspendLayout();
 			// 
@@ -175,11 +175,11 @@ namespace ValteLor
 			this.btnButton1.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnButton1.Name = "btnButton1";
 			this.btnButton1.Size = new System.Drawing.Size(75, 23);
-			this.btnButton1.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnButton1.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnButton1.TabIndex = 1;
 			this.btnButton1.TemplateButton = null;
-			this.btnButton1.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnButton1.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnButton1.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnButton1.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnButton1.Transparency = 255;
 			this.btnButton1.UseVisualStyleBackColor = false;
 			this.btnButton1.Visible = false;
@@ -189,7 +189,7 @@ namespace ValteLor
 			this.btnButton2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.btnButton2.Name = "btnButton2";
 			this.btnButton2.Size = new System.Drawing.Size(75, 23);
-			this.btnButton2.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnButton2.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnButton2.TabIndex = 2;
 			this.btnButton2.TemplateButton = this.btnButton1;
 			this.btnButton2.UseVisualStyleBackColor = false;
@@ -200,7 +200,7 @@ namespace ValteLor
 			this.btnButton3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.btnButton3.Name = "btnButton3";
 			this.btnButton3.Size = new System.Drawing.Size(75, 23);
-			this.btnButton3.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnButton3.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnButton3.TabIndex = 3;
 			this.btnButton3.TemplateButton = this.btnButton1;
 			this.btnButton3.UseVisualStyleBackColor = false;

@@ -78,16 +78,16 @@ namespace ValteLor
 
 		private System.ComponentModel.IContainer components = null;
 		private ListBox lsbQueries;
-		private QuaneLio.FendaBex btnOpen;
-		private QuaneLio.FendaBex btnDelete;
-		private QuaneLio.FendaBex btnClose;
+		private QuaneLio.RoButton btnOpen;
+		private QuaneLio.RoButton btnDelete;
+		private QuaneLio.RoButton btnClose;
 
 		private void InitializeComponent()
 		{
 			this.lsbQueries = new System.Windows.Forms.ListBox();
-			this.btnOpen = new QuaneLio.FendaBex();
-			this.btnDelete = new QuaneLio.FendaBex();
-			this.btnClose = new QuaneLio.FendaBex();
+			this.btnOpen = new QuaneLio.RoButton();
+			this.btnDelete = new QuaneLio.RoButton();
+			this.btnClose = new QuaneLio.RoButton();
 			this.SuspendLayout();
 			// 
 			// lsbQueries
@@ -127,12 +127,12 @@ namespace ValteLor
 			this.btnOpen.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnOpen.Name = "btnOpen";
 			this.btnOpen.Size = new System.Drawing.Size(60, 23);
-			this.btnOpen.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnOpen.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnOpen.TabIndex = 1;
 			this.btnOpen.TemplateButton = null;
 			this.btnOpen.Text = "Open";
-			this.btnOpen.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnOpen.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnOpen.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnOpen.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnOpen.Transparency = 255;
 			this.btnOpen.UseVisualStyleBackColor = false;
 			this.btnOpen.Click += new System.EventHandler(this.btnOpen_Click);

@@ -19,9 +19,9 @@ namespace ValteLor
         private System.Windows.Forms.Label lblWays;
         private System.Windows.Forms.Label lblRels;
         private System.Windows.Forms.Button btnClearTxbs;
-        private QuaneLio.FendaBex btnClose;
-        private QuaneLio.FendaBex btnClearResults;
-        private QuaneLio.FendaBex btnSearch;
+        private QuaneLio.RoButton btnClose;
+        private QuaneLio.RoButton btnClearResults;
+        private QuaneLio.RoButton btnSearch;
         private testForms.RoSwitch chkKeepResults;
 
         /// <summary>
@@ -52,9 +52,9 @@ namespace ValteLor
             this.txbWays = new System.Windows.Forms.TextBox();
             this.txbRels = new System.Windows.Forms.TextBox();
             this.chkKeepResults = new testForms.RoSwitch();
-            this.btnSearch = new QuaneLio.FendaBex();
-            this.btnClearResults = new QuaneLio.FendaBex();
-            this.btnClose = new QuaneLio.FendaBex();
+            this.btnSearch = new QuaneLio.RoButton();
+            this.btnClearResults = new QuaneLio.RoButton();
+            this.btnClose = new QuaneLio.RoButton();
             this.lblNodes = new System.Windows.Forms.Label();
             this.lblColor = new System.Windows.Forms.Label();
             this.pxbMarkerColor = new System.Windows.Forms.PictureBox();
@@ -172,12 +172,12 @@ namespace ValteLor
             this.btnSearch.MouseOverForeColor = System.Drawing.Color.White;
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(55, 23);
-            this.btnSearch.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnSearch.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnSearch.TabIndex = 3;
             this.btnSearch.TemplateButton = null;
             this.btnSearch.Text = "Search";
-            this.btnSearch.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnSearch.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnSearch.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnSearch.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.toolTip1.SetToolTip(this.btnSearch, "Search for objects");
             this.btnSearch.Transparency = 255;
             this.btnSearch.UseVisualStyleBackColor = false;
@@ -204,12 +204,12 @@ namespace ValteLor
             this.btnClearResults.MouseOverForeColor = System.Drawing.Color.White;
             this.btnClearResults.Name = "btnClearResults";
             this.btnClearResults.Size = new System.Drawing.Size(55, 23);
-            this.btnClearResults.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnClearResults.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnClearResults.TabIndex = 4;
             this.btnClearResults.TemplateButton = this.btnSearch;
             this.btnClearResults.Text = "Clear";
-            this.btnClearResults.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnClearResults.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnClearResults.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnClearResults.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.toolTip1.SetToolTip(this.btnClearResults, "Clears the results from the map and the list.");
             this.btnClearResults.Transparency = 255;
             this.btnClearResults.UseVisualStyleBackColor = false;
@@ -237,12 +237,12 @@ namespace ValteLor
             this.btnClose.MouseOverForeColor = System.Drawing.Color.White;
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(55, 23);
-            this.btnClose.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnClose.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnClose.TabIndex = 5;
             this.btnClose.TemplateButton = this.btnSearch;
             this.btnClose.Text = "Close";
-            this.btnClose.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnClose.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnClose.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnClose.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.toolTip1.SetToolTip(this.btnClose, "Close this window");
             this.btnClose.Transparency = 255;
             this.btnClose.UseVisualStyleBackColor = false;

@@ -38,8 +38,8 @@ namespace ValteLor
             this.trkGreen = new QuaneLio.RoTrackbar();
             this.trkRed = new QuaneLio.RoTrackbar();
             this.trkOpacity = new QuaneLio.RoTrackbar();
-            this.btnOk = new QuaneLio.FendaBex();
-            this.btnCancel = new QuaneLio.FendaBex();
+            this.btnOk = new QuaneLio.RoButton();
+            this.btnCancel = new QuaneLio.RoButton();
             this.lblOld = new System.Windows.Forms.Label();
             this.lblNew = new System.Windows.Forms.Label();
             this.chkManual = new testForms.RoSwitch();
@@ -330,12 +330,12 @@ namespace ValteLor
             this.btnOk.MouseOverForeColor = System.Drawing.Color.White;
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new System.Drawing.Size(68, 23);
-            this.btnOk.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnOk.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnOk.TabIndex = 1;
             this.btnOk.TemplateButton = null;
             this.btnOk.Text = "OK";
-            this.btnOk.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnOk.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnOk.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnOk.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.toolTip1.SetToolTip(this.btnOk, "Apply the new color and close this window.");
             this.btnOk.Transparency = 255;
             this.btnOk.UseVisualStyleBackColor = false;
@@ -362,12 +362,12 @@ namespace ValteLor
             this.btnCancel.MouseOverForeColor = System.Drawing.Color.White;
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(68, 23);
-            this.btnCancel.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnCancel.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnCancel.TabIndex = 2;
             this.btnCancel.TemplateButton = null;
             this.btnCancel.Text = "Cancel";
-            this.btnCancel.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnCancel.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnCancel.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnCancel.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.toolTip1.SetToolTip(this.btnCancel, "Close this window ,revert to old color.");
             this.btnCancel.Transparency = 255;
             this.btnCancel.UseVisualStyleBackColor = false;
@@ -472,8 +472,8 @@ namespace ValteLor
 
         private System.Windows.Forms.PictureBox pxbColours;
         private System.Windows.Forms.PictureBox pxbFinalColour;
-        private QuaneLio.FendaBex btnCancel;
-        private QuaneLio.FendaBex btnOk;
+        private QuaneLio.RoButton btnCancel;
+        private QuaneLio.RoButton btnOk;
         private System.Windows.Forms.PictureBox pxbOldColour;
         private System.Windows.Forms.TextBox txbRed;
         private System.Windows.Forms.TextBox txbGreen;

@@ -3,9 +3,9 @@ namespace ValteLor
     partial class SaveOsmWays
     {
         private System.ComponentModel.IContainer components = null;
-        private QuaneLio.FendaBex btnImportAsMapObjects;
-        private QuaneLio.FendaBex btnImportAsTrack;
-        private QuaneLio.FendaBex btnClose;
+        private QuaneLio.RoButton btnImportAsMapObjects;
+        private QuaneLio.RoButton btnImportAsTrack;
+        private QuaneLio.RoButton btnClose;
         private System.Windows.Forms.Label lblWayInfo;
         private System.Windows.Forms.TextBox txbName;
         private System.Windows.Forms.TextBox txbDescription;
@@ -29,9 +29,9 @@ namespace ValteLor
             this.txbDescription = new System.Windows.Forms.TextBox();
             this.lblTrackName = new System.Windows.Forms.Label();
             this.lblDescription = new System.Windows.Forms.Label();
-            this.btnClose = new QuaneLio.FendaBex();
-            this.btnImportAsMapObjects = new QuaneLio.FendaBex();
-            this.btnImportAsTrack = new QuaneLio.FendaBex();
+            this.btnClose = new QuaneLio.RoButton();
+            this.btnImportAsMapObjects = new QuaneLio.RoButton();
+            this.btnImportAsTrack = new QuaneLio.RoButton();
             this.SuspendLayout();
             // 
             // lblWayInfo
@@ -98,12 +98,12 @@ namespace ValteLor
             this.btnClose.MouseOverForeColor = System.Drawing.Color.White;
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
-            this.btnClose.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnClose.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnClose.TabIndex = 141;
             this.btnClose.TemplateButton = null;
             this.btnClose.Text = "Close";
-            this.btnClose.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnClose.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnClose.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnClose.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnClose.Transparency = 255;
             this.btnClose.UseVisualStyleBackColor = false;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
@@ -130,12 +130,12 @@ namespace ValteLor
             this.btnImportAsMapObjects.MouseOverForeColor = System.Drawing.Color.White;
             this.btnImportAsMapObjects.Name = "btnImportAsMapObjects";
             this.btnImportAsMapObjects.Size = new System.Drawing.Size(125, 23);
-            this.btnImportAsMapObjects.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnImportAsMapObjects.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnImportAsMapObjects.TabIndex = 138;
             this.btnImportAsMapObjects.TemplateButton = null;
             this.btnImportAsMapObjects.Text = "Import as map object";
-            this.btnImportAsMapObjects.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnImportAsMapObjects.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnImportAsMapObjects.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnImportAsMapObjects.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnImportAsMapObjects.Transparency = 255;
             this.btnImportAsMapObjects.UseVisualStyleBackColor = false;
             this.btnImportAsMapObjects.Click += new System.EventHandler(this.btnImportAsMapObjects_Click);
@@ -161,12 +161,12 @@ namespace ValteLor
             this.btnImportAsTrack.MouseOverForeColor = System.Drawing.Color.White;
             this.btnImportAsTrack.Name = "btnImportAsTrack";
             this.btnImportAsTrack.Size = new System.Drawing.Size(126, 23);
-            this.btnImportAsTrack.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnImportAsTrack.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnImportAsTrack.TabIndex = 137;
             this.btnImportAsTrack.TemplateButton = null;
             this.btnImportAsTrack.Text = "Import as track";
-            this.btnImportAsTrack.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnImportAsTrack.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnImportAsTrack.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnImportAsTrack.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnImportAsTrack.Transparency = 255;
             this.btnImportAsTrack.UseVisualStyleBackColor = false;
             this.btnImportAsTrack.Click += new System.EventHandler(this.btnImportAsTrack_Click);

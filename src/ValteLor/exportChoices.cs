@@ -53,18 +53,18 @@ namespace ValteLor
 
 		private System.ComponentModel.IContainer components = null;
 		private Label lblMessage;
-		private QuaneLio.FendaBex btnOverwrite;
-		private QuaneLio.FendaBex btnAdd;
-		private QuaneLio.FendaBex btnNewName;
-		private QuaneLio.FendaBex btnChange;
+		private QuaneLio.RoButton btnOverwrite;
+		private QuaneLio.RoButton btnAdd;
+		private QuaneLio.RoButton btnNewName;
+		private QuaneLio.RoButton btnChange;
 
 		private void InitializeComponent()
 		{
 			this.lblMessage = new System.Windows.Forms.Label();
-			this.btnOverwrite = new QuaneLio.FendaBex();
-			this.btnAdd = new QuaneLio.FendaBex();
-			this.btnNewName = new QuaneLio.FendaBex();
-			this.btnChange = new QuaneLio.FendaBex();
+			this.btnOverwrite = new QuaneLio.RoButton();
+			this.btnAdd = new QuaneLio.RoButton();
+			this.btnNewName = new QuaneLio.RoButton();
+			this.btnChange = new QuaneLio.RoButton();
 			this.SuspendLayout();
 			// 
 			// lblMessage
@@ -96,12 +96,12 @@ namespace ValteLor
 			this.btnOverwrite.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnOverwrite.Name = "btnOverwrite";
 			this.btnOverwrite.Size = new System.Drawing.Size(100, 25);
-			this.btnOverwrite.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnOverwrite.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnOverwrite.TabIndex = 1;
 			this.btnOverwrite.TemplateButton = null;
 			this.btnOverwrite.Text = "Overwrite";
-			this.btnOverwrite.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnOverwrite.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnOverwrite.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnOverwrite.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnOverwrite.Transparency = 255;
 			this.btnOverwrite.UseVisualStyleBackColor = false;
 			this.btnOverwrite.Click += new System.EventHandler(this.btnChoice_Click);

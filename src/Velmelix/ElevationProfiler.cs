@@ -25,7 +25,7 @@ namespace velmelix
 		private string ProfileLengthUnit = "km";
 		
 		private System.ComponentModel.IContainer components;
-		private QuaneLio.FendaBex btnGenerate;
+		private QuaneLio.RoButton btnGenerate;
 		private System.Windows.Forms.ComboBox cmbInterval;
 		private System.Windows.Forms.Label lblPrecision;
 		private System.Windows.Forms.Label lblPrecisionUnit;
@@ -33,7 +33,7 @@ namespace velmelix
 		private System.Windows.Forms.TextBox txbLength;
 		private System.Windows.Forms.Label lblLengthUnit;
 		private System.Windows.Forms.Label lblWait;
-		private QuaneLio.FendaBex btnShowAB;
+		private QuaneLio.RoButton btnShowAB;
 		
 		public ElevationProfiler()
 		{
@@ -229,8 +229,8 @@ namespace velmelix
 			this.txbLength = new System.Windows.Forms.TextBox();
 			this.lblLengthUnit = new System.Windows.Forms.Label();
 			this.lblWait = new System.Windows.Forms.Label();
-			this.btnShowAB = new QuaneLio.FendaBex();
-			this.btnGenerate = new QuaneLio.FendaBex();
+			this.btnShowAB = new QuaneLio.RoButton();
+			this.btnGenerate = new QuaneLio.RoButton();
 			this.SuspendLayout();
 			// 
 			// cmbInterval
@@ -321,12 +321,12 @@ namespace velmelix
 			this.btnShowAB.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnShowAB.Name = "btnShowAB";
 			this.btnShowAB.Size = new System.Drawing.Size(120, 23);
-			this.btnShowAB.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnShowAB.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnShowAB.TabIndex = 20;
 			this.btnShowAB.TemplateButton = null;
 			this.btnShowAB.Text = "I don't see A and B";
-			this.btnShowAB.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnShowAB.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnShowAB.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnShowAB.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnShowAB.Transparency = 255;
 			this.btnShowAB.UseVisualStyleBackColor = false;
 			this.btnShowAB.Click += new System.EventHandler(this.btnShowAB_Click);
@@ -352,12 +352,12 @@ namespace velmelix
 			this.btnGenerate.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnGenerate.Name = "btnGenerate";
 			this.btnGenerate.Size = new System.Drawing.Size(117, 23);
-			this.btnGenerate.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnGenerate.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnGenerate.TabIndex = 7;
 			this.btnGenerate.TemplateButton = null;
 			this.btnGenerate.Text = "Generate profile";
-			this.btnGenerate.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnGenerate.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnGenerate.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnGenerate.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnGenerate.Transparency = 255;
 			this.btnGenerate.UseVisualStyleBackColor = false;
 			this.btnGenerate.Click += new System.EventHandler(this.btnGenerate_Click);

@@ -17,9 +17,9 @@ namespace velmelix
 		private CheckedListBox clbObjects;
 		private Label lblFile;
 		private TextBox txbFile;
-		private QuaneLio.FendaBex btnSelectFile;
-		private QuaneLio.FendaBex btnExport;
-		private QuaneLio.FendaBex btnCancel;
+		private QuaneLio.RoButton btnSelectFile;
+		private QuaneLio.RoButton btnExport;
+		private QuaneLio.RoButton btnCancel;
 
 		public ExportMapObjects()
 		{
@@ -101,9 +101,9 @@ namespace velmelix
 			this.clbObjects = new System.Windows.Forms.CheckedListBox();
 			this.lblFile = new System.Windows.Forms.Label();
 			this.txbFile = new System.Windows.Forms.TextBox();
-			this.btnSelectFile = new QuaneLio.FendaBex();
-			this.btnExport = new QuaneLio.FendaBex();
-			this.btnCancel = new QuaneLio.FendaBex();
+			this.btnSelectFile = new QuaneLio.RoButton();
+			this.btnExport = new QuaneLio.RoButton();
+			this.btnCancel = new QuaneLio.RoButton();
 			this.SuspendLayout();
 			// 
 			// clbObjects
@@ -148,11 +148,11 @@ namespace velmelix
 			this.btnExport.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnExport.Name = "btnExport";
 			this.btnExport.Size = new System.Drawing.Size(70, 23);
-			this.btnExport.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnExport.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnExport.TabIndex = 3;
 			this.btnExport.Text = "Export";
-			this.btnExport.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnExport.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnExport.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnExport.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnExport.Transparency = 255;
 			this.btnExport.UseVisualStyleBackColor = false;
 			this.btnExport.Click += new System.EventHandler(this.BtnExportClick);
@@ -162,7 +162,7 @@ namespace velmelix
 			this.btnSelectFile.Location = new System.Drawing.Point(304, 200);
 			this.btnSelectFile.Name = "btnSelectFile";
 			this.btnSelectFile.Size = new System.Drawing.Size(34, 23);
-			this.btnSelectFile.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnSelectFile.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnSelectFile.TabIndex = 2;
 			this.btnSelectFile.TemplateButton = this.btnExport;
 			this.btnSelectFile.Text = "...";
@@ -175,7 +175,7 @@ namespace velmelix
 			this.btnCancel.Location = new System.Drawing.Point(268, 234);
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(70, 23);
-			this.btnCancel.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnCancel.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnCancel.TabIndex = 4;
 			this.btnCancel.TemplateButton = this.btnExport;
 			this.btnCancel.Text = "Cancel";

@@ -13,7 +13,7 @@ namespace velmelix
     public class FilterOsmMarkers : Form
     {
         private IContainer components;
-        private QuaneLio.FendaBex btnRemoveFilters;
+        private QuaneLio.RoButton btnRemoveFilters;
         private QuaneLio.ArrowButton abtnV1;
         private TextBox txbV1;
         private QuaneLio.ArrowButton abtnK1;
@@ -167,7 +167,7 @@ namespace velmelix
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FilterOsmMarkers));
-            this.btnRemoveFilters = new QuaneLio.FendaBex();
+            this.btnRemoveFilters = new QuaneLio.RoButton();
             this.abtnV1 = new QuaneLio.ArrowButton();
             this.txbV1 = new TextBox();
             this.abtnK1 = new QuaneLio.ArrowButton();
@@ -197,12 +197,12 @@ namespace velmelix
             this.btnRemoveFilters.MouseOverForeColor = Color.White;
             this.btnRemoveFilters.Name = "btnRemoveFilters";
             this.btnRemoveFilters.Size = new Size(117, 23);
-            this.btnRemoveFilters.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnRemoveFilters.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnRemoveFilters.TabIndex = 8;
             this.btnRemoveFilters.TemplateButton = null;
             this.btnRemoveFilters.Text = "Remove all filters";
-            this.btnRemoveFilters.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnRemoveFilters.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnRemoveFilters.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnRemoveFilters.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnRemoveFilters.Transparency = 255;
             this.btnRemoveFilters.UseVisualStyleBackColor = false;
             //

@@ -18,8 +18,8 @@ namespace velmelix
 		private Label lblTrack2;
 		private ComboBox cmbTrack1;
 		private ComboBox cmbTrack2;
-		private QuaneLio.FendaBex btnMerge;
-		private QuaneLio.FendaBex btnClose;
+		private QuaneLio.RoButton btnMerge;
+		private QuaneLio.RoButton btnClose;
 
 		public Merge2tracks()
 		{
@@ -92,8 +92,8 @@ namespace velmelix
 			this.lblTrack2 = new System.Windows.Forms.Label();
 			this.cmbTrack1 = new System.Windows.Forms.ComboBox();
 			this.cmbTrack2 = new System.Windows.Forms.ComboBox();
-			this.btnMerge = new QuaneLio.FendaBex();
-			this.btnClose = new QuaneLio.FendaBex();
+			this.btnMerge = new QuaneLio.RoButton();
+			this.btnClose = new QuaneLio.RoButton();
 			this.SuspendLayout();
 			// 
 			// lblTrack1
@@ -145,11 +145,11 @@ namespace velmelix
 			this.btnMerge.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnMerge.Name = "btnMerge";
 			this.btnMerge.Size = new System.Drawing.Size(70, 23);
-			this.btnMerge.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnMerge.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnMerge.TabIndex = 2;
 			this.btnMerge.Text = "Merge";
-			this.btnMerge.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnMerge.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnMerge.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnMerge.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnMerge.Transparency = 255;
 			this.btnMerge.UseVisualStyleBackColor = false;
 			this.btnMerge.Click += new System.EventHandler(this.BtnMergeClick);
@@ -160,7 +160,7 @@ namespace velmelix
 			this.btnClose.Location = new System.Drawing.Point(220, 70);
 			this.btnClose.Name = "btnClose";
 			this.btnClose.Size = new System.Drawing.Size(70, 23);
-			this.btnClose.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnClose.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnClose.TabIndex = 3;
 			this.btnClose.TemplateButton = this.btnMerge;
 			this.btnClose.Text = "Close";

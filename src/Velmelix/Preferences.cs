@@ -169,8 +169,8 @@ namespace velmelix
         private TabPage tabPageFavourites;
         private TabPage tabPageStreetview;
         private TabPage tabPagePrinting;
-        private FendaBex btnOk;
-        private FendaBex btnCancel;
+        private RoButton btnOk;
+        private RoButton btnCancel;
 
         private void InitializeComponent()
         {
@@ -184,8 +184,8 @@ namespace velmelix
             tabPageFavourites = new TabPage();
             tabPageStreetview = new TabPage();
             tabPagePrinting = new TabPage();
-            btnOk = new FendaBex();
-            btnCancel = new FendaBex();
+            btnOk = new RoButton();
+            btnCancel = new RoButton();
             tabControl1.SuspendLayout();
             SuspendLayout();
             // 
@@ -226,7 +226,7 @@ namespace velmelix
             btnOk.MouseOverForeColor = Color.White;
             btnOk.Name = "btnOk";
             btnOk.Size = new Size(76, 23);
-            btnOk.Style = FendaBex.Styles.RoundCaps;
+            btnOk.Style = RoButton.Styles.RoundCaps;
             btnOk.TabIndex = 1;
             btnOk.Text = "OK";
             btnOk.UseVisualStyleBackColor = false;

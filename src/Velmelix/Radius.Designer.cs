@@ -19,10 +19,10 @@ namespace velmelix
         {
             this.components = new System.ComponentModel.Container();
             System.Drawing.Drawing2D.GraphicsPath graphicsPath1 = new System.Drawing.Drawing2D.GraphicsPath();
-            this.lblUnit = new QuaneLio.TaldeRia();
-            this.lblRadius = new QuaneLio.TaldeRia();
-            this.btnCancel = new QuaneLio.FendaBex();
-            this.btnClear = new QuaneLio.FendaBex();
+            this.lblUnit = new QuaneLio.RoLabel();
+            this.lblRadius = new QuaneLio.RoLabel();
+            this.btnCancel = new QuaneLio.RoButton();
+            this.btnClear = new QuaneLio.RoButton();
             this.chkDrawDirection = new testForms.RoSwitch();
             this.chkDrawCircle = new testForms.RoSwitch();
             this.txbRadius = new System.Windows.Forms.TextBox();
@@ -32,7 +32,7 @@ namespace velmelix
             this.chkSetMapCenterAsStart = new testForms.RoSwitch();
             this.chkSetMapCenterAsDestination = new testForms.RoSwitch();
             this.pnlSave = new QuaneLio.RoPanel();
-            this.btnSaveAsMapObject = new QuaneLio.FendaBex();
+            this.btnSaveAsMapObject = new QuaneLio.RoButton();
             this.txbName = new System.Windows.Forms.TextBox();
             this.lblName = new System.Windows.Forms.Label();
             this.pnlSave.SuspendLayout();
@@ -48,7 +48,7 @@ namespace velmelix
             this.lblUnit.Location = new System.Drawing.Point(126, 62);
             this.lblUnit.Name = "lblUnit";
             this.lblUnit.Size = new System.Drawing.Size(27, 13);
-            this.lblUnit.Style = QuaneLio.TaldeRia.Styles.Rectangle;
+            this.lblUnit.Style = QuaneLio.RoLabel.Styles.Rectangle;
             this.lblUnit.TabIndex = 12;
             this.lblUnit.Text = "km. ";
             this.lblUnit.TextAlignmentHozontal = System.Drawing.StringAlignment.Near;
@@ -64,7 +64,7 @@ namespace velmelix
             this.lblRadius.Location = new System.Drawing.Point(14, 62);
             this.lblRadius.Name = "lblRadius";
             this.lblRadius.Size = new System.Drawing.Size(40, 13);
-            this.lblRadius.Style = QuaneLio.TaldeRia.Styles.Rectangle;
+            this.lblRadius.Style = QuaneLio.RoLabel.Styles.Rectangle;
             this.lblRadius.TabIndex = 11;
             this.lblRadius.Text = "Radius";
             this.lblRadius.TextAlignmentHozontal = System.Drawing.StringAlignment.Near;
@@ -91,12 +91,12 @@ namespace velmelix
             this.btnCancel.MouseOverForeColor = System.Drawing.Color.White;
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(117, 23);
-            this.btnCancel.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnCancel.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnCancel.TabIndex = 7;
             this.btnCancel.TemplateButton = null;
             this.btnCancel.Text = "Close";
-            this.btnCancel.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnCancel.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnCancel.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnCancel.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnCancel.Transparency = 255;
             this.btnCancel.UseVisualStyleBackColor = false;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
@@ -122,12 +122,12 @@ namespace velmelix
             this.btnClear.MouseOverForeColor = System.Drawing.Color.White;
             this.btnClear.Name = "btnClear";
             this.btnClear.Size = new System.Drawing.Size(117, 23);
-            this.btnClear.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnClear.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnClear.TabIndex = 6;
             this.btnClear.TemplateButton = null;
             this.btnClear.Text = "Remove anchor";
-            this.btnClear.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnClear.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnClear.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnClear.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnClear.Transparency = 255;
             this.btnClear.UseVisualStyleBackColor = false;
             this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
@@ -372,12 +372,12 @@ namespace velmelix
             this.btnSaveAsMapObject.MouseOverForeColor = System.Drawing.Color.White;
             this.btnSaveAsMapObject.Name = "btnSaveAsMapObject";
             this.btnSaveAsMapObject.Size = new System.Drawing.Size(145, 23);
-            this.btnSaveAsMapObject.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnSaveAsMapObject.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnSaveAsMapObject.TabIndex = 173;
             this.btnSaveAsMapObject.TemplateButton = null;
             this.btnSaveAsMapObject.Text = "Save circle as mapobject";
-            this.btnSaveAsMapObject.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnSaveAsMapObject.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnSaveAsMapObject.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnSaveAsMapObject.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnSaveAsMapObject.Transparency = 255;
             this.btnSaveAsMapObject.UseVisualStyleBackColor = false;
             this.btnSaveAsMapObject.Click += new System.EventHandler(this.btnSaveAsMapObject_Click);
@@ -431,10 +431,10 @@ namespace velmelix
 
         #endregion
 
-        private QuaneLio.FendaBex btnClear;
-        private QuaneLio.FendaBex btnCancel;
-        private QuaneLio.TaldeRia lblRadius;
-        private QuaneLio.TaldeRia lblUnit;
+        private QuaneLio.RoButton btnClear;
+        private QuaneLio.RoButton btnCancel;
+        private QuaneLio.RoLabel lblRadius;
+        private QuaneLio.RoLabel lblUnit;
         private testForms.RoSwitch chkDrawDirection;
         private testForms.RoSwitch chkDrawCircle;
         private System.Windows.Forms.TextBox txbRadius;
@@ -444,7 +444,7 @@ namespace velmelix
         private testForms.RoSwitch chkSetMapCenterAsStart;
         private testForms.RoSwitch chkSetMapCenterAsDestination;
         private QuaneLio.RoPanel pnlSave;
-        private QuaneLio.FendaBex btnSaveAsMapObject;
+        private QuaneLio.RoButton btnSaveAsMapObject;
         private System.Windows.Forms.TextBox txbName;
         private System.Windows.Forms.Label lblName;
     }

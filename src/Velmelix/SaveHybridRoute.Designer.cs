@@ -12,9 +12,9 @@ namespace velmelix
 		private System.Windows.Forms.Button btnSelectFile;
 		private System.Windows.Forms.Label lblName;
 		private System.Windows.Forms.TextBox txbRouteName;
-		private QuaneLio.FendaBex btnCopyToFilePath;
-		private QuaneLio.FendaBex btnOk;
-		private QuaneLio.FendaBex btnCancel;
+		private QuaneLio.RoButton btnCopyToFilePath;
+		private QuaneLio.RoButton btnOk;
+		private QuaneLio.RoButton btnCancel;
 		private testForms.RoSwitch chkSaveWaypoints;
 		private testForms.RoSwitch chkAddElevationData;
 		private System.Windows.Forms.Label lblElevation;
@@ -50,9 +50,9 @@ namespace velmelix
 			this.lblElevation = new System.Windows.Forms.Label();
 			this.chkAddElevationData = new testForms.RoSwitch();
 			this.chkSaveWaypoints = new testForms.RoSwitch();
-			this.btnCancel = new QuaneLio.FendaBex();
-			this.btnOk = new QuaneLio.FendaBex();
-			this.btnCopyToFilePath = new QuaneLio.FendaBex();
+			this.btnCancel = new QuaneLio.RoButton();
+			this.btnOk = new QuaneLio.RoButton();
+			this.btnCopyToFilePath = new QuaneLio.RoButton();
 			this.SuspendLayout();
 			// 
 			// txbRouteName
@@ -207,12 +207,12 @@ namespace velmelix
 			this.btnCancel.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(75, 23);
-			this.btnCancel.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnCancel.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnCancel.TabIndex = 31;
 			this.btnCancel.TemplateButton = null;
 			this.btnCancel.Text = "Cancel";
-			this.btnCancel.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnCancel.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnCancel.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnCancel.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnCancel.Transparency = 255;
 			this.btnCancel.UseVisualStyleBackColor = false;
 			this.btnCancel.Click += new System.EventHandler(this.BtnCancelClick);
@@ -240,12 +240,12 @@ namespace velmelix
 			this.btnOk.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnOk.Name = "btnOk";
 			this.btnOk.Size = new System.Drawing.Size(75, 23);
-			this.btnOk.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnOk.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnOk.TabIndex = 30;
 			this.btnOk.TemplateButton = null;
 			this.btnOk.Text = "OK";
-			this.btnOk.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnOk.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnOk.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnOk.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnOk.Transparency = 255;
 			this.btnOk.UseVisualStyleBackColor = false;
 			this.btnOk.Click += new System.EventHandler(this.BtnOkClick);
@@ -273,12 +273,12 @@ namespace velmelix
 			this.btnCopyToFilePath.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnCopyToFilePath.Name = "btnCopyToFilePath";
 			this.btnCopyToFilePath.Size = new System.Drawing.Size(177, 23);
-			this.btnCopyToFilePath.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnCopyToFilePath.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnCopyToFilePath.TabIndex = 29;
 			this.btnCopyToFilePath.TemplateButton = null;
 			this.btnCopyToFilePath.Text = "Copy route name to file name";
-			this.btnCopyToFilePath.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnCopyToFilePath.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnCopyToFilePath.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnCopyToFilePath.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnCopyToFilePath.Transparency = 255;
 			this.btnCopyToFilePath.UseVisualStyleBackColor = false;
 			this.btnCopyToFilePath.Click += new System.EventHandler(this.BtnCopyToFilePathClick);

@@ -16,10 +16,10 @@ namespace velmelix
 
 		private System.ComponentModel.IContainer components = null;
 		private CheckedListBox clbObjects;
-		private QuaneLio.FendaBex btnAll;
-		private QuaneLio.FendaBex btnNone;
-		private QuaneLio.FendaBex btnApply;
-		private QuaneLio.FendaBex btnClose;
+		private QuaneLio.RoButton btnAll;
+		private QuaneLio.RoButton btnNone;
+		private QuaneLio.RoButton btnApply;
+		private QuaneLio.RoButton btnClose;
 
 		public ShowHideMapObjects()
 		{
@@ -76,10 +76,10 @@ namespace velmelix
 		private void InitializeComponent()
 		{
 			this.clbObjects = new System.Windows.Forms.CheckedListBox();
-			this.btnAll = new QuaneLio.FendaBex();
-			this.btnNone = new QuaneLio.FendaBex();
-			this.btnApply = new QuaneLio.FendaBex();
-			this.btnClose = new QuaneLio.FendaBex();
+			this.btnAll = new QuaneLio.RoButton();
+			this.btnNone = new QuaneLio.RoButton();
+			this.btnApply = new QuaneLio.RoButton();
+			this.btnClose = new QuaneLio.RoButton();
 			this.SuspendLayout();
 			// 
 			// clbObjects
@@ -111,11 +111,11 @@ namespace velmelix
 			this.btnApply.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnApply.Name = "btnApply";
 			this.btnApply.Size = new System.Drawing.Size(70, 23);
-			this.btnApply.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnApply.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnApply.TabIndex = 3;
 			this.btnApply.Text = "Apply";
-			this.btnApply.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnApply.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnApply.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnApply.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnApply.Transparency = 255;
 			this.btnApply.UseVisualStyleBackColor = false;
 			this.btnApply.Click += new System.EventHandler(this.BtnApplyClick);
@@ -125,7 +125,7 @@ namespace velmelix
 			this.btnAll.Location = new System.Drawing.Point(236, 8);
 			this.btnAll.Name = "btnAll";
 			this.btnAll.Size = new System.Drawing.Size(70, 23);
-			this.btnAll.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnAll.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnAll.TabIndex = 1;
 			this.btnAll.TemplateButton = this.btnApply;
 			this.btnAll.Text = "Show all";
@@ -137,7 +137,7 @@ namespace velmelix
 			this.btnNone.Location = new System.Drawing.Point(236, 39);
 			this.btnNone.Name = "btnNone";
 			this.btnNone.Size = new System.Drawing.Size(70, 23);
-			this.btnNone.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnNone.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnNone.TabIndex = 2;
 			this.btnNone.TemplateButton = this.btnApply;
 			this.btnNone.Text = "Hide all";
@@ -150,7 +150,7 @@ namespace velmelix
 			this.btnClose.Location = new System.Drawing.Point(236, 223);
 			this.btnClose.Name = "btnClose";
 			this.btnClose.Size = new System.Drawing.Size(70, 23);
-			this.btnClose.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnClose.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnClose.TabIndex = 4;
 			this.btnClose.TemplateButton = this.btnApply;
 			this.btnClose.Text = "Close";

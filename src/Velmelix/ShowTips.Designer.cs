@@ -31,8 +31,8 @@ namespace velmelix
         private void InitializeComponent()
         {
             System.Drawing.Drawing2D.GraphicsPath graphicsPath3 = new System.Drawing.Drawing2D.GraphicsPath();
-            this.lblHeader = new QuaneLio.TaldeRia();
-            this.btnClose = new QuaneLio.FendaBex();
+            this.lblHeader = new QuaneLio.RoLabel();
+            this.btnClose = new QuaneLio.RoButton();
             this.chkDescription = new RoSwitch();
             this.chkElevation = new RoSwitch();
             this.chkLink = new RoSwitch();
@@ -53,7 +53,7 @@ namespace velmelix
             this.lblHeader.Location = new System.Drawing.Point( 3, 6 );
             this.lblHeader.Name = "lblHeader";
             this.lblHeader.Size = new System.Drawing.Size( 187, 17 );
-            this.lblHeader.Style = QuaneLio.TaldeRia.Styles.System;
+            this.lblHeader.Style = QuaneLio.RoLabel.Styles.System;
             this.lblHeader.TabIndex = 144;
             this.lblHeader.Text = "Show the following info in tip balloons";
             this.lblHeader.TextAlignmentHozontal = System.Drawing.StringAlignment.Near;
@@ -79,12 +79,12 @@ namespace velmelix
             this.btnClose.MouseOverForeColor = System.Drawing.Color.White;
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size( 75, 23 );
-            this.btnClose.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnClose.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnClose.TabIndex = 143;
             this.btnClose.TemplateButton = null;
             this.btnClose.Text = "Close";
-            this.btnClose.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnClose.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnClose.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnClose.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnClose.Transparency = ((byte)(255));
             this.btnClose.UseVisualStyleBackColor = false;
             this.btnClose.Click += new System.EventHandler( this.BtnClose_Click );
@@ -324,7 +324,7 @@ namespace velmelix
         private RoSwitch chkLink;
         private RoSwitch chkElevation;
         private RoSwitch chkDescription;
-        private QuaneLio.FendaBex btnClose;
-        private QuaneLio.TaldeRia lblHeader;
+        private QuaneLio.RoButton btnClose;
+        private QuaneLio.RoLabel lblHeader;
     }
 }

@@ -520,7 +520,7 @@ namespace velmelix
             SaveOptimized();
         }
 
-        private void fendaBex1_Click(object sender, EventArgs e)
+        private void roButton1_Click(object sender, EventArgs e)
         {
 
         }

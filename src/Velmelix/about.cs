@@ -150,7 +150,7 @@ namespace velmelix
 			this.lblCultureInfo = new System.Windows.Forms.Label();
 			this.lblDecimalSeparator = new System.Windows.Forms.Label();
 			this.lblUnits = new System.Windows.Forms.Label();
-			this.btnCancel = new QuaneLio.FendaBex();
+			this.btnCancel = new QuaneLio.RoButton();
 			this.SuspendLayout();
 			// 
 			// rtbAbout
@@ -266,12 +266,12 @@ namespace velmelix
 			this.btnCancel.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(76, 23);
-			this.btnCancel.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnCancel.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnCancel.TabIndex = 17;
 			this.btnCancel.TemplateButton = null;
 			this.btnCancel.Text = "Close";
-			this.btnCancel.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnCancel.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnCancel.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnCancel.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnCancel.Transparency = 255;
 			this.btnCancel.UseVisualStyleBackColor = false;
 			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
@@ -307,7 +307,7 @@ namespace velmelix
 		private System.Windows.Forms.Label lblPath;
 		private System.Windows.Forms.Label lblLicenseInfo;
 		private System.Windows.Forms.RichTextBox rtbAbout;
-		private QuaneLio.FendaBex btnCancel;
+		private QuaneLio.RoButton btnCancel;
 		private System.Windows.Forms.Label lblCultureInfo;
 		private System.Windows.Forms.Label lblDecimalSeparator;
 		private System.Windows.Forms.Label lblUnits;

@@ -19,8 +19,8 @@ namespace velmelix
 		private Label lblName;
 		private TextBox txbName;
 		private CheckBox chkElevation;
-		private QuaneLio.FendaBex btnOk;
-		private QuaneLio.FendaBex btnCancel;
+		private QuaneLio.RoButton btnOk;
+		private QuaneLio.RoButton btnCancel;
 
 		/// <param name="p_askElevation">Offer the choice to look up the elevations of the new track</param>
 		public convertRouteToTrack(bool p_askElevation)
@@ -94,8 +94,8 @@ namespace velmelix
 			this.lblName = new System.Windows.Forms.Label();
 			this.txbName = new System.Windows.Forms.TextBox();
 			this.chkElevation = new System.Windows.Forms.CheckBox();
-			this.btnOk = new QuaneLio.FendaBex();
-			this.btnCancel = new QuaneLio.FendaBex();
+			this.btnOk = new QuaneLio.RoButton();
+			this.btnCancel = new QuaneLio.RoButton();
 			this.SuspendLayout();
 			// 
 			// lsbRoutes
@@ -151,11 +151,11 @@ namespace velmelix
 			this.btnOk.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnOk.Name = "btnOk";
 			this.btnOk.Size = new System.Drawing.Size(70, 23);
-			this.btnOk.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnOk.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnOk.TabIndex = 3;
 			this.btnOk.Text = "Convert";
-			this.btnOk.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnOk.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnOk.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnOk.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnOk.Transparency = 255;
 			this.btnOk.UseVisualStyleBackColor = false;
 			this.btnOk.Click += new System.EventHandler(this.BtnOkClick);
@@ -166,7 +166,7 @@ namespace velmelix
 			this.btnCancel.Location = new System.Drawing.Point(178, 180);
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(70, 23);
-			this.btnCancel.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnCancel.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnCancel.TabIndex = 4;
 			this.btnCancel.TemplateButton = this.btnOk;
 			this.btnCancel.Text = "Cancel";

@@ -29,9 +29,9 @@ namespace velmelix
         private System.Windows.Forms.MaskedTextBox txbAlias;
         private System.Windows.Forms.Label lblAlias;
         private System.Windows.Forms.Label lblExplanation;
-        private QuaneLio.FendaBex btnAvailable1;
-        private QuaneLio.FendaBex btnOk;
-        private QuaneLio.FendaBex btnCancel;
+        private QuaneLio.RoButton btnAvailable1;
+        private QuaneLio.RoButton btnOk;
+        private QuaneLio.RoButton btnCancel;
 
         #endregion
 
@@ -325,9 +325,9 @@ namespace velmelix
             this.txbName = new System.Windows.Forms.TextBox();
             this.txbEmail = new System.Windows.Forms.TextBox();
             this.txbAlias = new System.Windows.Forms.MaskedTextBox();
-            this.btnAvailable1 = new QuaneLio.FendaBex();
-            this.btnOk = new QuaneLio.FendaBex();
-            this.btnCancel = new QuaneLio.FendaBex();
+            this.btnAvailable1 = new QuaneLio.RoButton();
+            this.btnOk = new QuaneLio.RoButton();
+            this.btnCancel = new QuaneLio.RoButton();
             this.SuspendLayout();
             // 
             // lblExplanation
@@ -428,12 +428,12 @@ namespace velmelix
             this.btnAvailable1.MouseOverForeColor = System.Drawing.Color.White;
             this.btnAvailable1.Name = "btnAvailable1";
             this.btnAvailable1.Size = new System.Drawing.Size(110, 23);
-            this.btnAvailable1.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnAvailable1.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnAvailable1.TabIndex = 17;
             this.btnAvailable1.TemplateButton = null;
             this.btnAvailable1.Text = "Check availability";
-            this.btnAvailable1.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnAvailable1.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnAvailable1.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnAvailable1.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnAvailable1.Transparency = 255;
             this.btnAvailable1.UseVisualStyleBackColor = false;
             this.btnAvailable1.Click += new System.EventHandler(this.BtnAvailableClick);
@@ -461,12 +461,12 @@ namespace velmelix
             this.btnOk.MouseOverForeColor = System.Drawing.Color.White;
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new System.Drawing.Size(76, 23);
-            this.btnOk.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnOk.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnOk.TabIndex = 18;
             this.btnOk.TemplateButton = null;
             this.btnOk.Text = "OK";
-            this.btnOk.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnOk.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnOk.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnOk.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnOk.Transparency = 255;
             this.btnOk.UseVisualStyleBackColor = false;
             this.btnOk.Click += new System.EventHandler(this.BtnOkClick);
@@ -495,12 +495,12 @@ namespace velmelix
             this.btnCancel.MouseOverForeColor = System.Drawing.Color.White;
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(76, 23);
-            this.btnCancel.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnCancel.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnCancel.TabIndex = 19;
             this.btnCancel.TemplateButton = null;
             this.btnCancel.Text = "Cancel";
-            this.btnCancel.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnCancel.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnCancel.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnCancel.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnCancel.Transparency = 255;
             this.btnCancel.UseVisualStyleBackColor = false;
             this.btnCancel.Click += new System.EventHandler(this.BtnCancelClick);

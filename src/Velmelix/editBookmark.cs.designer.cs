@@ -37,8 +37,8 @@ namespace velmelix
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(editBookmark));
             label1 = new System.Windows.Forms.Label();
             txbName = new System.Windows.Forms.TextBox();
-            btnOk = new QuaneLio.FendaBex();
-            btnCancel = new QuaneLio.FendaBex();
+            btnOk = new QuaneLio.RoButton();
+            btnCancel = new QuaneLio.RoButton();
             SuspendLayout();
             // 
             // label1
@@ -81,12 +81,12 @@ namespace velmelix
             btnOk.MouseOverForeColor = System.Drawing.Color.White;
             btnOk.Name = "btnOk";
             btnOk.Size = new System.Drawing.Size(76, 23);
-            btnOk.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            btnOk.Style = QuaneLio.RoButton.Styles.RoundCaps;
             btnOk.TabIndex = 22;
             btnOk.TemplateButton = null;
             btnOk.Text = "OK";
-            btnOk.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            btnOk.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            btnOk.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            btnOk.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             btnOk.Transparency = 255;
             btnOk.UseVisualStyleBackColor = false;
             btnOk.Click += new System.EventHandler(btnOk_Click);
@@ -115,12 +115,12 @@ namespace velmelix
             btnCancel.MouseOverForeColor = System.Drawing.Color.White;
             btnCancel.Name = "btnCancel";
             btnCancel.Size = new System.Drawing.Size(76, 23);
-            btnCancel.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            btnCancel.Style = QuaneLio.RoButton.Styles.RoundCaps;
             btnCancel.TabIndex = 23;
             btnCancel.TemplateButton = null;
             btnCancel.Text = "Cancel";
-            btnCancel.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            btnCancel.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            btnCancel.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            btnCancel.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             btnCancel.Transparency = 255;
             btnCancel.UseVisualStyleBackColor = false;
             // 
@@ -152,7 +152,7 @@ namespace velmelix
 
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox txbName;
-        private QuaneLio.FendaBex btnOk;
-        private QuaneLio.FendaBex btnCancel;
+        private QuaneLio.RoButton btnOk;
+        private QuaneLio.RoButton btnCancel;
     }
 }

@@ -64,18 +64,18 @@ namespace velmelix
         }
 
         private ListBox lsbBookmarks;
-        private FendaBex btnGoto;
-        private FendaBex btnRename;
-        private FendaBex btnDelete;
-        private FendaBex btnClose;
+        private RoButton btnGoto;
+        private RoButton btnRename;
+        private RoButton btnDelete;
+        private RoButton btnClose;
 
         private void InitializeComponent()
         {
             lsbBookmarks = new ListBox();
-            btnGoto = new FendaBex();
-            btnRename = new FendaBex();
-            btnDelete = new FendaBex();
-            btnClose = new FendaBex();
+            btnGoto = new RoButton();
+            btnRename = new RoButton();
+            btnDelete = new RoButton();
+            btnClose = new RoButton();
             SuspendLayout();
             // 
             // lsbBookmarks
@@ -109,7 +109,7 @@ namespace velmelix
             btnGoto.MouseOverForeColor = Color.White;
             btnGoto.Name = "btnGoto";
             btnGoto.Size = new Size(76, 23);
-            btnGoto.Style = FendaBex.Styles.RoundCaps;
+            btnGoto.Style = RoButton.Styles.RoundCaps;
             btnGoto.TabIndex = 1;
             btnGoto.Text = "Go there";
             btnGoto.UseVisualStyleBackColor = false;

@@ -32,8 +32,8 @@ namespace velmelix
         private Label lblIconFile;
         private TextBox txbName;
         private Label lblName;
-        private QuaneLio.FendaBex btnOk1;
-        private QuaneLio.FendaBex btnCancel1;
+        private QuaneLio.RoButton btnOk1;
+        private QuaneLio.RoButton btnCancel1;
 
         /// <summary>
         /// Constructor for :  new category
@@ -315,8 +315,8 @@ namespace velmelix
             this.pxbColor = new System.Windows.Forms.PictureBox();
             this.chkOnStem = new System.Windows.Forms.CheckBox();
             this.spnSize = new System.Windows.Forms.NumericUpDown();
-            this.btnOk1 = new QuaneLio.FendaBex();
-            this.btnCancel1 = new QuaneLio.FendaBex();
+            this.btnOk1 = new QuaneLio.RoButton();
+            this.btnCancel1 = new QuaneLio.RoButton();
             this.lblChange = new System.Windows.Forms.Label();
             this.lblColor = new System.Windows.Forms.Label();
             this.txbColor = new System.Windows.Forms.TextBox();
@@ -456,12 +456,12 @@ namespace velmelix
             this.btnOk1.MouseOverForeColor = System.Drawing.Color.White;
             this.btnOk1.Name = "btnOk1";
             this.btnOk1.Size = new System.Drawing.Size(76, 23);
-            this.btnOk1.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnOk1.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnOk1.TabIndex = 21;
             this.btnOk1.TemplateButton = null;
             this.btnOk1.Text = "OK";
-            this.btnOk1.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnOk1.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnOk1.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnOk1.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.toolTip1.SetToolTip(this.btnOk1, "Save changes and close this window");
             this.btnOk1.Transparency = 255;
             this.btnOk1.UseVisualStyleBackColor = false;
@@ -491,12 +491,12 @@ namespace velmelix
             this.btnCancel1.MouseOverForeColor = System.Drawing.Color.White;
             this.btnCancel1.Name = "btnCancel1";
             this.btnCancel1.Size = new System.Drawing.Size(76, 23);
-            this.btnCancel1.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnCancel1.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnCancel1.TabIndex = 22;
             this.btnCancel1.TemplateButton = null;
             this.btnCancel1.Text = "Cancel";
-            this.btnCancel1.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnCancel1.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnCancel1.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnCancel1.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.toolTip1.SetToolTip(this.btnCancel1, "Save changes and close this window");
             this.btnCancel1.Transparency = 255;
             this.btnCancel1.UseVisualStyleBackColor = false;

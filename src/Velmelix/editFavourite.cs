@@ -164,9 +164,9 @@ namespace velmelix
         private TextBox txbLink;
         private NumericUpDown spnElevation;
         private CheckedListBox clbCategories;
-        private FendaBex btnNewCategory;
-        private FendaBex btnOk;
-        private FendaBex btnCancel;
+        private RoButton btnNewCategory;
+        private RoButton btnOk;
+        private RoButton btnCancel;
 
         private void InitializeComponent()
         {
@@ -184,9 +184,9 @@ namespace velmelix
             txbLink = new TextBox();
             spnElevation = new NumericUpDown();
             clbCategories = new CheckedListBox();
-            btnNewCategory = new FendaBex();
-            btnOk = new FendaBex();
-            btnCancel = new FendaBex();
+            btnNewCategory = new RoButton();
+            btnOk = new RoButton();
+            btnCancel = new RoButton();
             ((System.ComponentModel.ISupportInitialize)spnElevation).BeginInit();
             SuspendLayout();
             // 
@@ -276,7 +276,7 @@ namespace velmelix
             btnOk.MouseOverForeColor = Color.White;
             btnOk.Name = "btnOk";
             btnOk.Size = new Size(76, 23);
-            btnOk.Style = FendaBex.Styles.RoundCaps;
+            btnOk.Style = RoButton.Styles.RoundCaps;
             btnOk.TabIndex = 7;
             btnOk.Text = "OK";
             btnOk.UseVisualStyleBackColor = false;

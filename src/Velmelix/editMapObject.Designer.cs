@@ -25,10 +25,10 @@ namespace velmelix
 		private System.Windows.Forms.Label lblLabel;
 		private System.Windows.Forms.TextBox txbLabel;
 		private System.Windows.Forms.DataGridView dgvPoints;
-		private QuaneLio.FendaBex btnSave;
-		private QuaneLio.FendaBex btnDelete;
-		private QuaneLio.FendaBex btnGoto;
-		private QuaneLio.FendaBex btnClose;
+		private QuaneLio.RoButton btnSave;
+		private QuaneLio.RoButton btnDelete;
+		private QuaneLio.RoButton btnGoto;
+		private QuaneLio.RoButton btnClose;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -62,10 +62,10 @@ namespace velmelix
 			this.lblLabel = new System.Windows.Forms.Label();
 			this.txbLabel = new System.Windows.Forms.TextBox();
 			this.dgvPoints = new System.Windows.Forms.DataGridView();
-			this.btnSave = new QuaneLio.FendaBex();
-			this.btnDelete = new QuaneLio.FendaBex();
-			this.btnGoto = new QuaneLio.FendaBex();
-			this.btnClose = new QuaneLio.FendaBex();
+			this.btnSave = new QuaneLio.RoButton();
+			this.btnDelete = new QuaneLio.RoButton();
+			this.btnGoto = new QuaneLio.RoButton();
+			this.btnClose = new QuaneLio.RoButton();
 			((System.ComponentModel.ISupportInitialize)(this.pxbLineColor)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.pxbFillColor)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.updLineWidth)).BeginInit();
@@ -293,11 +293,11 @@ namespace velmelix
 			this.btnSave.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnSave.Name = "btnSave";
 			this.btnSave.Size = new System.Drawing.Size(68, 23);
-			this.btnSave.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnSave.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnSave.TabIndex = 10;
 			this.btnSave.Text = "Save";
-			this.btnSave.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnSave.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnSave.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnSave.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnSave.Transparency = 255;
 			this.btnSave.UseVisualStyleBackColor = false;
 			this.btnSave.Click += new System.EventHandler(this.BtnSaveClick);
@@ -307,7 +307,7 @@ namespace velmelix
 			this.btnDelete.Location = new System.Drawing.Point(74, 380);
 			this.btnDelete.Name = "btnDelete";
 			this.btnDelete.Size = new System.Drawing.Size(68, 23);
-			this.btnDelete.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnDelete.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnDelete.TabIndex = 11;
 			this.btnDelete.TemplateButton = this.btnSave;
 			this.btnDelete.Text = "Delete";
@@ -319,7 +319,7 @@ namespace velmelix
 			this.btnGoto.Location = new System.Drawing.Point(148, 380);
 			this.btnGoto.Name = "btnGoto";
 			this.btnGoto.Size = new System.Drawing.Size(68, 23);
-			this.btnGoto.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnGoto.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnGoto.TabIndex = 12;
 			this.btnGoto.TemplateButton = this.btnSave;
 			this.btnGoto.Text = "Go to";
@@ -332,7 +332,7 @@ namespace velmelix
 			this.btnClose.Location = new System.Drawing.Point(398, 380);
 			this.btnClose.Name = "btnClose";
 			this.btnClose.Size = new System.Drawing.Size(68, 23);
-			this.btnClose.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnClose.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnClose.TabIndex = 2;
 			this.btnClose.TemplateButton = this.btnSave;
 			this.btnClose.Text = "Close";

@@ -11,8 +11,8 @@ namespace velmelix
 		private System.Windows.Forms.ProgressBar pgb1;
 		private System.Windows.Forms.DataGridView dgvFavourites;
 
-		private QuaneLio.FendaBex btnClose;
-		private QuaneLio.FendaBex btnOk1;
+		private QuaneLio.RoButton btnClose;
+		private QuaneLio.RoButton btnOk1;
 
 		private System.ComponentModel.IContainer components;
 
@@ -47,8 +47,8 @@ namespace velmelix
 			this.lblFilter = new System.Windows.Forms.Label();
 			this.pxbRefresh = new System.Windows.Forms.PictureBox();
 			this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
-			this.btnClose = new QuaneLio.FendaBex();
-			this.btnOk1 = new QuaneLio.FendaBex();
+			this.btnClose = new QuaneLio.RoButton();
+			this.btnOk1 = new QuaneLio.RoButton();
 			((System.ComponentModel.ISupportInitialize)(this.dgvFavourites)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.pxbRefresh)).BeginInit();
 			this.SuspendLayout();
@@ -133,12 +133,12 @@ namespace velmelix
 			this.btnClose.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnClose.Name = "btnClose";
 			this.btnClose.Size = new System.Drawing.Size(56, 23);
-			this.btnClose.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnClose.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnClose.TabIndex = 90;
 			this.btnClose.TemplateButton = null;
 			this.btnClose.Text = "Cancel";
-			this.btnClose.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnClose.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnClose.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnClose.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnClose.Transparency = 255;
 			this.btnClose.UseVisualStyleBackColor = false;
 			this.btnClose.Click += new System.EventHandler(this.BtnCloseClick);
@@ -164,12 +164,12 @@ namespace velmelix
 			this.btnOk1.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnOk1.Name = "btnOk1";
 			this.btnOk1.Size = new System.Drawing.Size(56, 23);
-			this.btnOk1.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnOk1.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnOk1.TabIndex = 91;
 			this.btnOk1.TemplateButton = null;
 			this.btnOk1.Text = "OK";
-			this.btnOk1.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnOk1.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnOk1.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnOk1.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnOk1.Transparency = 255;
 			this.btnOk1.UseVisualStyleBackColor = false;
 			this.btnOk1.Click += new System.EventHandler(this.BtnOkClick);

@@ -48,7 +48,7 @@ namespace velmelix
             this.lblPointTitle = new System.Windows.Forms.Label();
             this.pxbPointPrevious = new System.Windows.Forms.PictureBox();
             this.pxbPointNext = new System.Windows.Forms.PictureBox();
-            this.btnClose = new QuaneLio.FendaBex();
+            this.btnClose = new QuaneLio.RoButton();
             ((System.ComponentModel.ISupportInitialize)(this.chartElevations)).BeginInit();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pxbPointPrevious)).BeginInit();
@@ -402,12 +402,12 @@ namespace velmelix
             this.btnClose.MouseOverForeColor = System.Drawing.Color.White;
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(68, 23);
-            this.btnClose.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnClose.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnClose.TabIndex = 17;
             this.btnClose.TemplateButton = null;
             this.btnClose.Text = "Close";
-            this.btnClose.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnClose.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnClose.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnClose.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnClose.Transparency = 255;
             this.btnClose.UseVisualStyleBackColor = false;
             this.btnClose.Click += new System.EventHandler(this.BtnCloseClick);
@@ -483,6 +483,6 @@ namespace velmelix
         private System.Windows.Forms.Label lblMaxEle;
         private System.Windows.Forms.Label lblMinEle;
         private System.Windows.Forms.DataVisualization.Charting.Chart chartElevations;
-        private QuaneLio.FendaBex btnClose;
+        private QuaneLio.RoButton btnClose;
     }
 }

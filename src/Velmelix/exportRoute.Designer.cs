@@ -13,9 +13,9 @@ namespace velmelix {
         private System.Windows.Forms.Label lblSaveName;
         private System.Windows.Forms.ComboBox cmbRoutes;
         private System.Windows.Forms.Label lblWhichRoute;
-        private QuaneLio.FendaBex btnCopyToFilePath1;
-        private QuaneLio.FendaBex btnExport;
-        private QuaneLio.FendaBex btnCancel;
+        private QuaneLio.RoButton btnCopyToFilePath1;
+        private QuaneLio.RoButton btnExport;
+        private QuaneLio.RoButton btnCancel;
 
         /// <summary>
         /// Disposes resources used by the form.
@@ -46,9 +46,9 @@ namespace velmelix {
             this.btnSelectFile = new System.Windows.Forms.Button();
             this.chkIncludeAB = new System.Windows.Forms.CheckBox();
             this.chkIncludeWaypoints = new System.Windows.Forms.CheckBox();
-            this.btnCopyToFilePath1 = new QuaneLio.FendaBex();
-            this.btnExport = new QuaneLio.FendaBex();
-            this.btnCancel = new QuaneLio.FendaBex();
+            this.btnCopyToFilePath1 = new QuaneLio.RoButton();
+            this.btnExport = new QuaneLio.RoButton();
+            this.btnCancel = new QuaneLio.RoButton();
             this.SuspendLayout();
             // 
             // lblWhichRoute
@@ -156,12 +156,12 @@ namespace velmelix {
             this.btnCopyToFilePath1.MouseOverForeColor = System.Drawing.Color.White;
             this.btnCopyToFilePath1.Name = "btnCopyToFilePath1";
             this.btnCopyToFilePath1.Size = new System.Drawing.Size(115, 23);
-            this.btnCopyToFilePath1.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnCopyToFilePath1.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnCopyToFilePath1.TabIndex = 41;
             this.btnCopyToFilePath1.TemplateButton = null;
             this.btnCopyToFilePath1.Text = "Copy to file name";
-            this.btnCopyToFilePath1.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnCopyToFilePath1.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnCopyToFilePath1.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnCopyToFilePath1.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnCopyToFilePath1.Transparency = 255;
             this.btnCopyToFilePath1.UseVisualStyleBackColor = false;
             this.btnCopyToFilePath1.Click += new System.EventHandler(this.BtnCopyToFilePathClick);
@@ -186,12 +186,12 @@ namespace velmelix {
             this.btnExport.MouseOverForeColor = System.Drawing.Color.White;
             this.btnExport.Name = "btnExport";
             this.btnExport.Size = new System.Drawing.Size(73, 23);
-            this.btnExport.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnExport.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnExport.TabIndex = 42;
             this.btnExport.TemplateButton = null;
             this.btnExport.Text = "Export";
-            this.btnExport.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnExport.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnExport.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnExport.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnExport.Transparency = 255;
             this.btnExport.UseVisualStyleBackColor = false;
             this.btnExport.Click += new System.EventHandler(this.BtnOkClick);
@@ -216,12 +216,12 @@ namespace velmelix {
             this.btnCancel.MouseOverForeColor = System.Drawing.Color.White;
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(73, 23);
-            this.btnCancel.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnCancel.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnCancel.TabIndex = 43;
             this.btnCancel.TemplateButton = null;
             this.btnCancel.Text = "Cancel";
-            this.btnCancel.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnCancel.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnCancel.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnCancel.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnCancel.Transparency = 255;
             this.btnCancel.UseVisualStyleBackColor = false;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);

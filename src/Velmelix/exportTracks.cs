@@ -33,8 +33,8 @@ namespace velmelix
     	private System.Windows.Forms.DataGridView dgvTracks;
     	private System.Windows.Forms.Label lblSaveName;
     	private System.Windows.Forms.TextBox txbFileName;
-    	private QuaneLio.FendaBex btnExport;
-    	private QuaneLio.FendaBex btnCancel;
+    	private QuaneLio.RoButton btnExport;
+    	private QuaneLio.RoButton btnCancel;
 
     	private string saveAsType = "trk";
     	public Dictionary<string, bool> includeTag = new Dictionary<string, bool>();
@@ -317,8 +317,8 @@ namespace velmelix
     		this.rbnTypeGpx = new System.Windows.Forms.RadioButton();
     		this.pnlSaveAs = new System.Windows.Forms.Panel();
     		this.chkColor = new System.Windows.Forms.CheckBox();
-    		this.btnExport = new QuaneLio.FendaBex();
-    		this.btnCancel = new QuaneLio.FendaBex();
+    		this.btnExport = new QuaneLio.RoButton();
+    		this.btnCancel = new QuaneLio.RoButton();
     		((System.ComponentModel.ISupportInitialize)(this.dgvTracks)).BeginInit();
     		this.panel1.SuspendLayout();
     		this.pnlSaveAs.SuspendLayout();
@@ -595,12 +595,12 @@ namespace velmelix
     		this.btnExport.MouseOverForeColor = System.Drawing.Color.White;
     		this.btnExport.Name = "btnExport";
     		this.btnExport.Size = new System.Drawing.Size(73, 23);
-    		this.btnExport.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+    		this.btnExport.Style = QuaneLio.RoButton.Styles.RoundCaps;
     		this.btnExport.TabIndex = 43;
     		this.btnExport.TemplateButton = null;
     		this.btnExport.Text = "Export";
-    		this.btnExport.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-    		this.btnExport.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+    		this.btnExport.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+    		this.btnExport.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
     		this.btnExport.Transparency = 255;
     		this.btnExport.UseVisualStyleBackColor = false;
     		this.btnExport.Click += new System.EventHandler(this.BtnOkClick);
@@ -626,12 +626,12 @@ namespace velmelix
     		this.btnCancel.MouseOverForeColor = System.Drawing.Color.White;
     		this.btnCancel.Name = "btnCancel";
     		this.btnCancel.Size = new System.Drawing.Size(73, 23);
-    		this.btnCancel.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+    		this.btnCancel.Style = QuaneLio.RoButton.Styles.RoundCaps;
     		this.btnCancel.TabIndex = 44;
     		this.btnCancel.TemplateButton = null;
     		this.btnCancel.Text = "Cancel";
-    		this.btnCancel.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-    		this.btnCancel.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+    		this.btnCancel.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+    		this.btnCancel.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
     		this.btnCancel.Transparency = 255;
     		this.btnCancel.UseVisualStyleBackColor = false;
     		this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);

@@ -40,10 +40,10 @@ namespace velmelix
 			this.rbnTypeKML = new System.Windows.Forms.RadioButton();
 			this.lblFileType = new System.Windows.Forms.Label();
 			this.rbnTypeGpx = new System.Windows.Forms.RadioButton();
-			this.btnAll = new QuaneLio.FendaBex();
-			this.btnNone = new QuaneLio.FendaBex();
-			this.btnExport = new QuaneLio.FendaBex();
-			this.btnCancel = new QuaneLio.FendaBex();
+			this.btnAll = new QuaneLio.RoButton();
+			this.btnNone = new QuaneLio.RoButton();
+			this.btnExport = new QuaneLio.RoButton();
+			this.btnCancel = new QuaneLio.RoButton();
 			((System.ComponentModel.ISupportInitialize)(this.dgvWaypoints)).BeginInit();
 			this.panel1.SuspendLayout();
 			this.SuspendLayout();
@@ -178,12 +178,12 @@ namespace velmelix
 			this.btnAll.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnAll.Name = "btnAll";
 			this.btnAll.Size = new System.Drawing.Size(73, 23);
-			this.btnAll.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnAll.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnAll.TabIndex = 43;
 			this.btnAll.TemplateButton = null;
 			this.btnAll.Text = "Select all";
-			this.btnAll.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnAll.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnAll.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnAll.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnAll.Transparency = ((byte)(255));
 			this.btnAll.UseVisualStyleBackColor = false;
 			this.btnAll.Click += new System.EventHandler(this.BtnAllClick);
@@ -209,12 +209,12 @@ namespace velmelix
 			this.btnNone.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnNone.Name = "btnNone";
 			this.btnNone.Size = new System.Drawing.Size(73, 23);
-			this.btnNone.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnNone.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnNone.TabIndex = 44;
 			this.btnNone.TemplateButton = null;
 			this.btnNone.Text = "Select none";
-			this.btnNone.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnNone.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnNone.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnNone.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnNone.Transparency = ((byte)(255));
 			this.btnNone.UseVisualStyleBackColor = false;
 			this.btnNone.Click += new System.EventHandler(this.BtnNoneClick);
@@ -240,12 +240,12 @@ namespace velmelix
 			this.btnExport.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnExport.Name = "btnExport";
 			this.btnExport.Size = new System.Drawing.Size(73, 23);
-			this.btnExport.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnExport.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnExport.TabIndex = 45;
 			this.btnExport.TemplateButton = null;
 			this.btnExport.Text = "Export";
-			this.btnExport.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnExport.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnExport.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnExport.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnExport.Transparency = ((byte)(255));
 			this.btnExport.UseVisualStyleBackColor = false;
 			this.btnExport.Click += new System.EventHandler(this.BtnExportClick);
@@ -271,12 +271,12 @@ namespace velmelix
 			this.btnCancel.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(73, 23);
-			this.btnCancel.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnCancel.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnCancel.TabIndex = 46;
 			this.btnCancel.TemplateButton = null;
 			this.btnCancel.Text = "Cancel";
-			this.btnCancel.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnCancel.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnCancel.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnCancel.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnCancel.Transparency = ((byte)(255));
 			this.btnCancel.UseVisualStyleBackColor = false;
 			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
@@ -318,10 +318,10 @@ namespace velmelix
         private System.Windows.Forms.Label lblFile;
         
         
-        private QuaneLio.FendaBex btnAll;
-        private QuaneLio.FendaBex btnNone;
-        private QuaneLio.FendaBex btnExport;
-        private QuaneLio.FendaBex btnCancel;
+        private QuaneLio.RoButton btnAll;
+        private QuaneLio.RoButton btnNone;
+        private QuaneLio.RoButton btnExport;
+        private QuaneLio.RoButton btnCancel;
 
     }
 }

@@ -52,10 +52,10 @@ namespace velmelix
 		private Label lblWpt;
 		private TextBox txbWpt;
 		private Label lblContains;
-		private QuaneLio.FendaBex btnWpt;
-		private QuaneLio.FendaBex btnTrk;
-		private QuaneLio.FendaBex btnRte;
-		private QuaneLio.FendaBex btnClose;
+		private QuaneLio.RoButton btnWpt;
+		private QuaneLio.RoButton btnTrk;
+		private QuaneLio.RoButton btnRte;
+		private QuaneLio.RoButton btnClose;
 		
 		#endregion
 		
@@ -234,10 +234,10 @@ namespace velmelix
             this.btnSelectFile = new System.Windows.Forms.Button();
             this.lblGpxFile = new System.Windows.Forms.Label();
             this.txbGpxFile = new System.Windows.Forms.TextBox();
-            this.btnClose = new QuaneLio.FendaBex();
-            this.btnRte = new QuaneLio.FendaBex();
-            this.btnTrk = new QuaneLio.FendaBex();
-            this.btnWpt = new QuaneLio.FendaBex();
+            this.btnClose = new QuaneLio.RoButton();
+            this.btnRte = new QuaneLio.RoButton();
+            this.btnTrk = new QuaneLio.RoButton();
+            this.btnWpt = new QuaneLio.RoButton();
             this.SuspendLayout();
             // 
             // lblContains
@@ -357,12 +357,12 @@ namespace velmelix
             this.btnClose.MouseOverForeColor = System.Drawing.Color.White;
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(92, 23);
-            this.btnClose.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnClose.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnClose.TabIndex = 78;
             this.btnClose.TemplateButton = null;
             this.btnClose.Text = "Continue";
-            this.btnClose.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnClose.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnClose.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnClose.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnClose.Transparency = 255;
             this.btnClose.UseVisualStyleBackColor = false;
             this.btnClose.Click += new System.EventHandler(this.BtnCloseClick);
@@ -387,12 +387,12 @@ namespace velmelix
             this.btnRte.MouseOverForeColor = System.Drawing.Color.White;
             this.btnRte.Name = "btnRte";
             this.btnRte.Size = new System.Drawing.Size(102, 23);
-            this.btnRte.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnRte.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnRte.TabIndex = 77;
             this.btnRte.TemplateButton = null;
             this.btnRte.Text = "Select routes";
-            this.btnRte.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnRte.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnRte.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnRte.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnRte.Transparency = 255;
             this.btnRte.UseVisualStyleBackColor = false;
             this.btnRte.Click += new System.EventHandler(this.BtnRteClick);
@@ -417,12 +417,12 @@ namespace velmelix
             this.btnTrk.MouseOverForeColor = System.Drawing.Color.White;
             this.btnTrk.Name = "btnTrk";
             this.btnTrk.Size = new System.Drawing.Size(102, 23);
-            this.btnTrk.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnTrk.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnTrk.TabIndex = 76;
             this.btnTrk.TemplateButton = null;
             this.btnTrk.Text = "Select tracks";
-            this.btnTrk.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnTrk.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnTrk.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnTrk.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnTrk.Transparency = 255;
             this.btnTrk.UseVisualStyleBackColor = false;
             this.btnTrk.Click += new System.EventHandler(this.BtnTrkClick);
@@ -447,12 +447,12 @@ namespace velmelix
             this.btnWpt.MouseOverForeColor = System.Drawing.Color.White;
             this.btnWpt.Name = "btnWpt";
             this.btnWpt.Size = new System.Drawing.Size(102, 23);
-            this.btnWpt.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnWpt.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnWpt.TabIndex = 75;
             this.btnWpt.TemplateButton = null;
             this.btnWpt.Text = "Select waypoints";
-            this.btnWpt.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnWpt.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnWpt.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnWpt.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnWpt.Transparency = 255;
             this.btnWpt.UseVisualStyleBackColor = false;
             this.btnWpt.Click += new System.EventHandler(this.BtnWptClick);

@@ -39,7 +39,7 @@ namespace velmelix
         /// </summary>
         public void SetRoutingModeButtonColours()
         {
-            FendaBex[] modeButtons = { btnStop, btnManual, btnAutomatic };
+            RoButton[] modeButtons = { btnStop, btnManual, btnAutomatic };
             for (int mode = 0; mode < modeButtons.Length; mode++)
             {
                 Color c = MainForm.hybridRoutingState == mode ? activeColor : inactiveColor;
@@ -116,14 +116,14 @@ namespace velmelix
             MainForm.HrRouting = null;
         }
 
-        private FendaBex btnStop;
-        private FendaBex btnManual;
-        private FendaBex btnAutomatic;
-        private FendaBex btnUndo;
-        private FendaBex btnClear;
-        private FendaBex btnZoom;
-        private FendaBex btnSave;
-        private FendaBex btnClose;
+        private RoButton btnStop;
+        private RoButton btnManual;
+        private RoButton btnAutomatic;
+        private RoButton btnUndo;
+        private RoButton btnClear;
+        private RoButton btnZoom;
+        private RoButton btnSave;
+        private RoButton btnClose;
         private Label lblProvider;
         private Label lblTransport;
         private ComboBox cmbProvider;
@@ -132,14 +132,14 @@ namespace velmelix
 
         private void InitializeComponent()
         {
-            btnStop = new FendaBex();
-            btnManual = new FendaBex();
-            btnAutomatic = new FendaBex();
-            btnUndo = new FendaBex();
-            btnClear = new FendaBex();
-            btnZoom = new FendaBex();
-            btnSave = new FendaBex();
-            btnClose = new FendaBex();
+            btnStop = new RoButton();
+            btnManual = new RoButton();
+            btnAutomatic = new RoButton();
+            btnUndo = new RoButton();
+            btnClear = new RoButton();
+            btnZoom = new RoButton();
+            btnSave = new RoButton();
+            btnClose = new RoButton();
             lblProvider = new Label();
             lblTransport = new Label();
             cmbProvider = new ComboBox();
@@ -149,12 +149,12 @@ namespace velmelix
             // 
             // buttons: three rows of the mode, edit and window buttons
             // 
-            FendaBex[] buttons = { btnStop, btnManual, btnAutomatic, btnUndo, btnClear, btnZoom, btnSave, btnClose };
+            RoButton[] buttons = { btnStop, btnManual, btnAutomatic, btnUndo, btnClear, btnZoom, btnSave, btnClose };
             string[] texts = { "Stop", "Manual", "Automatic", "Undo", "Clear", "Zoom", "Save...", "Close" };
             EventHandler[] clicks = { btnStop_Click, btnManual_Click, btnAutomatic_Click, btnUndo_Click, btnClear_Click, btnZoom_Click, btnSave_Click, btnClose_Click };
             for (int i = 0; i < buttons.Length; i++)
             {
-                FendaBex b = buttons[i];
+                RoButton b = buttons[i];
                 b.AutoSizeFont = false;
                 b.BackColor = inactiveColor;
                 b.BackgroundImageLayout = ImageLayout.None;
@@ -173,7 +173,7 @@ namespace velmelix
                 b.MouseOverForeColor = Color.White;
                 b.Name = "btn" + texts[i].Replace(".", "");
                 b.Size = new Size(76, 23);
-                b.Style = FendaBex.Styles.RoundCaps;
+                b.Style = RoButton.Styles.RoundCaps;
                 b.TabIndex = i;
                 b.Text = texts[i];
                 b.UseVisualStyleBackColor = false;

@@ -177,8 +177,8 @@ namespace velmelix
         private CheckedListBox clbPoints;
         private Label lblCategory;
         private ComboBox cmbCategory;
-        private FendaBex btnImport;
-        private FendaBex btnClose;
+        private RoButton btnImport;
+        private RoButton btnClose;
 
         private void InitializeComponent()
         {
@@ -188,8 +188,8 @@ namespace velmelix
             clbPoints = new CheckedListBox();
             lblCategory = new Label();
             cmbCategory = new ComboBox();
-            btnImport = new FendaBex();
-            btnClose = new FendaBex();
+            btnImport = new RoButton();
+            btnClose = new RoButton();
             SuspendLayout();
             // 
             // lblFile
@@ -259,7 +259,7 @@ namespace velmelix
             btnImport.MouseOverForeColor = Color.White;
             btnImport.Name = "btnImport";
             btnImport.Size = new Size(76, 23);
-            btnImport.Style = FendaBex.Styles.RoundCaps;
+            btnImport.Style = RoButton.Styles.RoundCaps;
             btnImport.TabIndex = 4;
             btnImport.Text = "Import";
             btnImport.UseVisualStyleBackColor = false;

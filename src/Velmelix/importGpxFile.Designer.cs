@@ -10,10 +10,10 @@ namespace velmelix
         private System.Windows.Forms.DataGridViewCheckBoxColumn colCheckbox;
         private System.Windows.Forms.DataGridView dgvRT;
         private GMap.NET.WindowsForms.GMapControl gMapControlPreview;
-        private QuaneLio.FendaBex btnSelectAll;
-        private QuaneLio.FendaBex btnSelectNone;
-        private QuaneLio.FendaBex btnClose;
-        private QuaneLio.FendaBex btnLoad;
+        private QuaneLio.RoButton btnSelectAll;
+        private QuaneLio.RoButton btnSelectNone;
+        private QuaneLio.RoButton btnClose;
+        private QuaneLio.RoButton btnLoad;
         private QuaneLio.RoZoom zoomPreview;
 
         protected override void Dispose(bool disposing)
@@ -37,10 +37,10 @@ namespace velmelix
             this.lblGpxFile = new System.Windows.Forms.Label();
             this.txbGpxFile = new System.Windows.Forms.TextBox();
             this.zoomPreview = new QuaneLio.RoZoom();
-            this.btnLoad = new QuaneLio.FendaBex();
-            this.btnClose = new QuaneLio.FendaBex();
-            this.btnSelectNone = new QuaneLio.FendaBex();
-            this.btnSelectAll = new QuaneLio.FendaBex();
+            this.btnLoad = new QuaneLio.RoButton();
+            this.btnClose = new QuaneLio.RoButton();
+            this.btnSelectNone = new QuaneLio.RoButton();
+            this.btnSelectAll = new QuaneLio.RoButton();
             ((System.ComponentModel.ISupportInitialize)(this.dgvRT)).BeginInit();
             this.SuspendLayout();
             // 
@@ -195,12 +195,12 @@ namespace velmelix
             this.btnLoad.MouseOverForeColor = System.Drawing.Color.White;
             this.btnLoad.Name = "btnLoad";
             this.btnLoad.Size = new System.Drawing.Size(180, 23);
-            this.btnLoad.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnLoad.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnLoad.TabIndex = 80;
             this.btnLoad.TemplateButton = null;
             this.btnLoad.Text = "Import selected tracks / routes";
-            this.btnLoad.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnLoad.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnLoad.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnLoad.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnLoad.Transparency = 255;
             this.btnLoad.UseVisualStyleBackColor = false;
             this.btnLoad.Click += new System.EventHandler(this.BtnLoadClick);
@@ -227,12 +227,12 @@ namespace velmelix
             this.btnClose.MouseOverForeColor = System.Drawing.Color.White;
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(85, 23);
-            this.btnClose.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnClose.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnClose.TabIndex = 79;
             this.btnClose.TemplateButton = null;
             this.btnClose.Text = "Close";
-            this.btnClose.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnClose.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnClose.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnClose.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnClose.Transparency = 255;
             this.btnClose.UseVisualStyleBackColor = false;
             this.btnClose.Click += new System.EventHandler(this.BtnCloseClick);
@@ -258,12 +258,12 @@ namespace velmelix
             this.btnSelectNone.MouseOverForeColor = System.Drawing.Color.White;
             this.btnSelectNone.Name = "btnSelectNone";
             this.btnSelectNone.Size = new System.Drawing.Size(85, 23);
-            this.btnSelectNone.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnSelectNone.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnSelectNone.TabIndex = 78;
             this.btnSelectNone.TemplateButton = null;
             this.btnSelectNone.Text = "Select none";
-            this.btnSelectNone.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnSelectNone.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnSelectNone.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnSelectNone.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnSelectNone.Transparency = 255;
             this.btnSelectNone.UseVisualStyleBackColor = false;
             this.btnSelectNone.Click += new System.EventHandler(this.BtnSelectNoneClick);
@@ -289,12 +289,12 @@ namespace velmelix
             this.btnSelectAll.MouseOverForeColor = System.Drawing.Color.White;
             this.btnSelectAll.Name = "btnSelectAll";
             this.btnSelectAll.Size = new System.Drawing.Size(85, 23);
-            this.btnSelectAll.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnSelectAll.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnSelectAll.TabIndex = 77;
             this.btnSelectAll.TemplateButton = null;
             this.btnSelectAll.Text = "Select all";
-            this.btnSelectAll.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnSelectAll.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnSelectAll.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnSelectAll.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnSelectAll.Transparency = 255;
             this.btnSelectAll.UseVisualStyleBackColor = false;
             this.btnSelectAll.Click += new System.EventHandler(this.BtnSelectAllClick);

@@ -18,8 +18,8 @@ namespace velmelix
 		private System.ComponentModel.IContainer components = null;
 		private Label lblFile;
 		private CheckedListBox clbObjects;
-		private QuaneLio.FendaBex btnImport;
-		private QuaneLio.FendaBex btnCancel;
+		private QuaneLio.RoButton btnImport;
+		private QuaneLio.RoButton btnCancel;
 
 		/// <param name="p_file">The .mobc file; "" asks for it</param>
 		public importMapObjects(string p_file)
@@ -137,8 +137,8 @@ namespace velmelix
 		{
 			this.lblFile = new System.Windows.Forms.Label();
 			this.clbObjects = new System.Windows.Forms.CheckedListBox();
-			this.btnImport = new QuaneLio.FendaBex();
-			this.btnCancel = new QuaneLio.FendaBex();
+			this.btnImport = new QuaneLio.RoButton();
+			this.btnCancel = new QuaneLio.RoButton();
 			this.SuspendLayout();
 			// 
 			// lblFile
@@ -176,11 +176,11 @@ namespace velmelix
 			this.btnImport.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnImport.Name = "btnImport";
 			this.btnImport.Size = new System.Drawing.Size(70, 23);
-			this.btnImport.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnImport.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnImport.TabIndex = 1;
 			this.btnImport.Text = "Import";
-			this.btnImport.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnImport.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnImport.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnImport.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnImport.Transparency = 255;
 			this.btnImport.UseVisualStyleBackColor = false;
 			this.btnImport.Click += new System.EventHandler(this.BtnImportClick);
@@ -191,7 +191,7 @@ namespace velmelix
 			this.btnCancel.Location = new System.Drawing.Point(268, 222);
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(70, 23);
-			this.btnCancel.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnCancel.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnCancel.TabIndex = 2;
 			this.btnCancel.TemplateButton = this.btnImport;
 			this.btnCancel.Text = "Cancel";

@@ -94,8 +94,8 @@ namespace velmelix
         private TextBox txbFile;
         private Button btnSelectFile;
         private CheckedListBox clbPoints;
-        private FendaBex btnImport;
-        private FendaBex btnClose;
+        private RoButton btnImport;
+        private RoButton btnClose;
 
         private void InitializeComponent()
         {
@@ -103,8 +103,8 @@ namespace velmelix
             txbFile = new TextBox();
             btnSelectFile = new Button();
             clbPoints = new CheckedListBox();
-            btnImport = new FendaBex();
-            btnClose = new FendaBex();
+            btnImport = new RoButton();
+            btnClose = new RoButton();
             SuspendLayout();
             // 
             // lblFile
@@ -160,7 +160,7 @@ namespace velmelix
             btnImport.MouseOverForeColor = Color.White;
             btnImport.Name = "btnImport";
             btnImport.Size = new Size(76, 23);
-            btnImport.Style = FendaBex.Styles.RoundCaps;
+            btnImport.Style = RoButton.Styles.RoundCaps;
             btnImport.TabIndex = 3;
             btnImport.Text = "Import";
             btnImport.UseVisualStyleBackColor = false;

@@ -13,10 +13,10 @@ namespace velmelix
     private System.Windows.Forms.Label lblWpt;
     private System.Windows.Forms.TextBox txbWpt;
     private System.Windows.Forms.Label lblContains;
-    private QuaneLio.FendaBex btnGxTrk;
-    private QuaneLio.FendaBex btnTrk;
-    private QuaneLio.FendaBex btnWpt;
-    private QuaneLio.FendaBex btnClose;
+    private QuaneLio.RoButton btnGxTrk;
+    private QuaneLio.RoButton btnTrk;
+    private QuaneLio.RoButton btnWpt;
+    private QuaneLio.RoButton btnClose;
 
     protected override void Dispose(bool disposing)
     {
@@ -40,10 +40,10 @@ namespace velmelix
       this.btnSelectFile = new System.Windows.Forms.Button();
       this.lblKmlFile = new System.Windows.Forms.Label();
       this.txbKmlFile = new System.Windows.Forms.TextBox();
-      this.btnGxTrk = new QuaneLio.FendaBex();
-      this.btnTrk = new QuaneLio.FendaBex();
-      this.btnWpt = new QuaneLio.FendaBex();
-      this.btnClose = new QuaneLio.FendaBex();
+      this.btnGxTrk = new QuaneLio.RoButton();
+      this.btnTrk = new QuaneLio.RoButton();
+      this.btnWpt = new QuaneLio.RoButton();
+      this.btnClose = new QuaneLio.RoButton();
       this.SuspendLayout();
       // 
       // lblContains
@@ -161,12 +161,12 @@ namespace velmelix
       this.btnGxTrk.MouseOverForeColor = System.Drawing.Color.White;
       this.btnGxTrk.Name = "btnGxTrk";
       this.btnGxTrk.Size = new System.Drawing.Size(90, 23);
-      this.btnGxTrk.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+      this.btnGxTrk.Style = QuaneLio.RoButton.Styles.RoundCaps;
       this.btnGxTrk.TabIndex = 80;
       this.btnGxTrk.TemplateButton = null;
       this.btnGxTrk.Text = "Select";
-      this.btnGxTrk.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-      this.btnGxTrk.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+      this.btnGxTrk.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+      this.btnGxTrk.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
       this.btnGxTrk.Transparency = 255;
       this.btnGxTrk.UseVisualStyleBackColor = false;
       this.btnGxTrk.Click += new System.EventHandler(this.BtnRteClick);
@@ -191,12 +191,12 @@ namespace velmelix
       this.btnTrk.MouseOverForeColor = System.Drawing.Color.White;
       this.btnTrk.Name = "btnTrk";
       this.btnTrk.Size = new System.Drawing.Size(90, 23);
-      this.btnTrk.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+      this.btnTrk.Style = QuaneLio.RoButton.Styles.RoundCaps;
       this.btnTrk.TabIndex = 79;
       this.btnTrk.TemplateButton = null;
       this.btnTrk.Text = "Select";
-      this.btnTrk.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-      this.btnTrk.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+      this.btnTrk.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+      this.btnTrk.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
       this.btnTrk.Transparency = 255;
       this.btnTrk.UseVisualStyleBackColor = false;
       this.btnTrk.Click += new System.EventHandler(this.BtnTrkClick);
@@ -221,12 +221,12 @@ namespace velmelix
       this.btnWpt.MouseOverForeColor = System.Drawing.Color.White;
       this.btnWpt.Name = "btnWpt";
       this.btnWpt.Size = new System.Drawing.Size(90, 23);
-      this.btnWpt.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+      this.btnWpt.Style = QuaneLio.RoButton.Styles.RoundCaps;
       this.btnWpt.TabIndex = 78;
       this.btnWpt.TemplateButton = null;
       this.btnWpt.Text = "Select";
-      this.btnWpt.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-      this.btnWpt.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+      this.btnWpt.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+      this.btnWpt.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
       this.btnWpt.Transparency = 255;
       this.btnWpt.UseVisualStyleBackColor = false;
       this.btnWpt.Click += new System.EventHandler(this.BtnWptClick);
@@ -252,12 +252,12 @@ namespace velmelix
       this.btnClose.MouseOverForeColor = System.Drawing.Color.White;
       this.btnClose.Name = "btnClose";
       this.btnClose.Size = new System.Drawing.Size(92, 23);
-      this.btnClose.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+      this.btnClose.Style = QuaneLio.RoButton.Styles.RoundCaps;
       this.btnClose.TabIndex = 81;
       this.btnClose.TemplateButton = null;
       this.btnClose.Text = "Continue";
-      this.btnClose.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-      this.btnClose.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+      this.btnClose.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+      this.btnClose.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
       this.btnClose.Transparency = 255;
       this.btnClose.UseVisualStyleBackColor = false;
       this.btnClose.Click += new System.EventHandler(this.BtnCloseClick);

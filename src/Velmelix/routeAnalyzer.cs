@@ -17,7 +17,7 @@ namespace velmelix
 
 		private System.ComponentModel.IContainer components = null;
 		private ListView lvwRoutes;
-		private QuaneLio.FendaBex btnClose;
+		private QuaneLio.RoButton btnClose;
 
 		public routeAnalyzer()
 		{
@@ -90,7 +90,7 @@ namespace velmelix
 		private void InitializeComponent()
 		{
 			this.lvwRoutes = new System.Windows.Forms.ListView();
-			this.btnClose = new QuaneLio.FendaBex();
+			this.btnClose = new QuaneLio.RoButton();
 			this.SuspendLayout();
 			// 
 			// lvwRoutes
@@ -128,11 +128,11 @@ namespace velmelix
 			this.btnClose.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnClose.Name = "btnClose";
 			this.btnClose.Size = new System.Drawing.Size(70, 23);
-			this.btnClose.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnClose.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnClose.TabIndex = 1;
 			this.btnClose.Text = "Close";
-			this.btnClose.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnClose.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnClose.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnClose.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnClose.Transparency = 255;
 			this.btnClose.UseVisualStyleBackColor = false;
 			this.btnClose.Click += new System.EventHandler(this.BtnCloseClick);

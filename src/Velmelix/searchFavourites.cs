@@ -57,7 +57,7 @@ namespace velmelix
         private DataGridView dgvResults;
         private DataGridViewTextBoxColumn colName;
         private DataGridViewTextBoxColumn colAddress;
-        private FendaBex btnClose;
+        private RoButton btnClose;
 
         private void InitializeComponent()
         {
@@ -67,7 +67,7 @@ namespace velmelix
             dgvResults = new DataGridView();
             colName = new DataGridViewTextBoxColumn();
             colAddress = new DataGridViewTextBoxColumn();
-            btnClose = new FendaBex();
+            btnClose = new RoButton();
             ((System.ComponentModel.ISupportInitialize)dgvResults).BeginInit();
             SuspendLayout();
             // 
@@ -141,7 +141,7 @@ namespace velmelix
             btnClose.MouseOverForeColor = Color.White;
             btnClose.Name = "btnClose";
             btnClose.Size = new Size(76, 23);
-            btnClose.Style = FendaBex.Styles.RoundCaps;
+            btnClose.Style = RoButton.Styles.RoundCaps;
             btnClose.TabIndex = 2;
             btnClose.Text = "Close";
             btnClose.UseVisualStyleBackColor = false;

@@ -37,7 +37,7 @@ namespace velmelix
 		private Label lblDistanceGoogle;
 		private Label lblDistanceBing;
 		private Label lblDistanceMapquest;
-		private QuaneLio.FendaBex btnNoChoice;
+		private QuaneLio.RoButton btnNoChoice;
 		private QuaneLio.RoMaskedPicture btnMapquestFastest;
 		private QuaneLio.RoMaskedPicture btnBingFastest;
 		private QuaneLio.RoMaskedPicture btnGoogleFastest;
@@ -163,7 +163,7 @@ namespace velmelix
 			this.btnGoogleFastest = new QuaneLio.RoMaskedPicture();
 			this.btnBingFastest = new QuaneLio.RoMaskedPicture();
 			this.btnMapquestFastest = new QuaneLio.RoMaskedPicture();
-			this.btnNoChoice = new QuaneLio.FendaBex();
+			this.btnNoChoice = new QuaneLio.RoButton();
 			this.SuspendLayout();
 			// 
 			// lblDistanceMapquest
@@ -306,12 +306,12 @@ namespace velmelix
 			this.btnNoChoice.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnNoChoice.Name = "btnNoChoice";
 			this.btnNoChoice.Size = new System.Drawing.Size(72, 23);
-			this.btnNoChoice.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnNoChoice.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnNoChoice.TabIndex = 75;
 			this.btnNoChoice.TemplateButton = null;
 			this.btnNoChoice.Text = "Cancel";
-			this.btnNoChoice.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnNoChoice.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnNoChoice.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnNoChoice.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnNoChoice.Transparency = 255;
 			this.btnNoChoice.UseVisualStyleBackColor = false;
 			this.btnNoChoice.Click += new System.EventHandler(this.BtnNoChoiceClick);

@@ -20,8 +20,8 @@ namespace velmelix
 
 		private System.ComponentModel.IContainer components = null;
 		private ListBox lsbRoutes;
-		private QuaneLio.FendaBex btnOk;
-		private QuaneLio.FendaBex btnCancel;
+		private QuaneLio.RoButton btnOk;
+		private QuaneLio.RoButton btnCancel;
 	
 		public selectRoute()
 		{
@@ -125,8 +125,8 @@ namespace velmelix
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(selectRoute));
 			this.lsbRoutes = new System.Windows.Forms.ListBox();
-			this.btnOk = new QuaneLio.FendaBex();
-			this.btnCancel = new QuaneLio.FendaBex();
+			this.btnOk = new QuaneLio.RoButton();
+			this.btnCancel = new QuaneLio.RoButton();
 			this.SuspendLayout();
 			// 
 			// lsbRoutes
@@ -160,12 +160,12 @@ namespace velmelix
 			this.btnOk.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnOk.Name = "btnOk";
 			this.btnOk.Size = new System.Drawing.Size(55, 23);
-			this.btnOk.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnOk.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnOk.TabIndex = 74;
 			this.btnOk.TemplateButton = null;
 			this.btnOk.Text = "OK";
-			this.btnOk.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnOk.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnOk.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnOk.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnOk.Transparency = 255;
 			this.btnOk.UseVisualStyleBackColor = false;
 			this.btnOk.Click += new System.EventHandler(this.BtnOkClick);
@@ -191,12 +191,12 @@ namespace velmelix
 			this.btnCancel.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(55, 23);
-			this.btnCancel.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnCancel.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnCancel.TabIndex = 75;
 			this.btnCancel.TemplateButton = null;
 			this.btnCancel.Text = "Cancel";
-			this.btnCancel.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnCancel.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnCancel.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnCancel.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnCancel.Transparency = 255;
 			this.btnCancel.UseVisualStyleBackColor = false;
 			this.btnCancel.Click += new System.EventHandler(this.BtnCancelClick);

@@ -30,8 +30,8 @@ namespace velmelix
 
 		private System.ComponentModel.IContainer components;
 		private ListBox lsbLocations;
-		private QuaneLio.FendaBex btnOk;
-		private QuaneLio.FendaBex btnCancel;
+		private QuaneLio.RoButton btnOk;
+		private QuaneLio.RoButton btnCancel;
 		private testForms.RoSwitch chkShowMarkers;
 
 		public selectSearchResult(List<BingLocation> p_locationList, PointLatLng p_oldMapPosition, string p_searchString, int p_top)
@@ -154,8 +154,8 @@ namespace velmelix
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(selectSearchResult));
 			this.lsbLocations = new ListBox();
-			this.btnOk = new QuaneLio.FendaBex();
-			this.btnCancel = new QuaneLio.FendaBex();
+			this.btnOk = new QuaneLio.RoButton();
+			this.btnCancel = new QuaneLio.RoButton();
 			this.chkShowMarkers = new testForms.RoSwitch();
 			this.SuspendLayout();
 			// 
@@ -193,12 +193,12 @@ namespace velmelix
 			this.btnOk.MouseOverForeColor = Color.White;
 			this.btnOk.Name = "btnOk";
 			this.btnOk.Size = new Size(73, 23);
-			this.btnOk.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnOk.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnOk.TabIndex = 74;
 			this.btnOk.TemplateButton = null;
 			this.btnOk.Text = "OK";
-			this.btnOk.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnOk.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnOk.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnOk.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnOk.Transparency = 255;
 			this.btnOk.UseVisualStyleBackColor = false;
 			this.btnOk.Click += new EventHandler(this.BtnOkClick);
@@ -225,12 +225,12 @@ namespace velmelix
 			this.btnCancel.MouseOverForeColor = Color.White;
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new Size(73, 23);
-			this.btnCancel.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnCancel.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnCancel.TabIndex = 75;
 			this.btnCancel.TemplateButton = null;
 			this.btnCancel.Text = "Cancel";
-			this.btnCancel.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnCancel.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnCancel.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnCancel.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnCancel.Transparency = 255;
 			this.btnCancel.UseVisualStyleBackColor = false;
 			this.btnCancel.Click += new EventHandler(this.BtnCancelClick);

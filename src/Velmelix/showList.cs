@@ -33,12 +33,12 @@ namespace velmelix
 
 		private System.ComponentModel.IContainer components = null;
 		private ListBox lsbItems;
-		private QuaneLio.FendaBex btnClose;
+		private QuaneLio.RoButton btnClose;
 
 		private void InitializeComponent()
 		{
 			this.lsbItems = new System.Windows.Forms.ListBox();
-			this.btnClose = new QuaneLio.FendaBex();
+			this.btnClose = new QuaneLio.RoButton();
 			this.SuspendLayout();
 			// 
 			// lsbItems
@@ -79,12 +79,12 @@ namespace velmelix
 			this.btnClose.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnClose.Name = "btnClose";
 			this.btnClose.Size = new System.Drawing.Size(60, 23);
-			this.btnClose.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnClose.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnClose.TabIndex = 1;
 			this.btnClose.TemplateButton = null;
 			this.btnClose.Text = "Close";
-			this.btnClose.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnClose.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnClose.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnClose.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnClose.Transparency = 255;
 			this.btnClose.UseVisualStyleBackColor = false;
 			this.btnClose.Click += new System.EventHandler(this.btnClose_Click);

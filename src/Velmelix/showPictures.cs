@@ -108,17 +108,17 @@ namespace velmelix
 
         private ListBox lsbPictures;
         private PictureBox pxbPicture;
-        private FendaBex btnAdd;
-        private FendaBex btnRemove;
-        private FendaBex btnClose;
+        private RoButton btnAdd;
+        private RoButton btnRemove;
+        private RoButton btnClose;
 
         private void InitializeComponent()
         {
             lsbPictures = new ListBox();
             pxbPicture = new PictureBox();
-            btnAdd = new FendaBex();
-            btnRemove = new FendaBex();
-            btnClose = new FendaBex();
+            btnAdd = new RoButton();
+            btnRemove = new RoButton();
+            btnClose = new RoButton();
             ((System.ComponentModel.ISupportInitialize)pxbPicture).BeginInit();
             SuspendLayout();
             // 
@@ -162,7 +162,7 @@ namespace velmelix
             btnAdd.MouseOverForeColor = Color.White;
             btnAdd.Name = "btnAdd";
             btnAdd.Size = new Size(76, 23);
-            btnAdd.Style = FendaBex.Styles.RoundCaps;
+            btnAdd.Style = RoButton.Styles.RoundCaps;
             btnAdd.TabIndex = 1;
             btnAdd.Text = "Add...";
             btnAdd.UseVisualStyleBackColor = false;

@@ -18,7 +18,7 @@ namespace velmelix
 		private TextBox txbAverage;
 		private TextBox txbMaximum;
 		private TextBox txbDuration;
-		private QuaneLio.FendaBex btnClose;
+		private QuaneLio.RoButton btnClose;
 
 		/// <param name="p_distance">Length of the track in km, used for the title and the average speed</param>
 		public speedChart(Track p_track, double p_distance)
@@ -98,7 +98,7 @@ namespace velmelix
 			this.txbAverage = new System.Windows.Forms.TextBox();
 			this.txbMaximum = new System.Windows.Forms.TextBox();
 			this.txbDuration = new System.Windows.Forms.TextBox();
-			this.btnClose = new QuaneLio.FendaBex();
+			this.btnClose = new QuaneLio.RoButton();
 			((System.ComponentModel.ISupportInitialize)(this.chartSpeed)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -201,11 +201,11 @@ namespace velmelix
 			this.btnClose.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnClose.Name = "btnClose";
 			this.btnClose.Size = new System.Drawing.Size(62, 23);
-			this.btnClose.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnClose.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnClose.TabIndex = 4;
 			this.btnClose.Text = "Close";
-			this.btnClose.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnClose.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnClose.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnClose.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnClose.Transparency = 255;
 			this.btnClose.UseVisualStyleBackColor = false;
 			this.btnClose.Click += new System.EventHandler(this.BtnCloseClick);

@@ -12,8 +12,8 @@ namespace velmelix
 		private System.Windows.Forms.TextBox txbName1;
 		private System.Windows.Forms.Label lblName2;
 		private System.Windows.Forms.Label lblName1;
-		private QuaneLio.FendaBex btnSplit;
-		private QuaneLio.FendaBex btnCancel;
+		private QuaneLio.RoButton btnSplit;
+		private QuaneLio.RoButton btnCancel;
 		
 		/// <summary>
 		/// Disposes resources used by the form.
@@ -43,8 +43,8 @@ namespace velmelix
 			this.txbName2 = new System.Windows.Forms.TextBox();
 			this.lblPart1 = new System.Windows.Forms.Label();
 			this.lblPart2 = new System.Windows.Forms.Label();
-			this.btnSplit = new QuaneLio.FendaBex();
-			this.btnCancel = new QuaneLio.FendaBex();
+			this.btnSplit = new QuaneLio.RoButton();
+			this.btnCancel = new QuaneLio.RoButton();
 			this.SuspendLayout();
 			// 
 			// lblName1
@@ -126,12 +126,12 @@ namespace velmelix
 			this.btnSplit.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnSplit.Name = "btnSplit";
 			this.btnSplit.Size = new System.Drawing.Size(60, 23);
-			this.btnSplit.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnSplit.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnSplit.TabIndex = 79;
 			this.btnSplit.TemplateButton = null;
 			this.btnSplit.Text = "Split";
-			this.btnSplit.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnSplit.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnSplit.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnSplit.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnSplit.Transparency = ((byte)(255));
 			this.btnSplit.UseVisualStyleBackColor = false;
 			this.btnSplit.Click += new System.EventHandler(this.BtnSplitClick);
@@ -158,12 +158,12 @@ namespace velmelix
 			this.btnCancel.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(60, 23);
-			this.btnCancel.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnCancel.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnCancel.TabIndex = 80;
 			this.btnCancel.TemplateButton = null;
 			this.btnCancel.Text = "Cancel";
-			this.btnCancel.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnCancel.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnCancel.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnCancel.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnCancel.Transparency = ((byte)(255));
 			this.btnCancel.UseVisualStyleBackColor = false;
 			this.btnCancel.Click += new System.EventHandler(this.BtnCancelClick);

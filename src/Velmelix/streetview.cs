@@ -99,31 +99,31 @@ namespace velmelix
 
 		private RoSwitch chkAdresLookup;
 
-		private FendaBex btnCopyAddress;
+		private RoButton btnCopyAddress;
 
-		private FendaBex btnSavePicture;
+		private RoButton btnSavePicture;
 
-		private FendaBex btnClose;
+		private RoButton btnClose;
 
-		private FendaBex btnInfo;
+		private RoButton btnInfo;
 
 		private Panel pnlBrowser;
 
-		private FendaBex btnPanLeft;
+		private RoButton btnPanLeft;
 
-		private FendaBex btnTiltUp;
+		private RoButton btnTiltUp;
 
-		private FendaBex btnTiltDown;
+		private RoButton btnTiltDown;
 
-		private FendaBex btnPanRight;
+		private RoButton btnPanRight;
 
-		private FendaBex btnZoomPlus;
+		private RoButton btnZoomPlus;
 
-		private FendaBex btnZoomMinus;
+		private RoButton btnZoomMinus;
 
-		private FendaBex btnShowGrid;
+		private RoButton btnShowGrid;
 
-		private FendaBex btnUndoStep;
+		private RoButton btnUndoStep;
 
 		private Label lblStepSwingInfo;
 
@@ -796,25 +796,25 @@ namespace velmelix
 			this.lblviewAngle = new Label();
 			this.lblTiltAngle = new Label();
 
-			this.btnUndoStep = new FendaBex();
-			this.btnShowGrid = new FendaBex();
-			this.btnClose = new FendaBex();
-			this.btnSavePicture = new FendaBex();
+			this.btnUndoStep = new RoButton();
+			this.btnShowGrid = new RoButton();
+			this.btnClose = new RoButton();
+			this.btnSavePicture = new RoButton();
 			this.chkAdresLookup = new RoSwitch();
-			this.btnCopyAddress = new FendaBex();
+			this.btnCopyAddress = new RoButton();
 			this.chkFollowCamera = new RoSwitch();
 			this.chkOnTop = new RoSwitch();
-			this.btnZoomMinus = new FendaBex();
-			this.btnZoomPlus = new FendaBex();
+			this.btnZoomMinus = new RoButton();
+			this.btnZoomPlus = new RoButton();
 			this.lblCopyright = new Label();
 			this.lblImageDate = new Label();
 			this.pnlBrowser = new Panel();
-			this.btnPanRight = new FendaBex();
-			this.btnTiltDown = new FendaBex();
-			this.btnTiltUp = new FendaBex();
-			this.btnPanLeft = new FendaBex();
+			this.btnPanRight = new RoButton();
+			this.btnTiltDown = new RoButton();
+			this.btnTiltUp = new RoButton();
+			this.btnPanLeft = new RoButton();
 			this.lblStepSwingInfo = new Label();
-			this.btnInfo = new FendaBex();
+			this.btnInfo = new RoButton();
 			this.pnlBrowser.SuspendLayout();
 			this.SuspendLayout();
 			//
@@ -888,11 +888,11 @@ namespace velmelix
 			this.btnUndoStep.MouseOverForeColor = Color.Black;
 			this.btnUndoStep.Name = "btnUndoStep";
 			this.btnUndoStep.Size = new Size(24, 24);
-			this.btnUndoStep.Style = QuaneLio.FendaBex.Styles.Ellipse;
+			this.btnUndoStep.Style = QuaneLio.RoButton.Styles.Ellipse;
 			this.btnUndoStep.TabIndex = 171;
 			this.btnUndoStep.TemplateButton = null;
-			this.btnUndoStep.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnUndoStep.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnUndoStep.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnUndoStep.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.toolTip1.SetToolTip(this.btnUndoStep, "Undo last step");
 			this.btnUndoStep.Transparency = 255;
 			this.btnUndoStep.UseVisualStyleBackColor = false;
@@ -919,11 +919,11 @@ namespace velmelix
 			this.btnShowGrid.MouseOverForeColor = Color.Black;
 			this.btnShowGrid.Name = "btnShowGrid";
 			this.btnShowGrid.Size = new Size(18, 18);
-			this.btnShowGrid.Style = QuaneLio.FendaBex.Styles.Ellipse;
+			this.btnShowGrid.Style = QuaneLio.RoButton.Styles.Ellipse;
 			this.btnShowGrid.TabIndex = 147;
 			this.btnShowGrid.TemplateButton = null;
-			this.btnShowGrid.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnShowGrid.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnShowGrid.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnShowGrid.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.toolTip1.SetToolTip(this.btnShowGrid, resources.GetString("btnShowGrid.ToolTip"));
 			this.btnShowGrid.Transparency = 255;
 			this.btnShowGrid.UseVisualStyleBackColor = false;
@@ -953,12 +953,12 @@ namespace velmelix
 			this.btnClose.MouseOverForeColor = Color.White;
 			this.btnClose.Name = "btnClose";
 			this.btnClose.Size = new Size(84, 23);
-			this.btnClose.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnClose.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnClose.TabIndex = 144;
 			this.btnClose.TemplateButton = null;
 			this.btnClose.Text = "Close";
-			this.btnClose.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnClose.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnClose.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnClose.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.toolTip1.SetToolTip(this.btnClose, "Close this window");
 			this.btnClose.Transparency = 255;
 			this.btnClose.UseVisualStyleBackColor = false;
@@ -988,12 +988,12 @@ namespace velmelix
 			this.btnSavePicture.MouseOverForeColor = Color.White;
 			this.btnSavePicture.Name = "btnSavePicture";
 			this.btnSavePicture.Size = new Size(84, 23);
-			this.btnSavePicture.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnSavePicture.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnSavePicture.TabIndex = 143;
 			this.btnSavePicture.TemplateButton = null;
 			this.btnSavePicture.Text = "Save picture";
-			this.btnSavePicture.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnSavePicture.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnSavePicture.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnSavePicture.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.toolTip1.SetToolTip(this.btnSavePicture, "Save or print the picture");
 			this.btnSavePicture.Transparency = 255;
 			this.btnSavePicture.UseVisualStyleBackColor = false;
@@ -1056,12 +1056,12 @@ namespace velmelix
 			this.btnCopyAddress.MouseOverForeColor = Color.White;
 			this.btnCopyAddress.Name = "btnCopyAddress";
 			this.btnCopyAddress.Size = new Size(84, 23);
-			this.btnCopyAddress.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnCopyAddress.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnCopyAddress.TabIndex = 142;
 			this.btnCopyAddress.TemplateButton = null;
 			this.btnCopyAddress.Text = "Copy address";
-			this.btnCopyAddress.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnCopyAddress.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnCopyAddress.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnCopyAddress.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.toolTip1.SetToolTip(this.btnCopyAddress, "Copy the street address to the clipboard");
 			this.btnCopyAddress.Transparency = 255;
 			this.btnCopyAddress.UseVisualStyleBackColor = false;
@@ -1154,11 +1154,11 @@ namespace velmelix
 			this.btnZoomMinus.MouseOverForeColor = Color.Black;
 			this.btnZoomMinus.Name = "btnZoomMinus";
 			this.btnZoomMinus.Size = new Size(22, 22);
-			this.btnZoomMinus.Style = QuaneLio.FendaBex.Styles.Ellipse;
+			this.btnZoomMinus.Style = QuaneLio.RoButton.Styles.Ellipse;
 			this.btnZoomMinus.TabIndex = 30;
 			this.btnZoomMinus.TemplateButton = null;
-			this.btnZoomMinus.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnZoomMinus.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnZoomMinus.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnZoomMinus.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.toolTip1.SetToolTip(this.btnZoomMinus, "Picture zoom out");
 			this.btnZoomMinus.Transparency = 255;
 			this.btnZoomMinus.UseVisualStyleBackColor = false;
@@ -1185,11 +1185,11 @@ namespace velmelix
 			this.btnZoomPlus.MouseOverForeColor = Color.Black;
 			this.btnZoomPlus.Name = "btnZoomPlus";
 			this.btnZoomPlus.Size = new Size(22, 22);
-			this.btnZoomPlus.Style = QuaneLio.FendaBex.Styles.Ellipse;
+			this.btnZoomPlus.Style = QuaneLio.RoButton.Styles.Ellipse;
 			this.btnZoomPlus.TabIndex = 29;
 			this.btnZoomPlus.TemplateButton = null;
-			this.btnZoomPlus.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnZoomPlus.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnZoomPlus.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnZoomPlus.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.toolTip1.SetToolTip(this.btnZoomPlus, "Picture zoom in");
 			this.btnZoomPlus.Transparency = 255;
 			this.btnZoomPlus.UseVisualStyleBackColor = false;
@@ -1265,11 +1265,11 @@ namespace velmelix
 			this.btnPanRight.MouseOverForeColor = Color.Black;
 			this.btnPanRight.Name = "btnPanRight";
 			this.btnPanRight.Size = new Size(22, 22);
-			this.btnPanRight.Style = QuaneLio.FendaBex.Styles.RoundedCorners;
+			this.btnPanRight.Style = QuaneLio.RoButton.Styles.RoundedCorners;
 			this.btnPanRight.TabIndex = 28;
 			this.btnPanRight.TemplateButton = null;
-			this.btnPanRight.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnPanRight.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnPanRight.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnPanRight.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnPanRight.Transparency = 255;
 			this.btnPanRight.UseVisualStyleBackColor = false;
 			this.btnPanRight.Click += new EventHandler(this.btnPanRight_Click);
@@ -1295,11 +1295,11 @@ namespace velmelix
 			this.btnTiltDown.MouseOverForeColor = Color.Black;
 			this.btnTiltDown.Name = "btnTiltDown";
 			this.btnTiltDown.Size = new Size(22, 22);
-			this.btnTiltDown.Style = QuaneLio.FendaBex.Styles.RoundedCorners;
+			this.btnTiltDown.Style = QuaneLio.RoButton.Styles.RoundedCorners;
 			this.btnTiltDown.TabIndex = 27;
 			this.btnTiltDown.TemplateButton = null;
-			this.btnTiltDown.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnTiltDown.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnTiltDown.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnTiltDown.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnTiltDown.Transparency = 255;
 			this.btnTiltDown.UseVisualStyleBackColor = false;
 			this.btnTiltDown.Click += new EventHandler(this.btnTiltDown_Click);
@@ -1325,11 +1325,11 @@ namespace velmelix
 			this.btnTiltUp.MouseOverForeColor = Color.Black;
 			this.btnTiltUp.Name = "btnTiltUp";
 			this.btnTiltUp.Size = new Size(22, 22);
-			this.btnTiltUp.Style = QuaneLio.FendaBex.Styles.RoundedCorners;
+			this.btnTiltUp.Style = QuaneLio.RoButton.Styles.RoundedCorners;
 			this.btnTiltUp.TabIndex = 26;
 			this.btnTiltUp.TemplateButton = null;
-			this.btnTiltUp.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnTiltUp.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnTiltUp.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnTiltUp.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnTiltUp.Transparency = 255;
 			this.btnTiltUp.UseVisualStyleBackColor = false;
 			this.btnTiltUp.Click += new EventHandler(this.btnTiltUp_Click);
@@ -1355,11 +1355,11 @@ namespace velmelix
 			this.btnPanLeft.MouseOverForeColor = Color.Black;
 			this.btnPanLeft.Name = "btnPanLeft";
 			this.btnPanLeft.Size = new Size(22, 22);
-			this.btnPanLeft.Style = QuaneLio.FendaBex.Styles.RoundedCorners;
+			this.btnPanLeft.Style = QuaneLio.RoButton.Styles.RoundedCorners;
 			this.btnPanLeft.TabIndex = 25;
 			this.btnPanLeft.TemplateButton = null;
-			this.btnPanLeft.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnPanLeft.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnPanLeft.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnPanLeft.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnPanLeft.Transparency = 255;
 			this.btnPanLeft.UseVisualStyleBackColor = false;
 			this.btnPanLeft.Click += new EventHandler(this.btnPanLeft_Click);
@@ -1394,11 +1394,11 @@ namespace velmelix
 			this.btnInfo.MouseOverForeColor = Color.Black;
 			this.btnInfo.Name = "btnInfo";
 			this.btnInfo.Size = new Size(28, 28);
-			this.btnInfo.Style = QuaneLio.FendaBex.Styles.Ellipse;
+			this.btnInfo.Style = QuaneLio.RoButton.Styles.Ellipse;
 			this.btnInfo.TabIndex = 145;
 			this.btnInfo.TemplateButton = null;
-			this.btnInfo.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnInfo.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnInfo.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnInfo.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnInfo.Transparency = 255;
 			this.btnInfo.UseVisualStyleBackColor = true;
 			this.btnInfo.Click += new EventHandler(this.PxbInfoClick);

@@ -17,11 +17,11 @@ namespace velmelix
 		private testForms.RoSwitch chkAddLocation;
 		private testForms.RoSwitch chkDraw;
 		private testForms.RoSwitch chkAddText;
-		private QuaneLio.FendaBex btnCancel;
-		private QuaneLio.FendaBex btnRemoveLines;
-		private QuaneLio.FendaBex btnOk;
-		private QuaneLio.FendaBex btnPrint;
-		private QuaneLio.TaldeRia lblHowTo;
+		private QuaneLio.RoButton btnCancel;
+		private QuaneLio.RoButton btnRemoveLines;
+		private QuaneLio.RoButton btnOk;
+		private QuaneLio.RoButton btnPrint;
+		private QuaneLio.RoLabel lblHowTo;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -48,11 +48,11 @@ namespace velmelix
 			this.pxbColor = new System.Windows.Forms.PictureBox();
 			this.tmrMessage = new System.Windows.Forms.Timer(this.components);
 			this.lblMessage = new System.Windows.Forms.Label();
-			this.lblHowTo = new QuaneLio.TaldeRia();
-			this.btnPrint = new QuaneLio.FendaBex();
-			this.btnOk = new QuaneLio.FendaBex();
-			this.btnRemoveLines = new QuaneLio.FendaBex();
-			this.btnCancel = new QuaneLio.FendaBex();
+			this.lblHowTo = new QuaneLio.RoLabel();
+			this.btnPrint = new QuaneLio.RoButton();
+			this.btnOk = new QuaneLio.RoButton();
+			this.btnRemoveLines = new QuaneLio.RoButton();
+			this.btnCancel = new QuaneLio.RoButton();
 			this.chkAddText = new testForms.RoSwitch();
 			this.chkDraw = new testForms.RoSwitch();
 			this.chkAddLocation = new testForms.RoSwitch();
@@ -206,7 +206,7 @@ namespace velmelix
 			this.lblHowTo.Name = "lblHowTo";
 			this.lblHowTo.Padding = new System.Windows.Forms.Padding(2, 0, 8, 4);
 			this.lblHowTo.Size = new System.Drawing.Size(217, 21);
-			this.lblHowTo.Style = QuaneLio.TaldeRia.Styles.RoundCaps;
+			this.lblHowTo.Style = QuaneLio.RoLabel.Styles.RoundCaps;
 			this.lblHowTo.TabIndex = 133;
 			this.lblHowTo.Text = "Press left mouse button and drag to draw ";
 			this.lblHowTo.TextAlignmentHozontal = System.Drawing.StringAlignment.Near;
@@ -236,12 +236,12 @@ namespace velmelix
 			this.btnPrint.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnPrint.Name = "btnPrint";
 			this.btnPrint.Size = new System.Drawing.Size(76, 23);
-			this.btnPrint.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnPrint.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnPrint.TabIndex = 132;
 			this.btnPrint.TemplateButton = null;
 			this.btnPrint.Text = "Print";
-			this.btnPrint.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnPrint.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnPrint.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnPrint.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnPrint.Transparency = 255;
 			this.btnPrint.UseVisualStyleBackColor = false;
 			this.btnPrint.Click += new System.EventHandler(this.BtnPrintClick);
@@ -270,12 +270,12 @@ namespace velmelix
 			this.btnOk.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnOk.Name = "btnOk";
 			this.btnOk.Size = new System.Drawing.Size(76, 23);
-			this.btnOk.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnOk.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnOk.TabIndex = 131;
 			this.btnOk.TemplateButton = null;
 			this.btnOk.Text = "Save";
-			this.btnOk.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnOk.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnOk.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnOk.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnOk.Transparency = 255;
 			this.btnOk.UseVisualStyleBackColor = false;
 			this.btnOk.Click += new System.EventHandler(this.BtnOkClick);
@@ -304,12 +304,12 @@ namespace velmelix
 			this.btnRemoveLines.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnRemoveLines.Name = "btnRemoveLines";
 			this.btnRemoveLines.Size = new System.Drawing.Size(82, 23);
-			this.btnRemoveLines.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnRemoveLines.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnRemoveLines.TabIndex = 130;
 			this.btnRemoveLines.TemplateButton = null;
 			this.btnRemoveLines.Text = "Remove lines";
-			this.btnRemoveLines.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnRemoveLines.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnRemoveLines.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnRemoveLines.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnRemoveLines.Transparency = 255;
 			this.btnRemoveLines.UseVisualStyleBackColor = false;
 			this.btnRemoveLines.Visible = false;
@@ -340,12 +340,12 @@ namespace velmelix
 			this.btnCancel.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(76, 23);
-			this.btnCancel.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnCancel.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnCancel.TabIndex = 129;
 			this.btnCancel.TemplateButton = null;
 			this.btnCancel.Text = "Close";
-			this.btnCancel.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnCancel.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnCancel.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnCancel.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnCancel.Transparency = 255;
 			this.btnCancel.UseVisualStyleBackColor = false;
 			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);

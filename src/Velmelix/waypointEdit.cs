@@ -55,8 +55,8 @@ namespace velmelix
         private TextBox txbAddress;
         private TextBox txbDescription;
         private NumericUpDown spnElevation;
-        private FendaBex btnOk;
-        private FendaBex btnCancel;
+        private RoButton btnOk;
+        private RoButton btnCancel;
 
         private void InitializeComponent()
         {
@@ -69,8 +69,8 @@ namespace velmelix
             txbAddress = new TextBox();
             txbDescription = new TextBox();
             spnElevation = new NumericUpDown();
-            btnOk = new FendaBex();
-            btnCancel = new FendaBex();
+            btnOk = new RoButton();
+            btnCancel = new RoButton();
             ((System.ComponentModel.ISupportInitialize)spnElevation).BeginInit();
             SuspendLayout();
             // 
@@ -148,7 +148,7 @@ namespace velmelix
             btnOk.MouseOverForeColor = Color.White;
             btnOk.Name = "btnOk";
             btnOk.Size = new Size(76, 23);
-            btnOk.Style = FendaBex.Styles.RoundCaps;
+            btnOk.Style = RoButton.Styles.RoundCaps;
             btnOk.TabIndex = 4;
             btnOk.Text = "OK";
             btnOk.UseVisualStyleBackColor = false;

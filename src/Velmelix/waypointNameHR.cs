@@ -44,8 +44,8 @@ namespace velmelix
         private TextBox txbName;
         private TextBox txbAddress;
         private TextBox txbDescription;
-        private FendaBex btnOk;
-        private FendaBex btnCancel;
+        private RoButton btnOk;
+        private RoButton btnCancel;
 
         private void InitializeComponent()
         {
@@ -56,8 +56,8 @@ namespace velmelix
             txbName = new TextBox();
             txbAddress = new TextBox();
             txbDescription = new TextBox();
-            btnOk = new FendaBex();
-            btnCancel = new FendaBex();
+            btnOk = new RoButton();
+            btnCancel = new RoButton();
             SuspendLayout();
             // 
             // labels
@@ -120,7 +120,7 @@ namespace velmelix
             btnOk.MouseOverForeColor = Color.White;
             btnOk.Name = "btnOk";
             btnOk.Size = new Size(76, 23);
-            btnOk.Style = FendaBex.Styles.RoundCaps;
+            btnOk.Style = RoButton.Styles.RoundCaps;
             btnOk.TabIndex = 3;
             btnOk.Text = "OK";
             btnOk.UseVisualStyleBackColor = false;

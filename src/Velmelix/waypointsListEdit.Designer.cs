@@ -33,9 +33,9 @@ namespace velmelix
             this.seq = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.name = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.desc = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.btnDown1 = new QuaneLio.FendaBex();
-            this.btnUp1 = new QuaneLio.FendaBex();
-            this.btnClose = new QuaneLio.FendaBex();
+            this.btnDown1 = new QuaneLio.RoButton();
+            this.btnUp1 = new QuaneLio.RoButton();
+            this.btnClose = new QuaneLio.RoButton();
             ((System.ComponentModel.ISupportInitialize)(this.dgvWaypointsList)).BeginInit();
             this.SuspendLayout();
             // 
@@ -96,12 +96,12 @@ namespace velmelix
             this.btnDown1.MouseOverForeColor = System.Drawing.Color.White;
             this.btnDown1.Name = "btnDown1";
             this.btnDown1.Size = new System.Drawing.Size(85, 23);
-            this.btnDown1.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnDown1.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnDown1.TabIndex = 87;
             this.btnDown1.TemplateButton = null;
             this.btnDown1.Text = "Move down";
-            this.btnDown1.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnDown1.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnDown1.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnDown1.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnDown1.Transparency = ((byte)(255));
             this.btnDown1.UseVisualStyleBackColor = false;
             this.btnDown1.Click += new System.EventHandler(this.BtnDownClick);
@@ -127,12 +127,12 @@ namespace velmelix
             this.btnUp1.MouseOverForeColor = System.Drawing.Color.White;
             this.btnUp1.Name = "btnUp1";
             this.btnUp1.Size = new System.Drawing.Size(85, 23);
-            this.btnUp1.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnUp1.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnUp1.TabIndex = 86;
             this.btnUp1.TemplateButton = null;
             this.btnUp1.Text = "Move up";
-            this.btnUp1.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnUp1.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnUp1.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnUp1.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnUp1.Transparency = ((byte)(255));
             this.btnUp1.UseVisualStyleBackColor = false;
             this.btnUp1.Click += new System.EventHandler(this.BtnUpClick);
@@ -159,12 +159,12 @@ namespace velmelix
             this.btnClose.MouseOverForeColor = System.Drawing.Color.White;
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
-            this.btnClose.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnClose.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnClose.TabIndex = 85;
             this.btnClose.TemplateButton = null;
             this.btnClose.Text = "Close";
-            this.btnClose.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnClose.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnClose.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnClose.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnClose.Transparency = ((byte)(255));
             this.btnClose.UseVisualStyleBackColor = false;
             this.btnClose.Click += new System.EventHandler(this.BtnCloseClick);
@@ -193,9 +193,9 @@ namespace velmelix
         private System.Windows.Forms.DataGridViewTextBoxColumn desc;
         private System.Windows.Forms.DataGridViewTextBoxColumn name;
         private System.Windows.Forms.DataGridViewTextBoxColumn seq;
-        private QuaneLio.FendaBex btnClose;
-        private QuaneLio.FendaBex btnUp1;
-        private QuaneLio.FendaBex btnDown1;
+        private QuaneLio.RoButton btnClose;
+        private QuaneLio.RoButton btnUp1;
+        private QuaneLio.RoButton btnDown1;
         private System.Windows.Forms.DataGridView dgvWaypointsList;
         #endregion
     }

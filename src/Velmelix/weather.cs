@@ -489,7 +489,7 @@ namespace velmelix
             this.pxbShowStation = new PictureBox();
             this.lblSource = new Label();
             this.toolTip1 = new ToolTip(this.components);
-            this.btnOk1 = new QuaneLio.FendaBex();
+            this.btnOk1 = new QuaneLio.RoButton();
             this.layoutPanelData.SuspendLayout();
             ((ISupportInitialize)(this.pxbWindDir5)).BeginInit();
             ((ISupportInitialize)(this.pxbWindDir4)).BeginInit();
@@ -1482,12 +1482,12 @@ namespace velmelix
             this.btnOk1.MouseOverForeColor = Color.White;
             this.btnOk1.Name = "btnOk1";
             this.btnOk1.Size = new Size(85, 23);
-            this.btnOk1.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+            this.btnOk1.Style = QuaneLio.RoButton.Styles.RoundCaps;
             this.btnOk1.TabIndex = 87;
             this.btnOk1.TemplateButton = null;
             this.btnOk1.Text = "OK";
-            this.btnOk1.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-            this.btnOk1.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+            this.btnOk1.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+            this.btnOk1.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
             this.btnOk1.Transparency = 255;
             this.btnOk1.UseVisualStyleBackColor = false;
             this.btnOk1.Click += new EventHandler(this.BtnOkClick);
@@ -1602,6 +1602,6 @@ namespace velmelix
         private Label lblTempMax3;
         private Label lblTempMax2;
         private Label lblTempMax1;
-        private QuaneLio.FendaBex btnOk1;
+        private QuaneLio.RoButton btnOk1;
     }
 }

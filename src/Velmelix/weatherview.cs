@@ -59,8 +59,8 @@ namespace velmelix
 		private System.Windows.Forms.DataGridViewTextBoxColumn tmin1;
 		private System.Windows.Forms.DataGridViewImageColumn icon1;
 		private System.Windows.Forms.DataGridView dgvWeatherlist;
-		private QuaneLio.FendaBex btnClose1;
-		private QuaneLio.FendaBex btnRemove1;
+		private QuaneLio.RoButton btnClose1;
+		private QuaneLio.RoButton btnRemove1;
 
 		#endregion
 
@@ -597,8 +597,8 @@ namespace velmelix
 			this.favid = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.lblDag1 = new System.Windows.Forms.Label();
 			this.lblDag2 = new System.Windows.Forms.Label();
-			this.btnClose1 = new QuaneLio.FendaBex();
-			this.btnRemove1 = new QuaneLio.FendaBex();
+			this.btnClose1 = new QuaneLio.RoButton();
+			this.btnRemove1 = new QuaneLio.RoButton();
 			((System.ComponentModel.ISupportInitialize)(this.dgvWeatherlist)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -804,12 +804,12 @@ namespace velmelix
 			this.btnClose1.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnClose1.Name = "btnClose1";
 			this.btnClose1.Size = new System.Drawing.Size(85, 23);
-			this.btnClose1.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnClose1.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnClose1.TabIndex = 87;
 			this.btnClose1.TemplateButton = null;
 			this.btnClose1.Text = "Close";
-			this.btnClose1.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnClose1.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnClose1.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnClose1.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnClose1.Transparency = ((byte)(255));
 			this.btnClose1.UseVisualStyleBackColor = false;
 			this.btnClose1.Click += new System.EventHandler(this.BtnCloseClick);
@@ -835,12 +835,12 @@ namespace velmelix
 			this.btnRemove1.MouseOverForeColor = System.Drawing.Color.White;
 			this.btnRemove1.Name = "btnRemove1";
 			this.btnRemove1.Size = new System.Drawing.Size(121, 23);
-			this.btnRemove1.Style = QuaneLio.FendaBex.Styles.RoundCaps;
+			this.btnRemove1.Style = QuaneLio.RoButton.Styles.RoundCaps;
 			this.btnRemove1.TabIndex = 88;
 			this.btnRemove1.TemplateButton = null;
 			this.btnRemove1.Text = "Remove from report";
-			this.btnRemove1.TextAlignHorizontal = QuaneLio.FendaBex.AlignmentH.Center;
-			this.btnRemove1.TextAlignVertical = QuaneLio.FendaBex.AlignmentV.Center;
+			this.btnRemove1.TextAlignHorizontal = QuaneLio.RoButton.AlignmentH.Center;
+			this.btnRemove1.TextAlignVertical = QuaneLio.RoButton.AlignmentV.Center;
 			this.btnRemove1.Transparency = ((byte)(255));
 			this.btnRemove1.UseVisualStyleBackColor = false;
 			this.btnRemove1.Click += new System.EventHandler(this.BtnRemoveClick);

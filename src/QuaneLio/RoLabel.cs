@@ -9,7 +9,7 @@ namespace QuaneLio
   /// Label that resizes itself to fit its text, padding and border on every paint, then draws the
   /// outline chosen by Style.
   /// </summary>
-  internal class TaldeRia : Label
+  internal class RoLabel : Label
   {
     #region ====================================================================Properties
     [Browsable(true)]

@@ -11,7 +11,7 @@ namespace QuaneLio
     /// back to the base Button. The Region is rebuilt from the outline so clicks and drawing are
     /// clipped to the shape.
     /// </summary>
-    public class FendaBex : Button
+    public class RoButton : Button
     {
         public enum AlignmentH
         {
@@ -48,7 +48,7 @@ namespace QuaneLio
         Description("Outline form of the button"),
         Category("Misc")
         ]
-        public FendaBex TemplateButton { get; set; }
+        public RoButton TemplateButton { get; set; }
 
         /// <summary>
         /// Only captions longer than four characters that are wider than the button are shrunk.
@@ -213,7 +213,7 @@ namespace QuaneLio
         /// </summary>
         private bool initializing = true;
 
-        public FendaBex()
+        public RoButton()
                 : base()
         {
             // Needed so BackColor may carry an alpha below 255 without the control rejecting it.
@@ -279,7 +279,7 @@ namespace QuaneLio
         /// button.
         /// </summary>
         private void setTemplateProperties(
-                          FendaBex p_template)
+                          RoButton p_template)
         {
             MouseOverBackColor = p_template.MouseOverBackColor;
             MouseOverForeColor = p_template.MouseOverForeColor;
