@@ -491,12 +491,12 @@ namespace ValteLor
                 case "sm":
                     oBmp = new Bitmap(29, 29);
                     oBmp.Tag = new Point(-14, -14);
-                    Rectangle newRectum1 = new Rectangle(2, 2, 24, 24);
+                    Rectangle circleRectangle = new Rectangle(2, 2, 24, 24);
                     pen1 = new Pen(Color.Red, 2);
                     Brush newBrush = new SolidBrush(Color.FromArgb(60, Color.Red));
                     Graphics newGraph1 = Graphics.FromImage(oBmp);
-                    newGraph1.FillEllipse(newBrush, newRectum1);
-                    newGraph1.DrawEllipse(pen1, newRectum1);
+                    newGraph1.FillEllipse(newBrush, circleRectangle);
+                    newGraph1.DrawEllipse(pen1, circleRectangle);
                     break;
 
                 case "nd":

@@ -382,8 +382,8 @@ namespace velmelix
 				// and no tracks are on the map yet.
 				if (File.ReadAllText(p_trackFile).Contains(@"JHR wpt") && (ovlTracks.Routes.Count == 0))
                 {
-					DialogResult qwer = infoBox.Display("It looks like this file contains a hybrid route.\nDo you want to import it as a hybrid route \nor as a normal track or route", "Hybrid route detected", "hybrid route", DialogResult.Yes, "normal track or route", DialogResult.No, 1);
-					if (qwer == DialogResult.Yes)
+					DialogResult answer = infoBox.Display("It looks like this file contains a hybrid route.\nDo you want to import it as a hybrid route \nor as a normal track or route", "Hybrid route detected", "hybrid route", DialogResult.Yes, "normal track or route", DialogResult.No, 1);
+					if (answer == DialogResult.Yes)
 					{
 						showWait("Importing hybrid route", 2000);
 						importHybridRoute(p_trackFile);

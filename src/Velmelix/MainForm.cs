@@ -551,8 +551,8 @@ namespace velmelix
 
 				// All shapePoints values are collected into one flat list in document order: lat,
 				// lon, lat, lon and so on.
-				var junk = jso.SelectTokens("$..shapePoints").Values();
-				List<JToken> itemList = junk.ToList();
+				var shapePoints = jso.SelectTokens("$..shapePoints").Values();
+				List<JToken> itemList = shapePoints.ToList();
 				int numOfPoints = itemList.Count();
 
 				rPoints.Clear();    // Lat/Lon points

@@ -34,7 +34,7 @@ namespace velmelix
 			if (aantPoints < 2) return null;
 			actuTrack = p_track;
 			List<double> chop = new List<double>();
-			List<double> junk = new List<double>();
+			List<double> elevations = new List<double>();
 			int startIndex = 0;
 			int pl = 100;
 			string postS = "";
@@ -46,17 +46,17 @@ namespace velmelix
 			{
 				postS = makePostDataString(startIndex, Math.Min(pl, aantPoints - startIndex));
 				// The next line replaces the list, so this Clear only empties the previous batch's
-				// list after it was already copied into junk.
+				// list after it was already copied into elevations.
 				chop.Clear(); 
 				chop = retrieveChop(postS);
-				junk.AddRange(chop);
+				elevations.AddRange(chop);
 				// Advancing by the full batch size is fine on the last batch, because the count
 				// passed in was capped by Math.Min and the loop then ends.
 				startIndex += pl;
 			}//while
 			if (chopResultOk) 
 			{
-				return junk;
+				return elevations;
 			} 
 			else 
 			{
@@ -75,7 +75,7 @@ namespace velmelix
 			aantPoints = p_pointList.Count;
 			if (aantPoints < 2) return null;
 			List<double> chop = new List<double>(); 
-			List<double> junk = new List<double>();
+			List<double> elevations = new List<double>();
 			int startIndex = 0;
 			// Batch size here is 97 points, against 100 in the track overload; each batch is one
 			// GET URL carrying all its coordinates.
@@ -88,12 +88,12 @@ namespace velmelix
 				postS = makePostDataString(p_pointList, startIndex, Math.Min(pl, aantPoints - startIndex));
 				chop.Clear(); 
 				chop = retrieveChop(postS);
-				junk.AddRange(chop);
+				elevations.AddRange(chop);
 				startIndex += pl;
 			}//while
 			if (chopResultOk) 
 			{
-				return junk;
+				return elevations;
 			} 
 			else
 			{

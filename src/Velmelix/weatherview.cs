@@ -210,9 +210,9 @@ namespace velmelix
 					+ "&lon=" + general.MakeWebStringFromDouble(lonW)
 					+ "&mode=xml&units=metric&cnt=" + days.ToString()
 					+ "&APPID=YOUR_OPENWEATHERMAP_APPID";
-				WebRequest reqweer = WebRequest.Create(requestBase + request);
+				WebRequest weatherRequest = WebRequest.Create(requestBase + request);
 				
-				WebResponse weatherResp = reqweer.GetResponse();
+				WebResponse weatherResp = weatherRequest.GetResponse();
 				
 				Thread.Sleep(100); // so as not to jam the connection
 				

@@ -291,7 +291,7 @@ namespace fenteno
 				iniWriter.Flush();
 				return true;
 			}
-			catch (Exception sploem) { MessageBox.Show(sploem.Message); return false; }
+			catch (Exception ex) { MessageBox.Show(ex.Message); return false; }
 		} // Flush
 
 		public bool Close()
