@@ -32,7 +32,7 @@ namespace velmelix
         // EVENT HANDLERS
 
 
-		private void GMapControl1OnPositionChanged(PointLatLng point)
+		private void MainMapControlOnPositionChanged(PointLatLng point)
 		{
 			// The map position is copied into the text boxes and fields before the overlays are
 			// repositioned.
@@ -124,7 +124,7 @@ namespace velmelix
 
 		}
 
-		private void GMapControl1MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void MainMapControlMouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			// Removing from the collection while enumerating it is only valid because of the
 			// immediate return after the first hit; removing more than one marker here would

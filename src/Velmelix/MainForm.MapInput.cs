@@ -753,7 +753,7 @@ public partial class MainForm : Form
 	/// <summary>
 	/// Routine that sets variables on the entry of a MouseDown event
 	/// </summary>
-	void GMapControl1MouseDown(object sender, MouseEventArgs e){
+	void MainMapControlMouseDown(object sender, MouseEventArgs e){
 		MainMapControl.Focus();
 
 		// These positions are recorded before the mouseIsDown guard so even a repeated press

@@ -243,7 +243,7 @@ namespace velmelix {
 		/// clicked item is set. The order of the nested checks sets the priority when more than one
 		/// clicked field is set.
 		/// </summary>
-		void GMapControl1MouseMove(object sender, MouseEventArgs e) {
+		void MainMapControlMouseMove(object sender, MouseEventArgs e) {
 			// Any movement cancels a pending long click.
 			tmrLongClick.Stop();
 			lblMouseLat.Text = Math.Round(MainMapControl.FromLocalToLatLng(e.X, e.Y).Lat, 6).ToString();
@@ -353,7 +353,7 @@ namespace velmelix {
 		/// Resets the drag state before it handles the click. Each branch also clears its own
 		/// clicked field and oldPosition, so a stale reference does not affect the next click.
 		/// </summary>
-		void GMapControl1MouseUp(object sender, MouseEventArgs e) {
+		void MainMapControlMouseUp(object sender, MouseEventArgs e) {
 			tmrLongClick.Stop();
 			longClickedControlName = "";
 			MainMapControl.CanDragMap = true;

@@ -516,7 +516,7 @@ namespace velmelix
         /// The zoom control, the cached zoom and the view area, and any linked maps are updated
         /// before refreshMapPosition, so the refresh sees the new values.
         /// </summary>
-        private void GMapControl1OnMapZoomChanged()
+        private void MainMapControlOnMapZoomChanged()
         {
             zoomControl1.ZoomValue = MainMapControl.Zoom;
             MainMapZoom = MainMapControl.Zoom;
