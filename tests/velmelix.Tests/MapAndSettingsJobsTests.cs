@@ -12,7 +12,7 @@ using Xunit;
 
 namespace velmelix.Tests
 {
-    // Start, licence, map providers, navigation, Google Earth file, about and settings (jobs J1-J4, J22, J24, J25).
+    // Start, licence, map providers, navigation, Google Earth file, about and settings.
     public class MapAndSettingsJobsTests
     {
         // Runs p_body on an STA thread with a shown main window, closes message boxes and then the window.

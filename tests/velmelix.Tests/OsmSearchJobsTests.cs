@@ -12,7 +12,7 @@ using Xunit;
 
 namespace velmelix.Tests
 {
-    // OpenStreetMap data, OSM editing and place search (jobs J16, J17, J11).
+    // OpenStreetMap data, OSM editing and place search.
     static class Ui
     {
         // Runs p_body on an STA thread, as the program's windows run; open message boxes are closed.

@@ -15,8 +15,8 @@ using Xunit;
 
 namespace velmelix.Tests
 {
-    // The route collection, hybrid routes, isolines and street view (jobs J6, J15, J20, J21; J5 and J12 are in the
-    // web services tests). The windows need an X display (CI sets DISPLAY).
+    // The route collection, hybrid routes, isolines and street view; A-B routes and
+    // point information are in the web services tests. The windows need an X display (CI sets DISPLAY).
     public class RoutesIsolinesStreetViewJobsTests : IClassFixture<WebServicesStandIn>
     {
         static readonly PointLatLng Centre = new PointLatLng(52.0116, 4.3585);

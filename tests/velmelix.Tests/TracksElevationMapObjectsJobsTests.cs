@@ -13,7 +13,7 @@ using Xunit;
 
 namespace velmelix.Tests
 {
-    // Tracks, elevation and map objects (jobs J13, J14, J18). The windows need an X display (CI sets DISPLAY).
+    // Tracks, elevation and map objects. The windows need an X display (CI sets DISPLAY).
     public class TracksElevationMapObjectsJobsTests : IClassFixture<WebServicesStandIn>
     {
         static Track MakeTrack(string p_name, double p_lat, int p_count)

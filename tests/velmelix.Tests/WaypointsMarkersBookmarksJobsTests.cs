@@ -16,7 +16,7 @@ using Xunit;
 
 namespace velmelix.Tests
 {
-    // Waypoints, the map anchor and bookmarks (jobs J7, J8, J19; J9 and J10 are in the Favourites tests).
+    // Waypoints, the map anchor and bookmarks (favourites are in the Favourites tests).
     // The windows need an X display (CI sets DISPLAY).
     public class WaypointsMarkersBookmarksJobsTests : IClassFixture<WebServicesStandIn>
     {
