@@ -116,7 +116,7 @@ namespace ValteLor
             // A .NET numeric format such as "N2" for two decimals with group separators in the
             // current culture.
             string input = "N" + p_decimals.ToString();
-            return Math.Abs(velmelix.geoTools.ComputeSignedArea((IList<PointLatLng>)p_path)).ToString(input, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture);
+            return Math.Abs(velmelix.geoTools.ComputeSignedArea(p_path)).ToString(input, System.Globalization.CultureInfo.CurrentCulture);
         }
 
         /// <summary>

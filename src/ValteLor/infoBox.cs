@@ -15,36 +15,31 @@ namespace ValteLor
 			var messageForm = new MessageForm(p_message);
 			// ShowDialog blocks the calling thread until the form closes, so the helper returns
 			// only after the user answers or the form closes itself.
-			var result = messageForm.ShowDialog();
-			return result;
+			return messageForm.ShowDialog();
 		}
 
 		public static DialogResult Display(string p_message, string p_title)
 		{
 			var messageForm = new MessageForm(p_message, p_title);
-			var result = messageForm.ShowDialog();
-			return result;
+			return messageForm.ShowDialog();
 		}
 
 		public static DialogResult Display(string p_message, string p_title, int p_timeout)
 		{
 			var messageForm = new MessageForm(p_message, p_title, p_timeout);
-			var result = messageForm.ShowDialog();
-			return result;
+			return messageForm.ShowDialog();
 		}
 
 		public static DialogResult Display(string p_message, string p_title, string p_button1Text)
 		{
 			var messageForm = new MessageForm(p_message, p_title, p_button1Text);
-			var result = messageForm.ShowDialog();
-			return result;
+			return messageForm.ShowDialog();
 		}
 
 		public static DialogResult Display(string p_message, string p_title, string p_button1Text, DialogResult p_button1Result)
 		{
 			var messageForm = new MessageForm(p_message, p_title, p_button1Text, p_button1Result);
-			var result = messageForm.ShowDialog();
-			return result;
+			return messageForm.ShowDialog();
 		}
 
 		/// <summary>
@@ -53,29 +48,25 @@ namespace ValteLor
 		public static DialogResult Display(string p_message, string p_title, string p_button1Text, string p_button2Text, int p_defaultButton)
 		{
 			var messageForm = new MessageForm(p_message, p_title, p_button1Text, p_button2Text, p_defaultButton);
-			var result = messageForm.ShowDialog();
-			return result;
+			return messageForm.ShowDialog();
 		}
 
 		public static DialogResult Display(string p_message, string p_title, string p_button1Text, string p_button2Text, int p_defaultButton, int p_timeout)
 		{
 			var messageForm = new MessageForm(p_message, p_title, p_button1Text, p_button2Text, p_defaultButton, p_timeout);
-			var result = messageForm.ShowDialog();
-			return result;
+			return messageForm.ShowDialog();
 		}
 
 		public static DialogResult Display(string p_message, string p_title, string p_button1Text, DialogResult p_button1Result, string p_button2Text, DialogResult p_button2Result, int p_defaultButton)
 		{
 			var messageForm = new MessageForm(p_message, p_title, p_button1Text, p_button1Result, p_button2Text, p_button2Result, p_defaultButton);
-			var result = messageForm.ShowDialog();
-			return result;
+			return messageForm.ShowDialog();
 		}
 
 		public static DialogResult Display(string p_message, string p_title, string p_button1Text, string p_button2Text, string p_button3Text, int p_defaultButton)
 		{
 			var messageForm = new MessageForm(p_message, p_title, p_button1Text, p_button2Text, p_button3Text, p_defaultButton);
-			var result = messageForm.ShowDialog();
-			return result;
+			return messageForm.ShowDialog();
 		}
 
 		/// <summary>
@@ -85,8 +76,7 @@ namespace ValteLor
 		public static DialogResult Display(string p_message, string p_title, string p_button1Text, DialogResult p_button1Result, string p_button2Text, DialogResult p_button2Result, string p_button3Text, DialogResult p_button3Result, int p_defaultButton)
 		{
 			var messageForm = new MessageForm(p_message, p_title, p_button1Text, p_button1Result, p_button2Text, p_button2Result, p_button3Text, p_button3Result, p_defaultButton);
-			var result = messageForm.ShowDialog();
-			return result;
+			return messageForm.ShowDialog();
 		}
 	}
 }

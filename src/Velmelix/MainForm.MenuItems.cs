@@ -145,7 +145,7 @@ namespace velmelix
                 else
                 {
                     fav = new editFavourite(search.Position, search.Name, search.Address, search.Description);
-                    editpoint = (PointLatLng) search.Position;
+                    editpoint = search.Position;
                 }
                 fav.showMessage = showWait;
                 fav.ShowDialog();
@@ -652,7 +652,7 @@ namespace velmelix
             {
                 if (p_newPosition != PointLatLng.Empty)
                 {
-                    MainMapControl.Position = (PointLatLng)p_newPosition;
+                    MainMapControl.Position = p_newPosition;
                 }
                 else if (txbLat.Text != string.Empty && txbLon.Text != string.Empty)
                 {

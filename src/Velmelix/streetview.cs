@@ -304,7 +304,7 @@ namespace velmelix
 					myBitmap = new Bitmap(loadedBitmap);
 				}
 
-				pnlBrowser.BackgroundImage = (Image)myBitmap;
+				pnlBrowser.BackgroundImage = myBitmap;
 
 				if (this.chkAdresLookup.Checked && p_addressLookup)
 					showAddress();

@@ -122,7 +122,7 @@ namespace fenteno
 				}
 				return false;
 			}
-			iniArraylist[(int)itemnr] = (itemName.Trim() + "=" + itemValue.Trim()); 
+			iniArraylist[itemnr] = (itemName.Trim() + "=" + itemValue.Trim()); 
 			return true;
 		} // WriteValue
 	
@@ -131,7 +131,7 @@ namespace fenteno
 			int itemnr = valueIndex(sectionName, itemName);
 			if (itemnr == -2) { return false; }
 			if (itemnr < 0) { return false; }
-			iniArraylist.RemoveAt((int)itemnr);
+			iniArraylist.RemoveAt(itemnr);
 			return true;
 		} // Delete value
 	
@@ -164,8 +164,8 @@ namespace fenteno
 			// The default is also returned for a value that is empty after trimming.
 			if (itemnr < 0) { return defaultValue; }
 			// The value is everything after the first '=', so "k=a=b" reads as "a=b".
-			int nPosav = (iniArraylist[(int)itemnr].ToString().IndexOf("=") + 1);
-			string itemValue = iniArraylist[(int)itemnr].ToString().Substring(nPosav).Trim();
+			int nPosav = (iniArraylist[itemnr].ToString().IndexOf("=") + 1);
+			string itemValue = iniArraylist[itemnr].ToString().Substring(nPosav).Trim();
 			if (itemValue == string.Empty) { return defaultValue; }
 			return itemValue;
 		} // ReadValue
@@ -208,13 +208,13 @@ namespace fenteno
 		{
 			int vRes = -1;
 			string vsubs;
-			int sectionnr = (int)sectionIndex(sectionName);
+			int sectionnr = sectionIndex(sectionName);
 			if (sectionnr == -1) { return -2; }
 			int secmaxnr = SectionEntryPoint(sectionName);
 			// now search items in section
 			for (int t = sectionnr + 1; t < secmaxnr; t++)
 			{  // search
-				vsubs = (string)iniArraylist[(int)t];
+				vsubs = (string)iniArraylist[t];
 				if (vsubs.Substring(0, 1) == "[") { break; }
 				if (vsubs == string.Empty) { continue; }
 				if (vsubs.IndexOf("=") < 0) { continue; }
