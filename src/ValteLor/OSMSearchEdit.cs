@@ -57,7 +57,7 @@ namespace ValteLor
 		private void btnDelete_Click(object sender, EventArgs e)
 		{
 			if (lsbQueries.SelectedValue == null) return;
-			if (infoBox.Display("Delete the query '" + lsbQueries.Text + "'?", "Delete query", "Yes", "No", 2) != DialogResult.Yes) return;
+			if (infoBox.Display("Delete the query '" + lsbQueries.Text + "'?", "Delete query", "Yes", "No", QuestionButtons.YesNo) != DialogResult.Yes) return;
 			db_manage.DeleteOSMquery(Convert.ToInt32(lsbQueries.SelectedValue));
 			fillList();
 		}

@@ -190,7 +190,7 @@ namespace ValteLor
 				if (MainForm.MainMapSelectedAreaIsInView == 0)
 				{
 					// not in view
-					if (DialogResult.No == infoBox.Display("Selected area is not in view. Continue?", "", "Yes", "No", 2)) 		// 2nd NO is focussed)
+					if (DialogResult.No == infoBox.Display("Selected area is not in view. Continue?", "", "Yes", "No", QuestionButtons.YesNo)) 		// 2nd NO is focussed)
 					{
 						return "";
 					}

@@ -412,7 +412,7 @@ namespace ValteLor {
 				// A value of 0 asks before continuing, and 1 only warns. Any other value continues
 				// silently.
 				if (MainForm.MainMapSelectedAreaIsInView == 0) {
-					DialogResult dr = infoBox.Display("Selected area is not in view. Continue?", "", "Yes",  "No",  2);
+					DialogResult dr = infoBox.Display("Selected area is not in view. Continue?", "", "Yes",  "No",  QuestionButtons.YesNo);
 					if(dr == DialogResult.No) return false;
 				}
 				if (MainForm.MainMapSelectedAreaIsInView == 1) {
@@ -473,7 +473,7 @@ namespace ValteLor {
 			if (!ExpertMode && !typeExists(txbV1.Text)) {
 				DialogResult dr = infoBox.Display("You can only use predefined values in basic mode." + crlf
 				                                       + "In advanced mode you are free to use any value." + crlf
-				                                       + "Do you want to switch to advanced mode?", "Value not allowed", "Yes",  "No",  2);
+				                                       + "Do you want to switch to advanced mode?", "Value not allowed", "Yes",  "No",  QuestionButtons.YesNo);
 				if (dr == DialogResult.Yes) {
 					chkExpertMode.Checked = true;
 					ExpertMode = true;
@@ -1749,7 +1749,7 @@ namespace ValteLor {
 						} else { // no custom text allowed
 							DialogResult dr = infoBox.Display("You can only use predefined values in basic mode." + crlf
 						                                       + "In advanced mode you are free to use any value." + crlf
-						                                       + "Do you want to switch to advanced mode?", "Value not allowed", "Yes",  "No",  2);
+						                                       + "Do you want to switch to advanced mode?", "Value not allowed", "Yes",  "No",  QuestionButtons.YesNo);
 							if (dr == DialogResult.Yes) {
 								chkExpertMode.Checked = true;
 								ExpertMode = true;

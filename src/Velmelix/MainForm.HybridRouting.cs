@@ -681,7 +681,7 @@ namespace velmelix
 			ShowTips dlg = new ShowTips();
 			dlg.ShowDialog();
 
-			db_manage.readFavourites(1, 0, -1);
+			db_manage.readFavourites(db_manage.favouritesSort.showID, 0, -1);
 		}
 		
 		/// <summary>

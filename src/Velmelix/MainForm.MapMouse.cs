@@ -304,7 +304,7 @@ namespace velmelix {
 															// events and the mouse-up do nothing.
 															if (drawLock && clickedTrackpointMarker.status == "e") {
 																DialogResult testOpenTracks;
-																testOpenTracks = infoBox.Display("Tracks are locked. Do you want to unlock all tracks, so they can be edited?", "Tracks are locked", "Yes", "No", 2);
+																testOpenTracks = infoBox.Display("Tracks are locked. Do you want to unlock all tracks, so they can be edited?", "Tracks are locked", "Yes", "No", QuestionButtons.YesNo);
 																if (testOpenTracks == DialogResult.Yes) {
 																	BtnTrackLockClick(null, null);
 																} else {
@@ -435,7 +435,7 @@ namespace velmelix {
 										if (oldPosition != PointLatLng.Empty && clickedTrackpointMarker.Position != oldPosition) {
 											if (drawLock && !drawMode && clickedTrackpointMarker.status == "e") {
 												DialogResult testOpenTracks;
-												testOpenTracks = infoBox.Display("Tracks are locked. Do you want to unlock all tracks, so they can be edited?", "Tracks are locked", "Yes", "No", 2);
+												testOpenTracks = infoBox.Display("Tracks are locked. Do you want to unlock all tracks, so they can be edited?", "Tracks are locked", "Yes", "No", QuestionButtons.YesNo);
 												if (testOpenTracks == DialogResult.Yes) {
 													BtnTrackLockClick(null, null);
 													paintTrackWithTrackpoints(TrackList[workTrackIndex], true, false, true, true, true, true);
@@ -621,7 +621,7 @@ namespace velmelix {
 										// to an int.
 										db_manage.moveFavPosition(Convert.ToInt32(clickedFavouriteMarker.Tag), clickedFavouriteMarker.Position);
 										MainMapControl.Invalidate();
-										db_manage.readFavourites(1, 0, -1);
+										db_manage.readFavourites(db_manage.favouritesSort.showID, 0, -1);
 									}
 									clickedFavouriteMarker = null;
 									oldPosition = PointLatLng.Empty;

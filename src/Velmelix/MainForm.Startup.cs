@@ -228,7 +228,7 @@ namespace velmelix {
         return;
       }
 
-      db_manage.readFavourites(1, 0, -1);
+      db_manage.readFavourites(db_manage.favouritesSort.showID, 0, -1);
       db_manage.readBookmarks();
 
       // Open a track from the callstring (e.g. after using 'open with...' or as start parameter)

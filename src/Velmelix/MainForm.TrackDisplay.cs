@@ -249,7 +249,7 @@ namespace velmelix
                 string theFav = db_manage.getFavName(editedFavourite.Tag.ToString());
                 if (p_confirm)
                 {
-                    dr = ValteLor.infoBox.Display("Do you want to delete the favourite '" + theFav + "'?", "Delete favourite", "Yes", "No", 2);
+                    dr = ValteLor.infoBox.Display("Do you want to delete the favourite '" + theFav + "'?", "Delete favourite", "Yes", "No", QuestionButtons.YesNo);
                 }
                 else
                 {
@@ -276,7 +276,7 @@ namespace velmelix
                     favCollectionChanged = true;
                 }
                 // The favourites are read again whether or not the user confirmed the delete.
-                db_manage.readFavourites(1, 0, -1);
+                db_manage.readFavourites(db_manage.favouritesSort.showID, 0, -1);
             }
             else
             {

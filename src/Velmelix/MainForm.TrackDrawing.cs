@@ -233,7 +233,7 @@ namespace velmelix
             f.ShowDialog();
             // Favourites are read again after the categories dialog closes, so the markers reflect
             // any renamed or removed category.
-            db_manage.readFavourites(1, 0, -1);
+            db_manage.readFavourites(db_manage.favouritesSort.showID, 0, -1);
         }
 
         private void GenerateWaypointsOnTrackToolStripMenuItemClick(object sender, EventArgs e)

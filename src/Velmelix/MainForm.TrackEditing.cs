@@ -581,7 +581,7 @@ namespace velmelix
 			lblGPXTrack.Visible = false;
 			if (ovlWaypoints.Markers.Count > 0) // there are waypoints
 			{
-				DialogResult dlgResult = infoBox.Display("Do you want to remove the waypoints?", "Remove waypoints?", "Yes", "No", 2);
+				DialogResult dlgResult = infoBox.Display("Do you want to remove the waypoints?", "Remove waypoints?", "Yes", "No", QuestionButtons.YesNo);
 				if (dlgResult == DialogResult.Yes)
 				{
 					ovlWaypoints.Markers.Clear();

@@ -120,7 +120,7 @@ namespace velmelix
 			}
 			// Favourites are reloaded and the dialog closed even after an update error has been
 			// shown.
-			db_manage.readFavourites(1, 0, -1);
+			db_manage.readFavourites(db_manage.favouritesSort.showID, 0, -1);
 			Close();
 		}
 		void BtnAllClick(object sender, EventArgs e)

@@ -105,7 +105,7 @@ namespace velmelix
             if (orderIsChanged) {
                 UpdateOrder();
             }
-            db_manage.readFavourites(1, 0, -1);
+            db_manage.readFavourites(db_manage.favouritesSort.showID, 0, -1);
             Close();
         }
 
@@ -161,12 +161,12 @@ namespace velmelix
                     + "\nIf you delete this category, those favourites will"
                     + " also be deleted permanently if they are not associated"
                     + " with another category.\n"
-                    + "Do you want to continue?", "Warning", "Yes", "No", 2)
+                    + "Do you want to continue?", "Warning", "Yes", "No", QuestionButtons.YesNo)
                 != DialogResult.Yes) { return; }
             } else {
                 DialogResult result = infoBox.Display(
                     "Delete category?",
-                    "Delete category", "Yes", "No", 2);
+                    "Delete category", "Yes", "No", QuestionButtons.YesNo);
                 if (result != DialogResult.Yes) { return; }
             }
             if (db_manage.cnSettings.State != ConnectionState.Open) {

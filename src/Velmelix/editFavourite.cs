@@ -144,7 +144,7 @@ namespace velmelix
             else
                 db_manage.editFavourite(favId, txbName.Text, txbAddress.Text, assigned, txbDescription.Text, txbLink.Text, ele);
 
-            db_manage.readFavourites(1, 0, -1);
+            db_manage.readFavourites(db_manage.favouritesSort.showID, 0, -1);
             if (showMessage != null) showMessage("Favourite saved", 2000);
             DialogResult = DialogResult.OK;
             Close();

@@ -87,7 +87,7 @@ namespace velmelix
 
         private void btnClear_Click(object sender, EventArgs e)
         {
-            if (infoBox.Display("Remove the whole hybrid route?", "Clear hybrid route", "Yes", "No", 2) == DialogResult.Yes) routeChange(-2);
+            if (infoBox.Display("Remove the whole hybrid route?", "Clear hybrid route", "Yes", "No", QuestionButtons.YesNo) == DialogResult.Yes) routeChange(-2);
         }
 
         private void btnSave_Click(object sender, EventArgs e)

@@ -164,7 +164,7 @@ namespace velmelix
             for (int i = 0; i < points.Rows.Count; i++) points.Rows[i]["import"] = clbPoints.GetItemChecked(i);
             int defaultId = cmbCategory.SelectedIndex >= 0 ? categoryIds[cmbCategory.SelectedIndex] : categoryId("Imported");
             int stored = saveFavourites(points, defaultId);
-            db_manage.readFavourites(1, 0, -1);
+            db_manage.readFavourites(db_manage.favouritesSort.showID, 0, -1);
             if (MainForm.UseLastFavouritesFolder) MainForm.favouritesFolder = Path.GetDirectoryName(txbFile.Text);
             infoBox.Display(stored.ToString() + " favourites were imported from: " + "\n" + txbFile.Text);
             DialogResult = DialogResult.OK;

@@ -264,7 +264,7 @@ namespace velmelix
 			// with earlier waypoints.
 			if (MainForm.WaypointList.Count > 0) {			// waypoints already in the overlay?
 				DialogResult remove = ValteLor.infoBox.Display("Existing waypoints on the map will be removed, Continue?",
-															"Remove waypoints", "Yes", "No", 2);
+															"Remove waypoints", "Yes", "No", QuestionButtons.YesNo);
 				if (remove == DialogResult.No) {
 					Close ();
 				}

@@ -242,7 +242,7 @@ namespace velmelix
 
             db_manage.cnVelmelix.Close();
             db_manage.cnLookup.Close();
-            db_manage.readFavourites(1, 0, -1);
+            db_manage.readFavourites(db_manage.favouritesSort.showID, 0, -1);
             lblImporting.Text = "Saved: ";
             lblImporting.Refresh();
             // Disabling Save stops the same rows from being inserted a second time.

@@ -578,7 +578,7 @@ namespace velmelix
 			db_manage.cnVelmelix.Close();
 			db_manage.cnLookup.Close();
 			//reset favouriteMarkers
-			db_manage.readFavourites(1, 0, -1);
+			db_manage.readFavourites(db_manage.favouritesSort.showID, 0, -1);
 			
 			lblImporting.Text = "saved:";
 			lblImporting.Refresh();

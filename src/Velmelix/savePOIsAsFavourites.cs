@@ -291,7 +291,7 @@ namespace velmelix
 			db_manage.cnVelmelix.Close();
 			db_manage.cnLookup.Close();
 			// read the favourites table (refresh DataGridView)
-			db_manage.readFavourites(1, 0, -1);
+			db_manage.readFavourites(db_manage.favouritesSort.showID, 0, -1);
 
 			lblImporting.Text = "imported:";
 			lblImporting.Refresh();
