@@ -77,13 +77,13 @@ namespace ValteLor
 
         public void AddNd(string p_id)
         {
-            OsmNd way = new OsmNd(p_id);
-            this.Nds.Add(way);
+            OsmNd nd = new OsmNd(p_id);
+            this.Nds.Add(nd);
         }
         public void AddNd(string p_id, string p_lat, string p_lon)
         {
-            OsmNd way = new OsmNd(p_id, p_lat, p_lon);
-            this.Nds.Add(way);
+            OsmNd nd = new OsmNd(p_id, p_lat, p_lon);
+            this.Nds.Add(nd);
         }
         public void AddTag(string p_key, string p_value)
         {
