@@ -753,7 +753,9 @@ namespace ValteLor
 					}
 					lookupName = rel.GetName(txbStreetName.Text + ", " + txbHouseNumber.Text);
 					mShapeCentre.Name = lookupName;
+					mShapeCentre.OsmFeature.ObjectType = ObjectTypes.relation;
 					mShapeCentre.OsmFeature.Id = rel.Id;
+					mShapeCentre.OsmFeature.Members = rel.Members;
 					
 					mShapeCentre.ToolTip = new GMapToolTip(mShapeCentre);
 					mShapeCentre.ToolTip.Stroke = new System.Drawing.Pen(Color.Black, 1);

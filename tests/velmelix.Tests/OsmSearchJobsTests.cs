@@ -92,6 +92,32 @@ namespace velmelix.Tests
                 MainForm.ovlAccentMarker.Clear();
             });
         }
+
+        [Fact]
+        public void AStreetFoundAsARelationIsListedByItsNameAsARelation()
+        {
+            Ui.OnSta(() =>
+            {
+                MainForm.MainMapSelectedArea = RectLatLng.FromLTRB(4.35, 52.02, 4.37, 52.005);
+                MainForm.MainMapSelectedAreaIsInView = 2;
+                try
+                {
+                    using (var streets = new OsmStreets("addr", RectLatLng.Empty) { showMessage = (message, time) => Assert.Fail(message), locatePlace = (p, z, c) => { } })
+                    {
+                        Ui.SetText(streets, "txbStreetName", "Wijnhaven");
+                        Ui.Click(streets, "BtnSearchClick");
+
+                        // stubs/webservices/delft.osm: way 103 and street relation 201 are named Wijnhaven.
+                        OsmMarker relation = Assert.Single(MainForm.OsmMarkerList, m => m.OsmFeature.Id == "201");
+                        Assert.Equal(ObjectTypes.relation, relation.OsmFeature.ObjectType);
+                        Assert.Equal("Wijnhaven", relation.Name);
+                        Assert.Equal(new[] { "103" }, relation.OsmFeature.Members.Select(m => m.Ref));
+                        Ui.Click(streets, "BtnClearResultsClick");
+                    }
+                }
+                finally { MainForm.MainMapSelectedArea = RectLatLng.Empty; }
+            });
+        }
     }
 
     public class OsmEditJobsTests
