@@ -157,6 +157,8 @@ namespace velmelix
 			{
 				BtnClearResultsClick(null, null);	// clear the screen before showing new results.
 			}
+			// A new search starts from the first page, also when earlier results are kept.
+			pageTokenKeyword = "";
 
 			// If search radius is <dynamic>, use rankby=distance to sort results by distance to middle of map. If search radius is not <dynamic>, use Google's own ranking algorithm.
 			setRankOrRadiusKeyword();

@@ -67,6 +67,16 @@ namespace velmelix.Tests
                     Assert.All(MainForm.placesList, p => Assert.Equal("cafe", p.Description));
                     Assert.All(MainForm.placesList, p => Assert.InRange(Metres(Markt, p.Position), 0, 500));
                     Ui.Click(search, "BtnClearResultsClick");
+
+                    // With results kept, a search after More asks for its own type from the first page.
+                    ((testForms.RoSwitch)search.GetType().GetField("chkKeepResults", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(search)).Checked = true;
+                    Ui.SetText(search, "cmbRadius", "1000");
+                    Ui.Click(search, "BtnSearchClick");
+                    Ui.Click(search, "BtnNext20Click");
+                    Ui.SetText(search, "txbTypes", "bakery");
+                    Ui.Click(search, "BtnSearchClick");
+                    Assert.Equal(new[] { 40, 20 }, new[] { "cafe", "bakery" }.Select(t => MainForm.placesList.Count(p => p.Description == t)));
+                    Ui.Click(search, "BtnClearResultsClick");
                 }
             });
             Assert.Empty(MainForm.placesList);
