@@ -508,14 +508,15 @@ namespace velmelix
                 infoBox.Display("No extension point found"); 
                 return;
             }
-            if (TrackList[workTrackIndex].TrackPoints.Count < 2)
+            int extendIndex = clickedTrack != null ? clickedTrack.Index : clickedTrackpointMarker.trackIndex;
+            if (TrackList[extendIndex].TrackPoints.Count < 2)
             {
                 infoBox.Display("No track to extend");
                 return;
             }
-            // The track is pushed before workTrackIndex is switched to the clicked track, so undo
-            // restores the track that was active when the menu was used.
-            undoStack.Push(TrackList[workTrackIndex].TrackClone());
+            // The clicked track is pushed, so undo restores the track as it was before the
+            // extension.
+            undoStack.Push(TrackList[extendIndex].TrackClone());
             if (clickedTrack != null)
             {
                 workTrackIndex = clickedTrack.Index;

@@ -498,6 +498,7 @@ namespace velmelix
                 ValteLor.infoBox.Display("Tracks are locked. \nClick the lock icon in the tracks panel to unlock the tracks");
                 return;
             }
+            workTrackIndex = clickedTrackpointMarker.trackIndex;
             insertTrackpoint();
         }
 
@@ -508,6 +509,7 @@ namespace velmelix
                 ValteLor.infoBox.Display("Tracks are locked. \nClick the lock icon in the tracks panel to unlock the tracks");
                 return;
             }
+            workTrackIndex = clickedTrackpointMarker.trackIndex;
             removeTrackpoint();
         }
 
@@ -592,7 +594,7 @@ namespace velmelix
             }
             // A clone is pushed before any edit, so an undo restores the track as it was before
             // the cut.
-            undoStack.Push(TrackList[workTrackIndex].TrackClone());
+            undoStack.Push(TrackList[clickedTrackpointMarker.trackIndex].TrackClone());
 
             int seqNr = clickedTrackpointMarker.sequenceNr;
             int tIndex = clickedTrackpointMarker.trackIndex;
@@ -631,6 +633,7 @@ namespace velmelix
                 ValteLor.infoBox.Display("Tracks are locked. \nClick the lock icon in the tracks panel to unlock the tracks");
                 return;
             }
+            workTrackIndex = clickedTrackpointMarker.trackIndex;
             undoStack.Push(TrackList[workTrackIndex].TrackClone());
 
             int seqNr = clickedTrackpointMarker.sequenceNr;

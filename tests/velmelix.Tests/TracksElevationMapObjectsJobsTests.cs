@@ -247,5 +247,52 @@ namespace velmelix.Tests
                 }
             });
         }
+
+        [Fact]
+        public void TheMenuOfAPointOnAnotherTrackEditsThatTrack()
+        {
+            OnStaThread(() =>
+            {
+                var form = new MainForm(new string[0]);
+                try
+                {
+                    MainForm.ovlTracks.Routes.Clear();
+                    MainForm.TrackList.Clear();
+                    MainForm.TrackList.Add(MakeTrack("first", 46.19, 5));
+                    MainForm.TrackList.Add(MakeTrack("second", 46.2, 4));
+                    form.PaintAllTracks(true, -1);
+                    FieldInfo clicked = typeof(MainForm).GetField("clickedTrackpointMarker", BindingFlags.Instance | BindingFlags.NonPublic);
+                    var undo = (Stack<Track>)typeof(MainForm).GetField("undoStack", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    Action<string> rightClickSecondPoint = p_item =>
+                    {
+                        MainForm.workTrackIndex = 0;
+                        clicked.SetValue(form, MainForm.ovlPointsOverTracks.Markers.Cast<TrackPoint>().First(p => p.trackIndex == 1 && p.sequenceNr == 1));
+                        typeof(MainForm).GetMethod(p_item, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    };
+
+                    rightClickSecondPoint("RemoveTrackBeforeThisPointToolStripMenuItemClick");
+                    Assert.Equal(new[] { 5, 3 }, MainForm.TrackList.Select(t => t.TrackPoints.Count));
+                    form.undoLastTrackEdit();
+                    Assert.Equal(new[] { 5, 4 }, MainForm.TrackList.Select(t => t.TrackPoints.Count));
+
+                    rightClickSecondPoint("RemoveATrackpointToolStripMenuItemClick");
+                    Assert.Equal(new[] { 5, 3 }, MainForm.TrackList.Select(t => t.TrackPoints.Count));
+
+                    // Extending a clicked track while no track is active: the clicked track is the one kept for undo.
+                    MainForm.workTrackIndex = -1;
+                    typeof(MainForm).GetField("clickedTrack", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, MainForm.TrackList[1]);
+                    typeof(MainForm).GetMethod("ExtendTrackToolStripMenuItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(1, MainForm.workTrackIndex);
+                    Assert.Equal(1, undo.Peek().Index);
+                }
+                finally
+                {
+                    typeof(MainForm).GetMethod("stopDrawMode", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                    MainForm.ovlTracks.Routes.Clear();
+                    MainForm.TrackList.Clear();
+                    form.Dispose();
+                }
+            });
+        }
     }
 }
