@@ -159,13 +159,16 @@ namespace velmelix
                     {
                         setConditions();
 
-                        // half the length rounded down to a whole number, at least 1
+                        // half the length rounded down to a whole number, at least 1; in number
+                        // mode setConditions leaves the distance maximum of the previous source
+                        spnDistance.Maximum = (int)Math.Floor(routeLengthLocalized);
                         spnDistance.Value = Math.Max((int)(routeLengthLocalized / 2), 1);
 
                         btnOk1.Enabled = true;
                         spnDistance.Enabled = true;
                         spnNumber.Enabled = true;
                         chkIncludeAB.Enabled = true;
+                        applyChoices();
                     }
                 }
             }
@@ -180,8 +183,9 @@ namespace velmelix
             // show conditions matching selected route or track
             if (rbnDistance.Checked)
             {
-                // maximum is equal to the calculated length of selected route or track
-                spnDistance.Maximum = (int)Math.Floor(routeLengthLocalized);
+                // maximum is equal to the calculated length of selected route or track, at least
+                // the minimum of 1, so the spacing never drops to 0
+                spnDistance.Maximum = Math.Max((int)Math.Floor(routeLengthLocalized), 1);
                 // display the instructions
                 lblDistance.Text = "(" + spnDistance.Minimum.ToString() + "-" + spnDistance.Maximum.ToString() + ")";
                 lblCa.Text = "";

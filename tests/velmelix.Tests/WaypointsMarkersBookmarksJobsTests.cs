@@ -48,19 +48,41 @@ namespace velmelix.Tests
             var start = new PointLatLng(46.19, 6.14);
             var points = Enumerable.Range(0, 10).Select(i => new PointLatLng(start.Lat + i / 111.195, start.Lng)).ToList();
             MainForm.ovlRouteGoogle.Routes.Add(new GeoRoute(points, "Google"));
+            // and 4 points due east, 10 km apart: 30 km.
+            var east = Enumerable.Range(0, 4).Select(i => new PointLatLng(start.Lat, start.Lng + i * 10 / (111.195 * Math.Cos(start.Lat * Math.PI / 180)))).ToList();
+            MainForm.ovlRouteGPXRoute.Routes.Add(new GeoRoute(east, "GPX"));
             MainForm.WaypointList = new List<WayPoint>();
             try
             {
-                // It opens with a waypoint every half the length, whole km: 4 km.
-                using (new generateWaypoints())
+                Ui.OnSta(() =>
                 {
-                    Assert.Equal(2, MainForm.WaypointList.Count);
-                    Assert.Equal(4, Km(start, MainForm.WaypointList[0].Position), 2);
-                    Assert.Equal(8, Km(start, MainForm.WaypointList[1].Position), 2);
-                    Assert.All(MainForm.WaypointList, w => Assert.Equal(start.Lng, w.Position.Lng, 6));
-                    Assert.Equal(new[] { 1, 2 }, MainForm.WaypointList.Select(w => w.SequenceNr));
-                    Assert.Equal(MainForm.WaypointList, MainForm.ovlWaypoints.Markers.Cast<WayPoint>());
-                }
+                    // It opens with a waypoint every half the length, whole km: 4 km.
+                    using (var dialog = new generateWaypoints())
+                    {
+                        Assert.Equal(2, MainForm.WaypointList.Count);
+                        Assert.Equal(4, Km(start, MainForm.WaypointList[0].Position), 2);
+                        Assert.Equal(8, Km(start, MainForm.WaypointList[1].Position), 2);
+                        Assert.All(MainForm.WaypointList, w => Assert.Equal(start.Lng, w.Position.Lng, 6));
+                        Assert.Equal(new[] { 1, 2 }, MainForm.WaypointList.Select(w => w.SequenceNr));
+                        Assert.Equal(MainForm.WaypointList, MainForm.ovlWaypoints.Markers.Cast<WayPoint>());
+
+                        // One waypoint in number mode, then the 30 km route chosen: the first lies halfway along that route.
+                        Func<string, object> field = p_name => dialog.GetType().GetField(p_name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                        ((RadioButton)field("rbnNumber")).Checked = true;
+                        ((ComboBox)field("cmbSource")).SelectedItem = "GPX route";
+                        Assert.All(MainForm.WaypointList, w => Assert.Equal(start.Lat, w.Position.Lat, 6));
+                        Assert.Equal(15, Km(start, MainForm.WaypointList[0].Position), 1);
+                    }
+
+                    // A route shorter than 1 km gets no waypoints, and the dialog opens.
+                    MainForm.ovlRouteGPXRoute.Routes.Clear();
+                    MainForm.ovlRouteGoogle.Routes.Clear();
+                    MainForm.ovlRouteGoogle.Routes.Add(new GeoRoute(points.Take(3).Select(p => new PointLatLng(start.Lat + (p.Lat - start.Lat) / 4, p.Lng)).ToList(), "Google"));
+                    using (new generateWaypoints())
+                    {
+                        Assert.Empty(MainForm.WaypointList);
+                    }
+                });
             }
             finally
             {
