@@ -30,6 +30,7 @@ namespace velmelix
         {
             this.UniqueId = ValteLor.GeoRoute.GetRandomNumber();
             this.Name = p_name;
+            this.Routepoints = new List<RoutePoint>();
             this.RouteType = p_routeType;
         }
 
@@ -143,6 +144,7 @@ namespace velmelix
                 foreach (RoutePoint rp in this.Routepoints)
                 {
                     segment.Routepoints.Add(rp.RoutepointClone());
+                    segment.Points.Add(rp.Position);
                 }
             }
             segment.RouteType = RouteType;
