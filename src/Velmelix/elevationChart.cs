@@ -225,11 +225,11 @@ namespace velmelix
             double sumAscend = 0, sumDescend = 0;
             double done = p_points[0].Elevation * unitFactor;
             for (int p = 0; p < p_points.Count; p++) {
-                // X is the point number here, while the axis maximum set below is tDistance.
+                // X is the point number here, so the axis runs to the last point number.
                 DataPoint eledp = new DataPoint(p, p_points[p].Elevation * (MainForm.LengthUnit == "metric" ? 1.0 : 3.28084D));
                 eledp.ToolTip = "Point " + p.ToString() + "\nElevation " + geoTools.formattedLength(p_points[p].Elevation, "m", 1, true).ToString();
                 chartElevations.Series["elev"].Points.Add(eledp);
-                chartElevations.ChartAreas[0].AxisX.Maximum = tDistance;
+                chartElevations.ChartAreas[0].AxisX.Maximum = p_points.Count - 1;
 
                 if (p_points[p].Elevation * unitFactor > maxElevation) {
                     maxElevation = p_points[p].Elevation * unitFactor;
