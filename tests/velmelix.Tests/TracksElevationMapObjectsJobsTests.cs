@@ -215,8 +215,8 @@ namespace velmelix.Tests
             });
         }
 
-        [Fact]
-        public void EditingAndUndoingOneTrackLeavesEveryTrackDrawnOnce()
+        // Runs p_body on a main window with the tracks "first" and "second" drawn; both go afterwards.
+        static void OnMainFormWithTwoTracks(int p_firstCount, int p_secondCount, Action<MainForm> p_body)
         {
             OnStaThread(() =>
             {
@@ -225,19 +225,10 @@ namespace velmelix.Tests
                 {
                     MainForm.ovlTracks.Routes.Clear();
                     MainForm.TrackList.Clear();
-                    MainForm.TrackList.Add(MakeTrack("first", 46.19, 4));
-                    MainForm.TrackList.Add(MakeTrack("second", 46.2, 3));
+                    MainForm.TrackList.Add(MakeTrack("first", 46.19, p_firstCount));
+                    MainForm.TrackList.Add(MakeTrack("second", 46.2, p_secondCount));
                     form.PaintAllTracks(true, -1);
-
-                    // The track editor's invert: the first track is drawn anew, after the second
-                    var undo = (Stack<Track>)typeof(MainForm).GetField("undoStack", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                    undo.Push(MainForm.TrackList[0].TrackClone());
-                    MainForm.TrackList[0].TrackPoints = geoTools.invertTrackPointsList(MainForm.TrackList[0].TrackPoints);
-                    form.paintTrackWithTrackpoints(MainForm.TrackList[0], true, true, true, true, true, true);
-                    form.undoLastTrackEdit();
-
-                    Assert.Equal(new[] { "first", "second" }, MainForm.ovlTracks.Routes.Select(r => r.Name).OrderBy(n => n));
-                    Assert.Equal(46.19, MainForm.ovlTracks.Routes.Single(r => r.Name == "first").Points[0].Lat, 6);
+                    p_body(form);
                 }
                 finally
                 {
@@ -249,49 +240,50 @@ namespace velmelix.Tests
         }
 
         [Fact]
+        public void EditingAndUndoingOneTrackLeavesEveryTrackDrawnOnce()
+        {
+            OnMainFormWithTwoTracks(4, 3, form =>
+            {
+                // The track editor's invert: the first track is drawn anew, after the second
+                var undo = (Stack<Track>)typeof(MainForm).GetField("undoStack", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                undo.Push(MainForm.TrackList[0].TrackClone());
+                MainForm.TrackList[0].TrackPoints = geoTools.invertTrackPointsList(MainForm.TrackList[0].TrackPoints);
+                form.paintTrackWithTrackpoints(MainForm.TrackList[0], true, true, true, true, true, true);
+                form.undoLastTrackEdit();
+
+                Assert.Equal(new[] { "first", "second" }, MainForm.ovlTracks.Routes.Select(r => r.Name).OrderBy(n => n));
+                Assert.Equal(46.19, MainForm.ovlTracks.Routes.Single(r => r.Name == "first").Points[0].Lat, 6);
+            });
+        }
+
+        [Fact]
         public void TheMenuOfAPointOnAnotherTrackEditsThatTrack()
         {
-            OnStaThread(() =>
+            OnMainFormWithTwoTracks(5, 4, form =>
             {
-                var form = new MainForm(new string[0]);
-                try
+                FieldInfo clicked = typeof(MainForm).GetField("clickedTrackpointMarker", BindingFlags.Instance | BindingFlags.NonPublic);
+                var undo = (Stack<Track>)typeof(MainForm).GetField("undoStack", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                Action<string> rightClickSecondPoint = p_item =>
                 {
-                    MainForm.ovlTracks.Routes.Clear();
-                    MainForm.TrackList.Clear();
-                    MainForm.TrackList.Add(MakeTrack("first", 46.19, 5));
-                    MainForm.TrackList.Add(MakeTrack("second", 46.2, 4));
-                    form.PaintAllTracks(true, -1);
-                    FieldInfo clicked = typeof(MainForm).GetField("clickedTrackpointMarker", BindingFlags.Instance | BindingFlags.NonPublic);
-                    var undo = (Stack<Track>)typeof(MainForm).GetField("undoStack", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                    Action<string> rightClickSecondPoint = p_item =>
-                    {
-                        MainForm.workTrackIndex = 0;
-                        clicked.SetValue(form, MainForm.ovlPointsOverTracks.Markers.Cast<TrackPoint>().First(p => p.trackIndex == 1 && p.sequenceNr == 1));
-                        typeof(MainForm).GetMethod(p_item, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
-                    };
+                    MainForm.workTrackIndex = 0;
+                    clicked.SetValue(form, MainForm.ovlPointsOverTracks.Markers.Cast<TrackPoint>().First(p => p.trackIndex == 1 && p.sequenceNr == 1));
+                    typeof(MainForm).GetMethod(p_item, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                };
 
-                    rightClickSecondPoint("RemoveTrackBeforeThisPointToolStripMenuItemClick");
-                    Assert.Equal(new[] { 5, 3 }, MainForm.TrackList.Select(t => t.TrackPoints.Count));
-                    form.undoLastTrackEdit();
-                    Assert.Equal(new[] { 5, 4 }, MainForm.TrackList.Select(t => t.TrackPoints.Count));
+                rightClickSecondPoint("RemoveTrackBeforeThisPointToolStripMenuItemClick");
+                Assert.Equal(new[] { 5, 3 }, MainForm.TrackList.Select(t => t.TrackPoints.Count));
+                form.undoLastTrackEdit();
+                Assert.Equal(new[] { 5, 4 }, MainForm.TrackList.Select(t => t.TrackPoints.Count));
 
-                    rightClickSecondPoint("RemoveATrackpointToolStripMenuItemClick");
-                    Assert.Equal(new[] { 5, 3 }, MainForm.TrackList.Select(t => t.TrackPoints.Count));
+                rightClickSecondPoint("RemoveATrackpointToolStripMenuItemClick");
+                Assert.Equal(new[] { 5, 3 }, MainForm.TrackList.Select(t => t.TrackPoints.Count));
 
-                    // Extending a clicked track while no track is active: the clicked track is the one kept for undo.
-                    MainForm.workTrackIndex = -1;
-                    typeof(MainForm).GetField("clickedTrack", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, MainForm.TrackList[1]);
-                    typeof(MainForm).GetMethod("ExtendTrackToolStripMenuItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
-                    Assert.Equal(1, MainForm.workTrackIndex);
-                    Assert.Equal(1, undo.Peek().Index);
-                }
-                finally
-                {
-                    typeof(MainForm).GetMethod("stopDrawMode", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-                    MainForm.ovlTracks.Routes.Clear();
-                    MainForm.TrackList.Clear();
-                    form.Dispose();
-                }
+                // Extending a clicked track while no track is active: the clicked track is the one kept for undo.
+                MainForm.workTrackIndex = -1;
+                typeof(MainForm).GetField("clickedTrack", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, MainForm.TrackList[1]);
+                typeof(MainForm).GetMethod("ExtendTrackToolStripMenuItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(1, MainForm.workTrackIndex);
+                Assert.Equal(1, undo.Peek().Index);
             });
         }
     }
